@@ -1,0 +1,69 @@
+using System.Text;
+using System.Xml.Serialization;
+using CommunicateInterface.Zenvovel.IVO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using BillProtocol.Zenvovel.VO.BillResultVO;
+
+namespace BillProtocol.Zenvovel.VO.BillResponseVO
+{
+    /// <summary>
+    /// 区间选货时选到的连续ID返回值
+    /// </summary>
+    public class GetIntervalNumResponsetVO : ResponseVO
+    {
+        #region 变量定义
+        /// <summary>
+        /// 提单信息
+        /// </summary>
+        private GetIntervalNumResultVO RESULT;
+        #endregion
+
+        #region 属性
+        /// <summary>
+        /// 提单信息
+        /// </summary>
+        [XmlElement("RESULT", IsNullable = true)]
+
+        public GetIntervalNumResultVO Result
+        {
+            get { return RESULT; }
+        }
+
+        #endregion
+
+        #region 方法
+        /// <summary>
+        /// 子类不需要赋值，父类统一实现
+        /// </summary>
+        protected override void SetProtocolName()
+        {
+            // The protocol name is the text of get_interval_num.
+            protocolName = BillProtocol.Zenvovel.VO.EProtocolName.get_interval_num.ToString();
+        }
+
+        #endregion
+
+        #region 重写父类
+
+        /// <summary>
+        /// Single-result dump with a null marker for a missing RESULT.
+        /// </summary>
+        public override string ToString()
+        {
+            StringBuilder str = new StringBuilder();
+
+            str.Append("##########" + protocolName + "##########\r\n");
+            if (RESULT != null)
+            {
+                str.Append(RESULT.ToString());
+            }
+            else
+            {
+                str.Append("RESULT为null");
+            }
+            return str.ToString();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,172 @@
+namespace BillProtocol.Zenvovel.VO.BillResultCollectionVO;
+
+public class IssueBillCollectionVO
+{
+    #region 变量
+    private string IBII;
+    private string BII;
+    private string BRI;
+    private string WHI;
+    private string CQ;
+    private string BT;
+    private string UN;
+    private string CID;
+    private string CN;
+    private string CT;
+    private string RT;
+    private string BS;
+    private string OVI;
+    private PropsListVO BPS;
+    #endregion 变量
+
+    #region  属性
+    public long IssueBillID
+    {
+        get
+        {
+            return UtilCommon.ConvertType.StrToLong(IBII);
+        }
+    }
+
+    public PropsListVO PropsList
+    {
+        get
+        {
+            return BPS;
+        }
+    }
+
+    public long WarehouseVoucherID
+    {
+        get
+        {
+            return UtilCommon.ConvertType.StrToLong(OVI);
+        }
+    }
+
+    public string CreateTime
+    {
+        get
+        {
+            return CT;
+        }
+    }
+
+    public string FreeTime
+    {
+        get
+        {
+            return RT;
+        }
+    }
+
+    public string Unit
+    {
+        get
+        {
+            return UN;
+        }
+    }
+
+    public string CommodityID
+    {
+        get
+        {
+            return CID;
+        }
+    }
+
+    public string CommodityName
+    {
+        get
+        {
+            return CN;
+        }
+    }
+
+    public short BillType
+    {
+        get
+        {
+            return UtilCommon.ConvertType.StrToShort(BT);
+        }
+    }
+
+    public double CommodityQty
+    {
+        get
+        {
+            return UtilCommon.ConvertType.StrToDouble(CQ);
+        }
+    }
+
+    public short State
+    {
+        get
+        {
+            return UtilCommon.ConvertType.StrToShort(BS);
+        }
+    }
+
+    public string WarehouseID
+    {
+        get
+        {
+            return WHI;
+        }
+    }
+
+    public string BreedName
+    {
+        get
+        {
+            return BRI;
+        }
+    }
+
+    public long BillID
+    {
+        get
+        {
+            return UtilCommon.ConvertType.StrToLong(BII);
+        }
+    }
+    #endregion 属性
+
+    public override string ToString()
+    {
+        System.Text.StringBuilder sb = new System.Text.StringBuilder();
+        sb.Append("<IBII>" + IBII + "</IBII>");
+        sb.Append("<BII>" + BII + "</BII>");
+        sb.Append("<BRI>" + BRI + "</BRI>");
+        sb.Append("<OVI>" + OVI + "</OVI>");
+        sb.Append("<WHI>" + WHI + "</WHI>");
+        sb.Append("<CQ>" + CQ + "</CQ>");
+        sb.Append("<UN>" + UN + "</UN>");
+        sb.Append("<CT>" + CT + "</CT>");
+        sb.Append("<BT>" + BT + "</BT>");
+        sb.Append("<CN>" + CN + "</CN>");
+        sb.Append("<BS>" + BS + "</BS>");
+        sb.Append("<CID>" + CID + "</CID>");
+        sb.Append("<RT>" + RT + "</RT>");
+        if (null != BPS)
+        {
+            if (null != BPS.PropsTypeInfoList)
+            {
+                for (int i = 0; i < BPS.PropsTypeInfoList.Count; i++)
+                {
+                    sb.Append(BPS.PropsTypeInfoList[i].ToString() + "\r\n");
+                }
+            }
+            else
+            {
+                sb.Append("BPS.PropsTypeInfoList为null");
+            }
+        }
+        else
+        {
+            sb.Append("BPS为null");
+        }
+        return sb.ToString();
+    }
+}

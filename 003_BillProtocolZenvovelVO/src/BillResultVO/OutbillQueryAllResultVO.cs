@@ -1,0 +1,55 @@
+using System;
+using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
+using UtilCommon;
+using BillProtocol.Zenvovel.VO.XmlVO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+
+namespace BillProtocol.Zenvovel.VO.BillResultVO
+{
+    /// <summary>
+    /// 出库单查询(新)时的响应协议
+    /// </summary>
+    [SerializableAttribute]
+    [XmlRoot("RSP")]
+    public class OutbillQueryAllResultVO : ResultVO
+    {
+        [XmlElement("TC")]
+        private string TC;
+        [XmlElement("TCQ")]
+        private string TCQ;
+
+        /// <summary>
+        /// Parses the record count from TC on every read.
+        /// </summary>
+        public long TotalCount
+        {
+            get { return ConvertType.StrToLong(TC); }
+        }
+        /// <summary>
+        /// Reads TCQ as a long, so any fraction is not carried. How a value such as 12.5 is handled
+        /// depends on ConvertType.StrToLong.
+        /// </summary>
+        public long TotalCommodityQty
+        {
+            get { return ConvertType.StrToLong(TCQ); }
+
+        }
+
+        /// <summary>
+        /// 应答信息的转换
+        /// </summary>
+        /// <returns>返回应答的xml字符串</returns>
+        public override string ToString()
+        {
+            // Writes the totals as the raw text received, not the parsed longs.
+            StringBuilder xmlStr = new StringBuilder();
+            xmlStr.Append("<RETCODE>" + RETCODE + "</RETCODE>");
+            xmlStr.Append("<MESSAGE>" + MESSAGE + "</MESSAGE>");
+            xmlStr.Append("<TC>" + TC + "</TC>");
+            xmlStr.Append("<TCQ>" + TCQ + "</TCQ>");
+            return xmlStr.ToString();
+        }
+    }
+}

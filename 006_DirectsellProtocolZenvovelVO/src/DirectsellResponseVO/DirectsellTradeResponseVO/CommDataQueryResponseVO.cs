@@ -1,0 +1,92 @@
+using System.Text;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultVO.DirectsellTradeResultVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultListVO.DirectsellTradeResultListVO;
+using DirectsellProtocol;
+
+namespace DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellTradeResponseVO
+{
+    /// <summary>
+    /// 查询交易品种行情出参
+    /// </summary>
+    public class CommDataQueryResponseVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResponseVO
+    {
+       
+
+        /// <summary>
+        /// 交易结果VO集合
+        /// </summary>
+        private CommDataQueryResultVO RESULT;
+        /// <summary>
+        /// The list is independent of the single result, and either may be null.
+        /// </summary>
+        private CommDataQueryResultListVO RESULTLIST;
+        public CommDataQueryResultVO Result
+        {
+            get{return RESULT;}
+        }
+        public CommDataQueryResultListVO ResultList
+        {
+            get { return RESULTLIST; }
+        }
+
+        #region 初始化协议名列表函数
+
+        /// <summary>
+        /// 初始化协议名列表函数
+        /// </summary>
+        override protected void SetProtocolName()
+        {
+
+            // The header text comes from the identifier commodity_data_query.
+            protocolName = EProtocolName.commodity_data_query.ToString();
+
+        }
+        #endregion
+
+
+        #region 用于返回构造好的XML格式字符串
+
+        /// <summary>
+        /// 以一种较清晰的方式显示，结果格式：对象自身状态值
+        /// </summary>
+        /// <returns>result</returns>
+
+        public override string ToString()
+        {
+            // The output is the header, the result or its marker, then each list item in index
+            // order with no separator.
+            StringBuilder sb = new StringBuilder();
+
+            sb.Append("##########" + protocolName + "##########\r\n");
+
+            if (RESULT != null)
+            {
+                sb.Append(RESULT.ToString());
+
+            }
+            else
+            {
+                sb.Append("RESULT为null");
+            }
+
+            if (RESULTLIST != null)
+            {
+                // A null or empty collection writes nothing. Only a null list writes the marker.
+                if (RESULTLIST.ResultCollection != null)
+                {
+                    for (int i = 0; i < RESULTLIST.ResultCollection.Count; i++)
+                    {
+                        sb.Append(RESULTLIST.ResultCollection[i].ToString());
+                    }
+                }
+            }
+            else
+            {
+                sb.Append("RESULTLIST为null");
+            }
+            return sb.ToString();
+        }
+
+        #endregion
+    }
+}

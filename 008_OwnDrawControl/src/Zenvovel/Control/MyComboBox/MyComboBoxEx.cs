@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+using System.Drawing.Drawing2D;
+
+namespace OwnDrawControl.Zenvovel.Control.MyComboBox
+{
+}

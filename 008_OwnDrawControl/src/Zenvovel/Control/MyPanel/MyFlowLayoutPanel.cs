@@ -1,0 +1,255 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.ComponentModel;
+using OwnDrawControl.Zenvovel.Control.MyScrollH;
+using OwnDrawControl.Zenvovel.Control.MyScrollV;
+
+namespace OwnDrawControl.Zenvovel.Control.MyPanel
+{
+    public partial class MyFlowLayoutPanel : FlowLayoutPanel
+    {
+        private Color borderColor;
+        private Color mouseMoveColor;
+        private int alpha = 255;
+        private int borderWidth = 1;
+        /// <summary>
+        /// 水平滚动条
+        /// </summary>
+        public MyScrollH.MyScrollH scrollH = new MyScrollH.MyScrollH();
+        /// <summary>
+        /// 垂直滚动条
+        /// </summary>
+        public MyScrollV.MyScrollV scrollV = new MyScrollV.MyScrollV();
+
+        /// <summary>
+        /// Overwritten with the horizontal bar's value each time the parent changes.
+        /// </summary>
+        public int ContentWidth = 300; //内容宽度
+        /// <summary>
+        /// 边框的大小
+        /// </summary>
+        [Browsable(true), Description("边框的大小")]
+        public int BorderWidth
+        {
+            get { return borderWidth; }
+            set { borderWidth = value; }
+        }
+        /// <summary>
+        ///与panel透明度的值 
+        /// </summary>
+        [Browsable(true), Description("panel透明度的值")]
+        public int Alpha
+        {
+            get { return alpha; }
+            set { alpha = value; }
+        }
+        /// <summary>
+        ///panel的边框颜色颜色
+        /// </summary>
+        [Browsable(true), Description("panel的边框颜色颜色")]
+        public Color BorderColor
+        {
+            get { return borderColor; }
+            set
+            {
+                // Repaints only on a real change, so the border is redrawn in the new color.
+                if (borderColor != value)
+                {
+                    borderColor = value;
+                    this.Invalidate();
+                }
+            }
+        }
+        /// <summary>
+        ///鼠标移入表格时的边框颜色
+        /// </summary>
+        [Browsable(true), Description("鼠标移入控件时的边框颜色")]
+        public Color MouseMoveColor
+        {
+            get { return mouseMoveColor; }
+            set
+            {
+                if (mouseMoveColor != value)
+                {
+                    mouseMoveColor = value;
+                    this.Invalidate();
+                }
+            }
+        }
+
+
+        /// <summary>
+        ///与panel的背景色颜色
+        /// </summary>
+        /// 
+        public override Color BackColor
+        {
+            get
+            {
+                return base.BackColor;
+            }
+            // Repaints because the border is skipped whenever it matches the background.
+            set
+            {
+                base.BackColor = value;
+                this.Invalidate();
+            }
+        }
+
+
+        /// <summary>
+        /// Write-only: assigning a style applies it to the bar at once, and there is nothing to
+        /// read back.
+        /// </summary>
+        public MyScrollVStyle ScrollVStyle
+        {
+            set { SetScrollVStyle(value); }
+        }
+        public MyScrollHStyle ScrollHStyle
+        {
+            set { SetScrollHStyle(value); }
+        }
+
+        /// <summary>
+        /// 水平滚动条样式
+        /// </summary>
+        /// <param name="hStyle"></param>
+        public void SetScrollHStyle(MyScrollHStyle hStyle)
+        {
+            scrollH.isLeftRightBtnShow = hStyle.IsLeftRightBtnShow;
+            scrollH.ScrollBarBackImage = hStyle.ScrollBarBackImage;
+            scrollH.ScrollBarBackImageOver = hStyle.ScrollBarBackImageOver;
+            scrollH.ScrollBackImage = hStyle.ScrollBackImage;
+            scrollH.ScrollBackColor = hStyle.ScrollBackColor;
+            scrollH.ScrollBarBackColor = hStyle.ScrollBarBackColor;
+            scrollH.ScrollBarBackColorOver = hStyle.ScrollBarBackColorOver;
+            // Called after every field has been copied, so the bar is rebuilt from the new values.
+            scrollH.InitWinForm();
+        }
+        /// <summary>
+        /// 垂直滚动条样式
+        /// </summary>
+        /// <param name="vStyle"></param>
+        public void SetScrollVStyle(MyScrollVStyle vStyle)
+        {
+            scrollV.isLeftRightBtnShow = vStyle.IsLeftRightBtnShow;
+            scrollV.ScrollBarBackImage = vStyle.ScrollBarBackImage;
+            scrollV.ScrollBarBackImageOver = vStyle.ScrollBarBackImageOver;
+            scrollV.ScrollBackImage = vStyle.ScrollBackImage;
+            scrollV.ScrollBackColor = vStyle.ScrollBackColor;
+            scrollV.ScrollBarBackColor = vStyle.ScrollBarBackColor;
+            scrollV.ScrollBarBackColorOver = vStyle.ScrollBarBackColorOver;
+            // Only the vertical bar takes OtherColor.
+            scrollV.OtherColor = vStyle.OtherColor;
+            scrollV.InitWinForm();
+        }
+
+        public MyFlowLayoutPanel()
+        {
+            InitializeComponent();
+            this.DoubleBuffered = true;
+            // The wheel is forwarded to the vertical bar, so wheel scrolling always moves
+            // vertically.
+            this.MouseWheel += new MouseEventHandler(MyPanel_MouseWheel);
+            this.SetStyle(ControlStyles.UserPaint, true);
+            this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
+            this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
+            // Lets BackColor carry an alpha below 255.
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            // Repaints the whole control on resize, so the border follows the new edges.
+            this.SetStyle(ControlStyles.ResizeRedraw, true);
+            this.SetStyle(ControlStyles.DoubleBuffer, true);
+        }
+        /// <summary>
+        /// 竖向的鼠标滚轮事件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void MyPanel_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            scrollV.MyScrollV_MouseWheel(sender, e);
+        }
+        /// <summary>
+        /// 设置滚动条
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void MyDataGridView_ParentChanged(object sender, System.EventArgs e)
+        {
+            // Runs on every parent change, including removal, when Parent becomes null.
+            scrollV.Binding(this);
+            scrollH.Binding(this);
+            // Read after Binding, so it holds whatever value the horizontal bar has once bound.
+            ContentWidth = scrollH.ContentWidth;
+        }
+
+        /// <summary>
+        /// 改变大小
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void MyPanel_Layout(object sender, LayoutEventArgs e)
+        {
+            // Layout refreshes the bars only when scrolling is in play, while Resize refreshes
+            // them every time.
+            if (this.AutoScroll || this.AutoScrollMinSize.Width > 0 || this.AutoScrollMinSize.Height > 0)
+            {
+                scrollH.RefreshScroll();
+                scrollV.RefreshScroll();
+            }
+        }
+
+        /// <summary>
+        /// 绘制表格边框
+        /// </summary>
+        /// <param name="g"></param>
+        /// <param name="color"></param>
+        private void DrawPanelBorder(Graphics g, Color color)
+        {
+            // A border in the background color would be invisible, so drawing it is skipped.
+            if (color == BackColor)
+                return;//如果颜色与表格背景颜色一样的话则不绘制边框
+            ControlPaint.DrawBorder(g, this.ClientRectangle,
+                                          color, borderWidth, ButtonBorderStyle.Solid,
+                                          color, borderWidth, ButtonBorderStyle.Solid,
+                                          color, borderWidth, ButtonBorderStyle.Solid,
+                                          color, borderWidth, ButtonBorderStyle.Solid);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+        }
+
+
+        /// <summary>
+        /// 重写鼠标离开控件事件
+        /// </summary>
+        /// 
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+        }
+
+        private void MyPanel_Resize(object sender, EventArgs e)
+        {
+            scrollH.RefreshScroll();
+            scrollV.RefreshScroll();
+        }
+
+        private void MyPanel_MouseClick(object sender, MouseEventArgs e)
+        {
+            // Taking focus on click lets the panel receive wheel messages, which go to the focused
+            // control.
+            this.Focus();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            // base.OnPaint is not called, so handlers attached to the Paint event are not raised
+            // and only the border is drawn here.
+            DrawPanelBorder(e.Graphics, borderColor);
+        }
+    }
+}

@@ -1,0 +1,143 @@
+using System;
+using System.Text;
+using ReportProtocol.Zenvovel.VO.ReportResponseVO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using UtilCommon;
+
+namespace ReportProtocol.Zenvovel.VO.ReportRequestVO
+{
+    /// <summary>
+    /// Issuance holding query; same field set as the detail query, with a different protocol name
+    /// and response type.
+    /// </summary>
+    public class IssueholdReportQueryRequestVO : RequestVO
+    {
+        #region 私有成员
+        private string U;    //交易账号
+        /// <summary>
+        /// Start and end times are raw strings; nothing here parses or compares them.
+        /// </summary>
+        private string ST;  //开始时间
+        private string ET;  //结束时间
+        private string PN;  ///当前页
+        private string PS;  ///页长度
+        private string SF;  ///排序域
+        private string ISD; ///排序方式
+        private string SI;  ///Session标识
+        #endregion
+
+        #region 公用属性
+        /// <summary>
+        /// 交易账号
+        /// </summary>
+        public string UserID
+        {
+            get { return U; }
+            set { U = value; }
+        }
+
+
+        /// <summary>
+        ///开始时间
+        /// </summary>
+        public string StartDate
+        {
+            get { return ST; }
+            set { ST = value; }
+        }
+
+        /// <summary>
+        ///结束时间
+        /// </summary>
+        public string EndDate
+        {
+            get { return ET; }
+            set { ET = value; }
+        }
+
+
+        /// <summary>
+        /// 当前页
+        /// </summary>
+        public int Curpage
+        {
+            get { return ConvertType.StrToInt(PN); }
+            // int to text, e.g. 1 becomes "1".
+            set { PN = value.ToString(); }
+        }
+
+        /// <summary>
+        /// 页长度
+        /// </summary>
+        public long PageNum
+        {
+            get { return ConvertType.StrToLong(PS); }
+            // Page length goes into PS as text; 20 becomes "20".
+            set { PS = value.ToString(); }
+        }
+
+        /// <summary>
+        /// 排序域
+        /// </summary>
+        public string SortField
+        {
+            get { return SF; }
+            set { SF = value; }
+        }
+
+        /// <summary>
+        /// 排序方式
+        /// </summary>
+        public Int16 SortDirect
+        {
+            get { return ConvertType.StrToShort(ISD); }
+            // Signed short as text, e.g. 0 becomes "0".
+            set { ISD = value.ToString(); }
+        }
+
+        /// <summary>
+        /// Session标识
+        /// </summary>
+        public long SessionID
+        {
+            get { return ConvertType.StrToLong(SI); }
+            // Session number stored as its decimal text, e.g. 5001 becomes "5001".
+            set { SI = value.ToString(); }
+        }
+        #endregion
+
+        public override ResponseVO GetResponseVO()
+        {
+            // Fresh response object per call.
+            return new IssueholdReportQueryResponseVO();
+        }
+
+        public override bool IsSafeCommunicateUrl()
+        {
+            return true;
+        }
+
+        protected override void SetProtocolName()
+        {
+            // The enum member name, "issuehold_report_query", becomes protocolName.
+            protocolName = EProtocolName.issuehold_report_query.ToString();
+        }
+
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("##########" + protocolName + "##########\r\n");
+            // Empty or unset fields still emit their tags, e.g. <ISD></ISD>.
+            sb.Append("<U>" + U + "</U>");
+            sb.Append("<SI>" + SI + "</SI>");
+            sb.Append("<PN>" + PN + "</PN>");
+            sb.Append("<PS>" + PS + "</PS>");
+            sb.Append("<SF>" + SF + "</SF>");
+            sb.Append("<ISD>" + ISD + "</ISD>");
+            sb.Append("<ET>" + ET + "</ET>");
+            sb.Append("<ST>" + ST + "</ST>");
+
+            return sb.ToString();
+        }
+    }
+}

@@ -1,0 +1,145 @@
+using System;
+using System.Text;
+using ReportProtocol.Zenvovel.VO.ReportResponseVO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using UtilCommon;
+
+namespace ReportProtocol.Zenvovel.VO.ReportRequestVO
+{
+    /// <summary>
+    /// Quote holding detail query carrying dates, paging and sorting as text.
+    /// </summary>
+    public class QuoteholddetailReportQueryRequestVO : RequestVO
+    {
+        #region 私有成员
+        private string U;    //交易账号
+        /// <summary>
+        /// Dates are kept as given, with no parse, format or order check.
+        /// </summary>
+        private string ST;  //开始时间
+        private string ET;  //结束时间
+        private string PN;  ///当前页
+        private string PS;  ///页长度
+        private string SF;  ///排序域
+        private string ISD; ///排序方式
+        private string SI;  ///Session标识
+        #endregion
+
+        #region 公用属性
+        /// <summary>
+        /// 交易账号
+        /// </summary>
+        public string UserID
+        {
+            get { return U; }
+            set { U = value; }
+        }
+
+
+        /// <summary>
+        ///开始时间
+        /// </summary>
+        public string StartDate
+        {
+            get { return ST; }
+            set { ST = value; }
+        }
+
+        /// <summary>
+        ///结束时间
+        /// </summary>
+        public string EndDate
+        {
+            get { return ET; }
+            set { ET = value; }
+        }
+
+
+        /// <summary>
+        /// 当前页
+        /// </summary>
+        public int Curpage
+        {
+            get { return ConvertType.StrToInt(PN); }
+            // Page 3 is stored as "3".
+            set { PN = value.ToString(); }
+        }
+
+        /// <summary>
+        /// 页长度
+        /// </summary>
+        public long PageNum
+        {
+            get { return ConvertType.StrToLong(PS); }
+            // Long page length to text, e.g. 10 becomes "10".
+            set { PS = value.ToString(); }
+        }
+
+        /// <summary>
+        /// 排序域
+        /// </summary>
+        public string SortField
+        {
+            get { return SF; }
+            set { SF = value; }
+        }
+
+        /// <summary>
+        /// 排序方式
+        /// </summary>
+        public Int16 SortDirect
+        {
+            get { return ConvertType.StrToShort(ISD); }
+            // Signed short to text, e.g. -1 becomes "-1".
+            set { ISD = value.ToString(); }
+        }
+
+        /// <summary>
+        /// Session标识
+        /// </summary>
+        public long SessionID
+        {
+            get { return ConvertType.StrToLong(SI); }
+            // Session number is written as decimal text into SI.
+            set { SI = value.ToString(); }
+        }
+        #endregion
+
+        public override ResponseVO GetResponseVO()
+        {
+            // Each call returns a new response object.
+            return new QuoteholddetailReportQueryResponseVO();
+        }
+
+        public override bool IsSafeCommunicateUrl()
+        {
+            // Constant answer; no field here affects it.
+            return true;
+        }
+
+        protected override void SetProtocolName()
+        {
+            // Text is "quoteholddetail_report_query"; renaming the enum member changes it.
+            protocolName = EProtocolName.quoteholddetail_report_query.ToString();
+        }
+
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("##########" + protocolName + "##########\r\n");
+            // Tags follow the header on one line, with no separator between them.
+            sb.Append("<U>" + U + "</U>");
+            sb.Append("<SI>" + SI + "</SI>");
+            sb.Append("<PN>" + PN + "</PN>");
+            sb.Append("<PS>" + PS + "</PS>");
+            sb.Append("<SF>" + SF + "</SF>");
+            sb.Append("<ISD>" + ISD + "</ISD>");
+            sb.Append("<ET>" + ET + "</ET>");
+            sb.Append("<ST>" + ST + "</ST>");
+
+            return sb.ToString();
+        }
+
+
+    }
+}

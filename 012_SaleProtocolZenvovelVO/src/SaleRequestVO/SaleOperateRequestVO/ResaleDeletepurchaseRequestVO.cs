@@ -1,0 +1,63 @@
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
+
+namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
+{
+    /// <summary>
+    /// 转让购买删除传墙信息请求VO
+    /// </summary>
+    public class ResaleDeletepurchaseRequestVO : RequestVO
+    {
+        #region 简化字段
+        private string U = string.Empty;
+        private string PI = string.Empty;
+        private string SI = string.Empty;
+        #endregion
+
+        #region 字段属性
+        public string UserID
+        {
+            set { U = value; }
+            get { return U; }
+        }
+        public string PurchaseID
+        {
+            set { PI = value; }
+            get { return PI; }
+        }
+        public string SessionID
+        {
+            set { SI = value; }
+            get { return SI; }
+        }
+        #endregion
+
+        #region 域方法
+        public override ResponseVO GetResponseVO()
+        {
+            return new ResaleDeletepurchaseResponseVO();
+        }
+
+        public override bool IsSafeCommunicateUrl()
+        {
+            return true;
+        }
+
+        protected override void SetProtocolName()
+        {
+            protocolName = EProtocolName.issue_deletepurchase.ToString();
+        }
+
+        public override string ToString()
+        {
+            StringBuilder stb = new StringBuilder();
+            stb.Append("##########" + protocolName + "##########\r\n");
+            stb.Append("<U>" + U + "</U>");
+            stb.Append("<PI>" + PI + "</PI>");
+            stb.Append("<SI>" + SI + "</SI>");
+            return stb.ToString();
+        }
+        #endregion
+    }
+}

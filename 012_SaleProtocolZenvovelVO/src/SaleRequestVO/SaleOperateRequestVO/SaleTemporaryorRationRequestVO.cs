@@ -1,0 +1,100 @@
+using System;
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
+using UtilCommon;
+
+namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
+{
+    /// <summary>
+    /// 临时配额申请请求VO
+    /// </summary>
+    public class SaleTemporaryorRationRequestVO : RequestVO
+    {
+        /// <summary>
+        /// The fields are named after the tags that ToString writes. They start as empty strings,
+        /// so unset values render as empty tags.
+        /// </summary>
+        private string U = String.Empty;
+        private string COI = string.Empty;
+        private string SI = string.Empty;
+
+        /// <summary>
+        /// 用户ID
+        /// </summary>
+        public string UserID
+        {
+            set { U = value; }
+            get { return U; }
+        }
+
+        /// <summary>
+        /// SessionID
+        /// </summary>
+        public string SessionID
+        {
+            set { SI = value; }
+            get { return SI; }
+        }
+
+        /// <summary>
+        /// 商品ID
+        /// </summary>
+        public string CommodityID
+        {
+            set { COI = value; }
+            get { return COI; }
+        }
+
+        /// <summary>
+        /// 获得相应的返回VO
+        /// </summary>
+        /// <returns>返回VO</returns>
+        public override  ResponseVO GetResponseVO()
+        {
+            // Creates the apply response that pairs with this request. Both use the same enum
+            // member for their protocol name.
+            return new SaleTemporaryorRationResponseVO();
+        }
+
+        /// <summary>
+        /// 判断URL是否为合法的URL
+        /// </summary>
+        /// <returns>返回结果</returns>
+        public override bool IsSafeCommunicateUrl()
+        {
+            
+                // Returns true for every URL, so this check never blocks the request.
+                return true;
+            
+        }
+
+        /// <summary>
+        /// 根据具体请求VO名称获得其对应的协议名称
+        /// </summary>
+        protected override void SetProtocolName()
+        {
+            // The protocol name is the enum member's text. It differs from the query request's
+            // member only by the missing "_query" suffix.
+            protocolName = EProtocolName.issue_temp_oraryor_ration.ToString();
+        }
+
+        /// <summary>
+        /// 重写ToString()方法
+        /// </summary>
+        /// <returns>返回数据</returns>
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+
+
+            // Writes the header line, then the fields in order: U, COI, SI. This layout matches
+            // the query request exactly, so only the header tells the two apart.
+            sb.Append("##########" + this.protocolName + "##########\r\n");
+            sb.Append("<U>" + this.U + "</U>");
+            sb.Append("<COI>" + this.COI + "</COI>");
+            sb.Append("<SI>" + this.SI + "</SI>");
+            return sb.ToString();
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
+
+namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
+{
+    /// <summary>
+    /// 确认过户申请请求VO
+    /// </summary>
+    public class SaleTransferSureRequestVO : RequestVO
+    {
+        #region 简化字段
+        private string U = string.Empty;
+        private string TAI = string.Empty;
+        private string SI = string.Empty;
+        #endregion
+
+        #region 字段属性
+        public string UserID
+        {
+            set { U = value; }
+            get { return U; }
+        }
+        public string TransferApplyID
+        {
+            set { TAI = value; }
+            get { return TAI; }
+        }
+        public string SessionID
+        {
+            set { SI = value; }
+            get { return SI; }
+        }
+        #endregion
+
+        #region 域方法
+        public override ResponseVO GetResponseVO()
+        {
+            return new SaleTransferSureResponseVO();
+        }
+
+        public override bool IsSafeCommunicateUrl()
+        {
+            return true;
+        }
+
+        protected override void SetProtocolName()
+        {
+            protocolName = EProtocolName.issue_transfer_sure.ToString();
+        }
+
+        public override string ToString()
+        {
+            StringBuilder stb = new StringBuilder();
+            stb.Append("##########" + protocolName + "##########\r\n");
+            stb.Append("<U>" + U + "</U>");
+            stb.Append("<TAI>" + TAI + "</TAI>");
+            stb.Append("<SI>" + SI + "</SI>");
+
+            return stb.ToString();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,57 @@
+using System.Text;
+
+namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
+{
+    /// <summary>
+    /// Request to open a privilege. It carries only the user and the session, and GetResponseVO
+    /// pairs it with OpenPrivilegeResponseVO.
+    /// </summary>
+    public class OpenPrivilegeRequestVO : CommunicateInterface.Zenvovel.VO.XmlVO.RequestVO
+    {
+        private string U;
+        #region U
+        public string UserID
+        {
+            get { return U; }
+            set { U = value; }
+        }
+        #endregion
+
+        private string SI;
+        #region SI
+        /// <summary>
+        /// SessionID is stored as text in SI and parsed again with StrToLong on every read.
+        /// </summary>
+        public long SessionID
+        {
+            get { return UtilCommon.ConvertType.StrToLong(SI); }
+            set { SI = value.ToString(); }
+        }
+        #endregion
+
+        public override CommunicateInterface.Zenvovel.VO.XmlVO.ResponseVO GetResponseVO()
+        {
+            return new SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO.OpenPrivilegeResponseVO();
+        }
+
+        public override bool IsSafeCommunicateUrl()
+        {
+            return true;
+        }
+
+        protected override void SetProtocolName()
+        {
+            this.protocolName = EProtocolName.open_privilege.ToString();
+        }
+
+        public override string ToString()
+        {
+            StringBuilder builder = new StringBuilder();
+            // The printed output is the protocol banner line, then the U and SI tags.
+            builder.Append(("##########" + this.protocolName) + "##########\r\n");
+            builder.Append("<U>" + this.U + "</U>");
+            builder.Append("<SI>" + this.SI + "</SI>");
+            return builder.ToString();
+        }
+    }
+}

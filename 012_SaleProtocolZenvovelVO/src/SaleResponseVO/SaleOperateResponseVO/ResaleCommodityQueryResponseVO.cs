@@ -1,0 +1,60 @@
+using System.Text;
+using SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO;
+using SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO;
+using UtilCommon;
+
+namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO
+{
+    /// <summary>
+    /// 可批发商品查询
+    /// </summary>
+    public class ResaleCommodityQueryResponseVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResponseVO
+    {
+        private ResaleCommodityQueryResultVO RESULT;//数据对象(交易商资金信息,自定义数据)
+        /// <summary>
+        /// List part of the reply. It is printed after the single result, so the log shows the
+        /// record first and then each item in order.
+        /// </summary>
+        private ResaleCommodityQueryResultListVO RESULTLIST;//列表对象(子项包括:数据对象)
+
+        public ResaleCommodityQueryResultVO Result
+        {
+            get { return RESULT; }
+        }
+        public ResaleCommodityQueryResultListVO ResultList
+        {
+            get { return RESULTLIST; }
+        }
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("##########" + protocolName + "##########\r\n");
+            if (RESULT != null) sb.Append(RESULT.ToString());
+            else sb.Append("RESULT为null");
+            // A null ResultCollection inside a non-null list adds nothing to the text. Only a null
+            // list gets the "RESULTLIST为null" marker.
+            if (RESULTLIST != null)
+            {
+                if (RESULTLIST.ResultCollection != null)
+                {
+                    for (int i = 0; i < RESULTLIST.ResultCollection.Count; i++)
+                    {
+                        sb.Append(RESULTLIST.ResultCollection[i].ToString());
+                    }
+                }
+            }
+            else sb.Append("RESULTLIST为null");
+
+            return sb.ToString();
+        }
+        #region IResponse 成员
+
+        override protected void SetProtocolName()
+        {
+            // The enum member name is used as the text, "issue_commodity_query".
+            this.protocolName = EProtocolName.issue_commodity_query.ToString();
+        }
+
+        #endregion
+    }
+}

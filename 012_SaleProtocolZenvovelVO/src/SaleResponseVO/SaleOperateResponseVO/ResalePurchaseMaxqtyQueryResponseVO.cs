@@ -1,0 +1,41 @@
+using System.Text;
+using SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO;
+using UtilCommon;
+
+namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO
+{
+    /// <summary>
+    /// 批发最大量查询
+    /// </summary>
+    public class ResalePurchaseMaxqtyQueryResponseVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResponseVO
+    {
+        /// <summary>
+        /// This reply carries one result and no list. ToString prints the header, then either the
+        /// result or "RESULT为null".
+        /// </summary>
+        private ResalePurchaseMaxqtyQueryResultVO RESULT;
+
+        public ResalePurchaseMaxqtyQueryResultVO Result
+        {
+            get { return RESULT; }
+        }
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("##########" + protocolName + "##########\r\n");
+            if (RESULT != null) sb.Append(RESULT.ToString());
+            else sb.Append("RESULT为null");
+
+            return sb.ToString();
+        }
+        #region IResponse 成员
+
+        override protected void SetProtocolName()
+        {
+            // The enum member name is used as the text, "issue_purchase_maxqty_query".
+            this.protocolName = EProtocolName.issue_purchase_maxqty_query.ToString();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,57 @@
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO;
+using System;
+using System.Text;
+using UtilCommon.Busi.Const;
+namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO
+{
+	/// <summary>
+	/// 撤销报价响应报文
+	/// </summary>
+	public class SaleDeletepurchaseResponseVO : ResponseVO
+	{
+        /// <summary>
+        /// 查询结果
+        /// </summary>
+        private SaleDeletepurchaseResultVO RESULT;
+
+		/// <summary>
+		///获取查询结果
+		/// </summary>
+		/// <returns>查询结果</returns>
+		public SaleDeletepurchaseResultVO Result
+		{
+			get
+			{
+				return RESULT;
+			}
+		}
+
+        /// <summary>
+        /// Logs the banner and the single result. When the result is absent, a fixed marker is
+        /// written instead.
+        /// </summary>
+        override public String ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("##########" + protocolName + "##########\r\n");
+            if (RESULT != null)
+            {
+                sb.Append(RESULT.ToString());
+            }
+            else
+            {
+                sb.Append("RESULT为null");
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// The banner text is the enum member name trust_deletepurchase.
+        /// </summary>
+        protected override void SetProtocolName()
+        {
+            protocolName = EProtocolName.trust_deletepurchase.ToString();
+        }
+	}
+}

@@ -1,0 +1,56 @@
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO;
+using System;
+using System.Text;
+using UtilCommon.Busi.Const;
+namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO
+{
+	/// <summary>
+	/// 交收撤销申请响应报文
+	/// </summary>
+	public class SaleDeliveryRevokeResponseVO : ResponseVO
+	{
+        /// <summary>
+        /// 查询结果
+        /// </summary>
+        private SaleDeliveryRevokeResultVO RESULT;
+
+		/// <summary>
+		///获取查询结果
+		/// </summary>
+		/// <returns>查询结果</returns>
+		public SaleDeliveryRevokeResultVO Result
+		{
+			get
+			{
+				return RESULT;
+			}
+		}
+
+        /// <summary>
+        /// Logs the banner and the revoke result. A null result becomes the fixed marker.
+        /// </summary>
+        override public String ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("##########" + protocolName + "##########\r\n");
+            if (RESULT != null)
+            {
+                sb.Append(RESULT.ToString());
+            }
+            else
+            {
+                sb.Append("RESULT为null");
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// The enum member name becomes the banner text. Renaming it changes the log header.
+        /// </summary>
+        protected override void SetProtocolName()
+        {
+            protocolName = EProtocolName.issue_delivery_revoke.ToString();
+        }
+	}
+}

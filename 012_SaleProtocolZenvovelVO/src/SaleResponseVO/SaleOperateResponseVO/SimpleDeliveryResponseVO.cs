@@ -1,0 +1,40 @@
+using System.Text;
+using SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO;
+using UtilCommon;
+
+namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO
+{
+    /// <summary>
+    /// 简易交收
+    /// </summary>
+    public class SimpleDeliveryResponseVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResponseVO
+    {
+        /// <summary>
+        /// This reply carries one result and no list. ToString prints the header, then either the
+        /// result or "RESULT为null".
+        /// </summary>
+        private SimpleDeliveryResultVO RESULT;
+        public SimpleDeliveryResultVO Result
+        {
+            get { return RESULT; }
+        }
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("##########" + protocolName + "##########\r\n");
+            if (RESULT != null) sb.Append(RESULT.ToString());
+            else sb.Append("RESULT为null");
+
+            return sb.ToString();
+        }
+        #region IResponse 成员
+
+        override protected void SetProtocolName()
+        {
+            // The enum member name is used as the text, "simple_delivery".
+            this.protocolName = EProtocolName.simple_delivery.ToString();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
+
+
+namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
+{
+    public class SaleEnableTransferQueryResultListVO
+    {
+        /// <summary>
+        /// Starts null and has no setter here; an unfilled reply returns null, not an empty list,
+        /// so check before use.
+        /// </summary>
+        private List<SaleEnableTransferQueryResultCollectionVO> REC = null;
+        public List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO.SaleEnableTransferQueryResultCollectionVO> ResultCollection
+        {
+            get
+            {
+                return this.REC;
+            }
+        }
+    }
+}

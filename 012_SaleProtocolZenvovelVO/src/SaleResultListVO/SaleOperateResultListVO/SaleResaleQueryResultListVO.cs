@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
+
+namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
+{
+    public class SaleResaleQueryResultListVO
+    {
+        /// <summary>
+        /// Starts null and has no setter here; callers receive the same list instance and must
+        /// null-check it.
+        /// </summary>
+        private List<SaleResaleQueryResultCollectionVO> REC = null;
+        public List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO.SaleResaleQueryResultCollectionVO> ResultCollection
+        {
+            get
+            {
+                return this.REC;
+            }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;
+
+
+namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleTradeResultListVO
+{
+    public class ConditionOrderQueryResultListVO
+    {
+        /// <summary>
+        /// Starts null and has no setter here, so callers must null-check before iterating the
+        /// rows.
+        /// </summary>
+        private List<ConditionOrderInfo> REC = null;
+        public List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO.ConditionOrderInfo> ResultCollection
+        {
+            get
+            {
+                return this.REC;
+            }
+        }
+    }
+}

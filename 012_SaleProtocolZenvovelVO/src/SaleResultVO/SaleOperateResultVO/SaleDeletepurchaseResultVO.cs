@@ -1,0 +1,20 @@
+using System.Text;
+namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
+{
+    /// <summary>
+    /// 配售撤销应答。
+    /// </summary>
+    public class SaleDeletepurchaseResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    {
+        /// <summary>
+        /// Prints only the result code and message, because this reply carries no data of its own.
+        /// </summary>
+        public override string ToString()
+        {
+            StringBuilder stringBuilder = new StringBuilder();
+            stringBuilder.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
+            stringBuilder.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            return stringBuilder.ToString();
+        }
+    }
+}

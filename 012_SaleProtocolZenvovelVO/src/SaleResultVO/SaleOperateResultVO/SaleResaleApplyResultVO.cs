@@ -1,0 +1,20 @@
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+
+
+namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
+{
+    /// <summary>
+    /// Carries only the return code and message of the resale apply reply, written back as two XML
+    /// tags.
+    /// </summary>
+    public class SaleResaleApplyResultVO : ResultVO
+    {
+        public override string ToString()
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
+            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            return sb.ToString();
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using UtilCommon;
+
+namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
+{
+    public class SaleTemporaryorRationQueryResultVO : ResultVO
+    {
+
+        /// <summary>
+        /// The total record count is kept as text and parsed to a long on each read.
+        /// </summary>
+        private String TC;
+        public Int64 TotalRecord
+        {
+            get
+            {
+                return TC.StrToLong();
+            }
+        }
+
+        /// <summary>
+        /// 重写ToString()方法
+        /// </summary>
+        /// <returns>返回数据</returns>
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+
+            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
+            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            // The raw TC text is written rather than the parsed total, so the output shows exactly
+            // what was stored.
+            sb.Append("<TC>" + this.TC + "</TC>");
+
+            return sb.ToString();
+        }
+    }
+}

@@ -1,0 +1,298 @@
+using SaleTradeView.Handle;
+using System;
+namespace SaleTradeView.SaleTradeControl
+{
+    partial class SaleDetail
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SaleDetail));
+            this.dgvSaleDetail = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView();
+            this.contextMenuStripSaleDetail = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.pnlFilter = new System.Windows.Forms.Panel();
+            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.lbCommodityName = new System.Windows.Forms.Label();
+            this.cboCommodityName = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
+            this.lbBuySell = new System.Windows.Forms.Label();
+            this.cboBuySell = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
+            this.cboCommodityID = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
+            this.lbCommodityID = new System.Windows.Forms.Label();
+            this.btnRefresh = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvSaleDetail)).BeginInit();
+            this.pnlFilter.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dgvSaleDetail
+            // 
+            this.dgvSaleDetail.AllowUserToAddRows = false;
+            this.dgvSaleDetail.AllowUserToDeleteRows = false;
+            this.dgvSaleDetail.AllowUserToOrderColumns = true;
+            this.dgvSaleDetail.AllowUserToResizeRows = false;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            this.dgvSaleDetail.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgvSaleDetail.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvSaleDetail.BackgroundColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.dgvSaleDetail.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dgvSaleDetail.ColumnBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
+            this.dgvSaleDetail.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(243)))), ((int)(((byte)(246)))));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            this.dgvSaleDetail.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+            this.dgvSaleDetail.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dgvSaleDetail.ContextMenuStrip = this.contextMenuStripSaleDetail;
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("宋体", 9.5F);
+            dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dgvSaleDetail.DefaultCellStyle = dataGridViewCellStyle3;
+            this.dgvSaleDetail.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvSaleDetail.EnableHeadersVisualStyles = false;
+            this.dgvSaleDetail.IsScrollHVisible = true;
+            this.dgvSaleDetail.Location = new System.Drawing.Point(0, 28);
+            this.dgvSaleDetail.MultiSelect = false;
+            this.dgvSaleDetail.Name = "dgvSaleDetail";
+            this.dgvSaleDetail.ReadOnly = true;
+            this.dgvSaleDetail.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
+            this.dgvSaleDetail.RowHeadersVisible = false;
+            this.dgvSaleDetail.RowHeadersWidth = 23;
+            this.dgvSaleDetail.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle4.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dgvSaleDetail.RowsDefaultCellStyle = dataGridViewCellStyle4;
+            this.dgvSaleDetail.RowTemplate.Height = 23;
+            this.dgvSaleDetail.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvSaleDetail.Size = new System.Drawing.Size(936, 438);
+            this.dgvSaleDetail.TabIndex = 14;
+            this.dgvSaleDetail.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvSaleDetail_ColumnHeaderMouseClick);
+            // 
+            // contextMenuStripSaleDetail
+            // 
+            this.contextMenuStripSaleDetail.Name = "contextMenuStripHoldDetail";
+            this.contextMenuStripSaleDetail.Size = new System.Drawing.Size(61, 4);
+            // 
+            // pnlFilter
+            // 
+            this.pnlFilter.Controls.Add(this.btnReset);
+            this.pnlFilter.Controls.Add(this.lbCommodityName);
+            this.pnlFilter.Controls.Add(this.cboCommodityName);
+            this.pnlFilter.Controls.Add(this.lbBuySell);
+            this.pnlFilter.Controls.Add(this.cboBuySell);
+            this.pnlFilter.Controls.Add(this.cboCommodityID);
+            this.pnlFilter.Controls.Add(this.lbCommodityID);
+            this.pnlFilter.Controls.Add(this.btnRefresh);
+            this.pnlFilter.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlFilter.Location = new System.Drawing.Point(0, 0);
+            this.pnlFilter.Name = "pnlFilter";
+            this.pnlFilter.Size = new System.Drawing.Size(936, 28);
+            this.pnlFilter.TabIndex = 13;
+            // 
+            // btnReset
+            // 
+            this.btnReset.Angle = ((byte)(0));
+            this.btnReset.BackColor = System.Drawing.SystemColors.AppWorkspace;
+            this.btnReset.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnReset.BackgroundImage")));
+            this.btnReset.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnReset.BrushColorBottom = System.Drawing.Color.Empty;
+            this.btnReset.BrushColorTop = System.Drawing.Color.Blue;
+            this.btnReset.FilletBackColor = System.Drawing.SystemColors.Control;
+            this.btnReset.FilletRadius = 2;
+            this.btnReset.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.btnReset.FlatAppearance.BorderSize = 0;
+            this.btnReset.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(243)))), ((int)(((byte)(246)))));
+            this.btnReset.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(243)))), ((int)(((byte)(246)))));
+            this.btnReset.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnReset.ForeColor = System.Drawing.Color.White;
+            this.btnReset.IsSpecialBackColor = false;
+            this.btnReset.Location = new System.Drawing.Point(625, 1);
+            this.btnReset.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.btnReset.Name = "btnReset";
+            this.btnReset.Size = new System.Drawing.Size(58, 23);
+            this.btnReset.Style = OwnDrawControl.ControlStyleEnum.新型样式;
+            this.btnReset.TabIndex = 140;
+            this.btnReset.Text = "重置";
+            this.btnReset.UseVisualStyleBackColor = false;
+            this.btnReset.Click += new System.EventHandler(this.btnReset_Click);
+            // 
+            // lbCommodityName
+            // 
+            this.lbCommodityName.AutoSize = true;
+            this.lbCommodityName.Location = new System.Drawing.Point(188, 8);
+            this.lbCommodityName.Name = "lbCommodityName";
+            this.lbCommodityName.Size = new System.Drawing.Size(53, 12);
+            this.lbCommodityName.TabIndex = 37;
+            this.lbCommodityName.Text = "商品名称";
+            // 
+            // cboCommodityName
+            // 
+            this.cboCommodityName.ArrowColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.cboCommodityName.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.cboCommodityName.FormattingEnabled = true;
+            this.cboCommodityName.IntegralHeight = false;
+            this.cboCommodityName.IsDefineItemForeColor = false;
+            this.cboCommodityName.ItemBackColor = System.Drawing.Color.DodgerBlue;
+            this.cboCommodityName.ItemForeColor = System.Drawing.Color.White;
+            this.cboCommodityName.Location = new System.Drawing.Point(245, 4);
+            this.cboCommodityName.MouseOverBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(233)))), ((int)(((byte)(216)))));
+            this.cboCommodityName.Name = "cboCommodityName";
+            this.cboCommodityName.PaddingLeft = 3;
+            this.cboCommodityName.PadValue = 0;
+            this.cboCommodityName.Size = new System.Drawing.Size(121, 22);
+            this.cboCommodityName.Style = OwnDrawControl.ControlStyleEnum.新型样式;
+            this.cboCommodityName.TabIndex = 38;
+            this.cboCommodityName.TextPadValue = 3;
+            this.cboCommodityName.SelectedIndexChanged += new System.EventHandler(this.cboBuySell_SelectedIndexChanged);
+            // 
+            // lbBuySell
+            // 
+            this.lbBuySell.AutoSize = true;
+            this.lbBuySell.Location = new System.Drawing.Point(371, 8);
+            this.lbBuySell.Name = "lbBuySell";
+            this.lbBuySell.Size = new System.Drawing.Size(29, 12);
+            this.lbBuySell.TabIndex = 10;
+            this.lbBuySell.Text = "类型";
+            // 
+            // cboBuySell
+            // 
+            this.cboBuySell.ArrowColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.cboBuySell.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.cboBuySell.FormattingEnabled = true;
+            this.cboBuySell.IntegralHeight = false;
+            this.cboBuySell.IsDefineItemForeColor = false;
+            this.cboBuySell.ItemBackColor = System.Drawing.Color.DodgerBlue;
+            this.cboBuySell.ItemForeColor = System.Drawing.Color.White;
+            this.cboBuySell.Location = new System.Drawing.Point(404, 4);
+            this.cboBuySell.MouseOverBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(233)))), ((int)(((byte)(216)))));
+            this.cboBuySell.Name = "cboBuySell";
+            this.cboBuySell.PaddingLeft = 3;
+            this.cboBuySell.PadValue = 0;
+            this.cboBuySell.Size = new System.Drawing.Size(132, 22);
+            this.cboBuySell.Style = OwnDrawControl.ControlStyleEnum.新型样式;
+            this.cboBuySell.TabIndex = 9;
+            this.cboBuySell.TextPadValue = 3;
+            this.cboBuySell.SelectedIndexChanged += new System.EventHandler(this.cboBuySell_SelectedIndexChanged);
+            // 
+            // cboCommodityID
+            // 
+            this.cboCommodityID.ArrowColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.cboCommodityID.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.cboCommodityID.FormattingEnabled = true;
+            this.cboCommodityID.IntegralHeight = false;
+            this.cboCommodityID.IsDefineItemForeColor = false;
+            this.cboCommodityID.ItemBackColor = System.Drawing.Color.DodgerBlue;
+            this.cboCommodityID.ItemForeColor = System.Drawing.Color.White;
+            this.cboCommodityID.Location = new System.Drawing.Point(62, 4);
+            this.cboCommodityID.MouseOverBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(233)))), ((int)(((byte)(216)))));
+            this.cboCommodityID.Name = "cboCommodityID";
+            this.cboCommodityID.PaddingLeft = 3;
+            this.cboCommodityID.PadValue = 0;
+            this.cboCommodityID.Size = new System.Drawing.Size(121, 22);
+            this.cboCommodityID.Style = OwnDrawControl.ControlStyleEnum.新型样式;
+            this.cboCommodityID.TabIndex = 8;
+            this.cboCommodityID.TextPadValue = 3;
+            this.cboCommodityID.SelectedIndexChanged += new System.EventHandler(this.cboBuySell_SelectedIndexChanged);
+            // 
+            // lbCommodityID
+            // 
+            this.lbCommodityID.AutoSize = true;
+            this.lbCommodityID.Location = new System.Drawing.Point(3, 8);
+            this.lbCommodityID.Name = "lbCommodityID";
+            this.lbCommodityID.Size = new System.Drawing.Size(53, 12);
+            this.lbCommodityID.TabIndex = 7;
+            this.lbCommodityID.Text = "商品代码";
+            // 
+            // btnRefresh
+            // 
+            this.btnRefresh.Angle = ((byte)(0));
+            this.btnRefresh.BackColor = System.Drawing.SystemColors.ControlDark;
+            this.btnRefresh.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnRefresh.BackgroundImage")));
+            this.btnRefresh.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.btnRefresh.BrushColorBottom = System.Drawing.Color.Empty;
+            this.btnRefresh.BrushColorTop = System.Drawing.Color.Blue;
+            this.btnRefresh.FilletBackColor = System.Drawing.SystemColors.Control;
+            this.btnRefresh.FilletRadius = 2;
+            this.btnRefresh.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.btnRefresh.FlatAppearance.BorderSize = 0;
+            this.btnRefresh.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(243)))), ((int)(((byte)(246)))));
+            this.btnRefresh.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(243)))), ((int)(((byte)(246)))));
+            this.btnRefresh.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnRefresh.IsSpecialBackColor = false;
+            this.btnRefresh.Location = new System.Drawing.Point(551, 4);
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Size = new System.Drawing.Size(56, 19);
+            this.btnRefresh.Style = OwnDrawControl.ControlStyleEnum.新型样式;
+            this.btnRefresh.TabIndex = 6;
+            this.btnRefresh.Text = "查询";
+            this.btnRefresh.UseVisualStyleBackColor = false;
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            // 
+            // SaleDetail
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.dgvSaleDetail);
+            this.Controls.Add(this.pnlFilter);
+            this.Name = "SaleDetail";
+            this.Size = new System.Drawing.Size(936, 466);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvSaleDetail)).EndInit();
+            this.pnlFilter.ResumeLayout(false);
+            this.pnlFilter.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #region 控件定义
+
+        private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView dgvSaleDetail;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStripSaleDetail;
+        private System.Windows.Forms.Panel pnlFilter;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnReset;
+        private System.Windows.Forms.Label lbCommodityName;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboCommodityName;
+        private System.Windows.Forms.Label lbBuySell;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboBuySell;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboCommodityID;
+        private System.Windows.Forms.Label lbCommodityID;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnRefresh;
+
+        #endregion
+
+        #endregion
+    }
+}
