@@ -28,5 +28,8 @@ namespace BillProtocol.Zenvovel.VO
         delivery_address_update = 23,
         delivery_address_def = 24,
         outbill_query_all = 25,
+        add_bill_apply = 26,
+        bill_unregister_query = 27,
+        add_bill_query = 28,
     }
 }

@@ -36,6 +36,9 @@ namespace DirectsellProtocol.Zenvovel.VO
 		dlvr_time_query,				//交割时间段查询
 		dlvrstatus_query,		        //交易订单交割实施状态查询
         order_dlvrprop_query,           //定价交割品属性查询
-		gagebill_qty_query				//暂扣/提货量查询
+		gagebill_qty_query,				//暂扣/提货量查询
+		dlvr_match_bill,				//仓单配对代替仓单查询
+		dlvr_match_log,					//仓单配对日志查询
+		dlvr_matchdispose				//仓单配对查询
     }
 }

@@ -16,6 +16,7 @@ namespace SaleProtocol.Zenvovel.VO
         holddetail_query,//查询持仓明细
         commodity_data_query,//查询商品行情
         commodity_query,//查询可交易商品
+        commodity_query_initial,//查询默认商品信息
         query_buyorsell_quantity,//订单买卖方向可报量查询
         trade_sum_query,//行情查询(分时线)
         sysstatus_query,//查询系统状态
@@ -31,6 +32,8 @@ namespace SaleProtocol.Zenvovel.VO
         sale_detail_query,//查看订货详细信息
         user_privilege_query,//查询用户操作权限
         open_privilege,//商户权限开通
+        lable_sell_num_query,//查询标签商品已售数量
+        recommendfirm_query,//推荐客户代理客户查询
         issue_trustplan_query,//委托交收计划可供查询
         warehouse_query,//仓库查询可供申请量
         issue_trust_bill_query,//委托交收仓单可供查询
@@ -48,6 +51,7 @@ namespace SaleProtocol.Zenvovel.VO
         issue_ratioassign_sure,//指定交收数量分配确认
         issue_radiotrade_query,//指定交收交易结果查询
         issue_specassign_order_query,//点名方式交收匹配订单查询
+        issue_specassign_order,//全部指派订单提交
         issue_specassign_trade_query,//点名方式交收交易结果查询
         issue_commodity_query,//转让商品列表查询
         issue_purchase_maxqty_query,//查询转让购买最大量
@@ -79,5 +83,7 @@ namespace SaleProtocol.Zenvovel.VO
         issue_resale_cancel,//撤销转卖申请
         simple_delivery_fund_query,//简单现货交割货款计算请求
         simple_delivery,//简单现货交割货款验证请求
+        issue_temp_oraryor_ration_query,//临时配额查询
+        issue_temp_oraryor_ration,//临时配额申请
     }
 }

@@ -1,6 +1,5 @@
 using System.Text;
 using System.Xml.Serialization;
-using CommunicateInterface.Zenvovel.IVO;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 using BillProtocol.Zenvovel.VO.BillResultVO;
 

@@ -3,7 +3,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 using UtilCommon;
-using BillProtocol.Zenvovel.VO.XmlVO;
 
 namespace BillProtocol.Zenvovel.VO.BillResultCollectionVO
 {

@@ -3,7 +3,6 @@ using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 using UtilCommon;
-using BillProtocol.Zenvovel.VO.XmlVO;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 
 namespace BillProtocol.Zenvovel.VO.BillResultVO

@@ -289,5 +289,21 @@ namespace ReportProtocol
         /// 非标直接清算资金信息 DirectsellFundsInfoReportQueryResponseVO  功能号：10821
         /// </summary>
         directsellfundsinfo_report_query,
+        /// <summary>
+        /// 交易商历史奖励欠款报表查询 SaleKFirmRewardBillHReporQueryRequestVO
+        /// </summary>
+        sale_kfirmrewardbill_report_query,
+        /// <summary>
+        /// 交易商申请定金配售确认报表查询 SaleRationReportQueryRequestVO
+        /// </summary>
+        sale_ration_report_query,
+        /// <summary>
+        /// 交易商定金配售明细报表查询 SaleTemporaryorRationReportQueryRequestVO
+        /// </summary>
+        sale_temporaryorration_report_query,
+        /// <summary>
+        /// 交易商定金待配售确认报表查询 SaletoBeRationedReportQueryRequestVO
+        /// </summary>
+        toberationed_report_query,
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using ReportProtocol.Zenvovel.VO.ReportQuerySortPageVO;
 using UtilCommon;
 using ReportProtocol.Zenvovel.VO.ReportResultVO;
 using CommunicateInterface;

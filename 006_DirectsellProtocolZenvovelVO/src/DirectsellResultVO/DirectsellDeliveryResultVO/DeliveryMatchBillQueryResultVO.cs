@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Text;
 using UtilCommon;
-using CommunicateInterface.Zenvovel.VO.Enums;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 
 namespace DirectsellProtocol.Zenvovel.VO.DirectsellResultVO.DirectsellDeliveryResultVO

@@ -2,7 +2,6 @@ using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO;
 using System;
 using System.Text;
-using UtilCommon.Busi.Const;
 namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO
 {
 	/// <summary>

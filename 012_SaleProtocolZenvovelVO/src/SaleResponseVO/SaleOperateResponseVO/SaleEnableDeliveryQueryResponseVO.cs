@@ -3,7 +3,6 @@ using SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO;
 using SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO;
 using System;
 using System.Text;
-using UtilCommon.Busi.Const;
 namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO
 {
 	/// <summary>

@@ -3,7 +3,6 @@ using SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleTradeResultListVO;
 using SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO;
 using System;
 using System.Text;
-using UtilCommon.Busi.Const;
 namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO
 {
 	/// <summary>

@@ -130,6 +130,21 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollect
         }
 
         /// <summary>
+        /// 供货商代码
+        /// </summary>
+        private string SUI = string.Empty;
+
+        /// <summary>
+        /// Gets the supply ID.
+        /// </summary>
+        /// <value>The supply ID.</value>
+        public string SupplyID {
+            get {
+                return this.SUI;
+            }
+        }
+
+        /// <summary>
         /// 重写ToString()
         /// </summary>
         /// <returns></returns>
@@ -145,6 +160,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollect
             sRtn.Append("<DQ>" + this.DQ + "</DQ>");
             sRtn.Append("<HF>" + this.HF + "</HF>");
             sRtn.Append("<HT>" + this.HT + "</HT>");
+            sRtn.Append("<SUI>" + this.SUI + "</SUI>");
             return sRtn.ToString();
         }
     }

@@ -402,14 +402,86 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollect
         }
 
         /// <summary>
+        /// 代扣增值税
+        /// </summary>
+        private string WHAF = string.Empty;
+
+        /// <summary>
+        /// Gets or sets the withhold added fee.
+        /// </summary>
+        /// <value>The withhold added fee.</value>
+        public double WithholdAddedFee {
+            get {
+                return ConvertType.StrToDouble(this.WHAF);
+            }
+            set {
+                this.WHAF = value.ToString();
+            }
+        }
+
+        /// <summary>
+        /// 代扣城建税
+        /// </summary>
+        private string WHCF = string.Empty;
+
+        /// <summary>
+        /// Gets or sets the withhold city fee.
+        /// </summary>
+        /// <value>The withhold city fee.</value>
+        public double WithholdCityFee {
+            get {
+                return ConvertType.StrToDouble(this.WHCF);
+            }
+            set {
+                this.WHCF = value.ToString();
+            }
+        }
+
+        /// <summary>
+        /// 代扣教育费附加
+        /// </summary>
+        private string WHEF = string.Empty;
+
+        /// <summary>
+        /// Gets or sets the withhold educational fee.
+        /// </summary>
+        /// <value>The withhold educational fee.</value>
+        public double WithholdEducationalFee {
+            get {
+                return ConvertType.StrToDouble(this.WHEF);
+            }
+            set {
+                this.WHEF = value.ToString();
+            }
+        }
+
+        /// <summary>
+        /// 佣金
+        /// </summary>
+        private string CF = string.Empty;
+
+        /// <summary>
+        /// Gets or sets the commission fee.
+        /// </summary>
+        /// <value>The commission fee.</value>
+        public double CommissionFee {
+            get {
+                return ConvertType.StrToDouble(this.CF);
+            }
+            set {
+                this.CF = value.ToString();
+            }
+        }
+
+        /// <summary>
         /// 重写ToString()
         /// </summary>
         /// <returns></returns>
         public override string ToString() {
             // Output order differs from declaration. COI comes before ON and TI, and TST, declared
-            // after TY, is written last. Tags match field names. Positional readers must use TN,
+            // after TY, is written after PON. Tags match field names. Positional readers must use TN,
             // COI, ON, TI, TY, TP, TQ, TPM, OP, CPL, CAT, TF, ACF, WF, IF, TRF, TT, PI, OT, PON,
-            // TST.
+            // TST, WHAF, WHCF, WHEF, CF.
             StringBuilder sRtn = new StringBuilder();
             sRtn.Append("<TN>" + this.TN + "</TN>");
             sRtn.Append("<COI>" + this.COI + "</COI>");
@@ -432,6 +504,10 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollect
             sRtn.Append("<OT>" + this.OT + "</OT>");
             sRtn.Append("<PON>" + this.PON + "</PON>");
             sRtn.Append("<TST>" + this.TST + "</TST>");
+            sRtn.Append("<WHAF>" + this.WHAF + "</WHAF>");
+            sRtn.Append("<WHCF>" + this.WHCF + "</WHCF>");
+            sRtn.Append("<WHEF>" + this.WHEF + "</WHEF>");
+            sRtn.Append("<CF>" + this.CF + "</CF>");
             return sRtn.ToString();
         }
     }

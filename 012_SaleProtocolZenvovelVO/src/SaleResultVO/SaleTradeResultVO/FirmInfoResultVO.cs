@@ -43,6 +43,10 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
         private string DF = string.Empty;
         /// <summary>持有费。</summary>
         private string HF = string.Empty;
+        /// <summary>委托服务费支出。</summary>
+        private string PCF = string.Empty;
+        /// <summary>委托服务费收入。</summary>
+        private string ICF = string.Empty;
         #endregion
         #region 属性
         /// <summary>
@@ -176,10 +180,24 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
         {
             get { return HF; }
         }
+        /// <summary>
+        /// 委托服务费支出。
+        /// </summary>
+        public string PayoutCommissionFee
+        {
+            get { return PCF; }
+        }
+        /// <summary>
+        /// 委托服务费收入。
+        /// </summary>
+        public string IncomeCommissionFee
+        {
+            get { return ICF; }
+        }
         #endregion
 
         /// <summary>
-        /// Prints all eighteen amounts in the same order as the fields are declared, after RETCODE
+        /// Prints all twenty amounts in the same order as the fields are declared, after RETCODE
         /// and MESSAGE. The tag names match the field names exactly, so renaming a field changes
         /// the printed text.
         /// </summary>
@@ -207,6 +225,8 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
             stringBuilder.Append("<AF>" + AF + "</AF>");
             stringBuilder.Append("<DF>" + DF + "</DF>");
             stringBuilder.Append("<HF>" + HF + "</HF>");
+            stringBuilder.Append("<PCF>" + PCF + "</PCF>");
+            stringBuilder.Append("<ICF>" + ICF + "</ICF>");
 
             return stringBuilder.ToString();
         }

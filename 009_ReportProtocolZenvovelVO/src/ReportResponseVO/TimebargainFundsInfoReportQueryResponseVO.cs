@@ -1,0 +1,94 @@
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using ReportProtocol.Zenvovel.VO.ReportResultVO;
+using ReportProtocol.Zenvovel.VO.ReportResultListVO;
+
+namespace ReportProtocol.Zenvovel.VO.ReportResponseVO
+{
+    /// <summary>
+    /// 分时资金信息报表查询响应VO
+    /// </summary>
+    public class TimebargainFundsInfoReportQueryResponseVO : ResponseVO
+    {
+        /// <summary>
+        /// 返回结果信息
+        /// </summary>
+        private TimebargainFundsInfoReportQueryResultVO RESULT;
+
+        /// <summary>
+        /// 分时资金信息报表查询结果集信息
+        /// </summary>
+        private TimebargainFundsInfoReportQueryResultListVO RESULTLIST;
+
+        /// <summary>
+        /// 返回结果信息
+        /// </summary>
+        public TimebargainFundsInfoReportQueryResultVO Result
+        {
+            get
+            {
+                return this.RESULT;
+            }
+        }
+
+        /// <summary>
+        /// 分时资金信息报表查询结果集信息
+        /// </summary>
+        public TimebargainFundsInfoReportQueryResultListVO ResultList
+        {
+            get
+            {
+                return this.RESULTLIST;
+            }
+        }
+
+        /// <summary>
+        /// 设置协议名称
+        /// </summary>
+        protected override void SetProtocolName()
+        {
+            this.protocolName = EProtocolName.timebargainfundsinfo_report_query.ToString();
+        }
+
+        /// <summary>
+        /// 获取返回结果信息
+        /// </summary>
+        /// <returns></returns>
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("##########" + this.protocolName + "##########\r\n");
+
+            if (this.RESULT != null)
+            {
+                sb.Append(this.RESULT.ToString());
+            }
+            else
+            {
+                sb.Append("RESULT为null");
+            }
+            sb.Append("\r\n");
+
+            if (this.RESULTLIST != null)
+            {
+                if (this.RESULTLIST.TimebargainFundsInfoReportQueryList != null)
+                {
+                    for (int i = 0; i < this.RESULTLIST.TimebargainFundsInfoReportQueryList.Count; i++)
+                    {
+                        sb.Append(this.RESULTLIST.TimebargainFundsInfoReportQueryList[i].ToString() + "\r\n");
+                    }
+                }
+                else
+                {
+                    sb.Append("RESULTLIST.TimebargainFundsInfoReportQueryList为null");
+                }
+            }
+            else
+            {
+                sb.Append("RESULTLIST为null");
+            }
+
+            return sb.ToString();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using ReportProtocol.Zenvovel.VO.ReportResultCollectionVO;
+
+namespace ReportProtocol.Zenvovel.VO.ReportResultListVO
+{
+    /// <summary>
+    /// 现货交易委托单报表查询结果集VO
+    /// </summary>
+    public class QuoteorderReportQueryResultListVO
+    {
+        /// <summary>
+        /// 现货交易委托单报表查询结果集合
+        /// </summary>
+        private List<QuoteorderReportQueryResultCollectionVO> REC = null;
+
+        /// <summary>
+        /// 现货交易委托单报表查询结果集合
+        /// </summary>
+        public List<QuoteorderReportQueryResultCollectionVO> QuoteorderReportQueryList
+        {
+            get { return this.REC; }
+        }
+    }
+}
