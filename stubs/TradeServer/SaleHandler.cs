@@ -1,22 +1,1574 @@
 // Stand-in trading server (not part of the client): the Sale module's protocols.
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.Linq;
+using System.Text;
 using System.Xml.Linq;
 
 namespace TradeServer
 {
+    /// <summary>A seeded sale plan: a consignment (trust) plan, an issue (resale) plan or a specified assignment.</summary>
+    public class SalePlan
+    {
+        public const string Trust = "trust";
+        public const string Issue = "issue";
+        public const string Assign = "assign";
+
+        public string ID { get; set; }
+
+        public string Kind { get; set; }
+
+        public string CommodityID { get; set; }
+
+        public decimal Price { get; set; }
+
+        /// <summary>Quantity offered, and how much of it is taken by applications.</summary>
+        public long Quantity { get; set; }
+
+        public long Taken { get; set; }
+
+        public long MaxQty { get; set; }
+
+        public long MinQty { get; set; }
+
+        public DateTime Start { get; set; }
+
+        public DateTime End { get; set; }
+
+        public XElement Seed { get; set; }
+
+        public string Attr(string name, string defaultValue = "0")
+        {
+            return Seed == null ? defaultValue : (string)Seed.Attribute(name) ?? defaultValue;
+        }
+    }
+
     /// <summary>
-    /// Sale protocols, answered from this module's in-memory state seeded from the data file's &lt;Sale&gt; section.
+    /// A request a user made that is not an order: a consignment application, a purchase, an issue purchase, a
+    /// resale, a delivery, a transfer, a specified-assignment order or a ration. Status numbers per kind are
+    /// given in SaleApplication's constants.
+    /// </summary>
+    public class SaleApplication
+    {
+        public const string TrustApply = "trust_apply";           // AS: 0 applied, 1 revoked
+        public const string TrustPurchase = "trust_purchase";     // OS: 1 applied, 2 deleted
+        public const string IssueApply = "issue_apply";           // STA: 1 applied, 2 deleted
+        public const string Resale = "resale";                    // RS: 0 applied, 1 cancelled
+        public const string Delivery = "delivery";                // DS: 0 applied, 1 confirmed, 2 revoked
+        public const string Transfer = "transfer";                // STA: 0 unconfirmed, 1 confirmed, 2 revoked
+        public const string SpecAssign = "spec_assign";           // 0 ordered
+        public const string Ration = "ration";                    // 0 applied
+        public const string Condition = "condition";              // 0 waiting, 1 withdrawn
+
+        public long ID { get; set; }
+
+        public string Kind { get; set; }
+
+        public string User { get; set; }
+
+        public string CommodityID { get; set; }
+
+        public string PlanID { get; set; }
+
+        public string WarehouseID { get; set; }
+
+        public long Quantity { get; set; }
+
+        public decimal Price { get; set; }
+
+        public int Status { get; set; }
+
+        public DateTime Time { get; set; }
+
+        public DateTime Updated { get; set; }
+
+        /// <summary>Funds and holding this application keeps frozen until it ends.</summary>
+        public decimal FrozenFunds { get; set; }
+
+        public long FrozenQty { get; set; }
+
+        /// <summary>Fees (delivery: delivery, insurance, storage, trustee; transfer: transfer, insurance, storage, trustee).</summary>
+        public decimal[] Fees { get; set; }
+
+        /// <summary>The other request fields as sent.</summary>
+        public Dictionary<string, string> Fields { get; private set; }
+
+        public SaleApplication()
+        {
+            Fields = new Dictionary<string, string>();
+            Fees = new decimal[4];
+        }
+
+        public string Field(string tag)
+        {
+            string v;
+            return Fields.TryGetValue(tag, out v) ? v : string.Empty;
+        }
+    }
+
+    public class Warehouse
+    {
+        public string ID { get; set; }
+
+        public string Name { get; set; }
+
+        public List<string> Commodities { get; set; }
+    }
+
+    /// <summary>
+    /// Sale protocols, answered from this module's in-memory state seeded from the data file's &lt;Sale&gt; section:
+    /// the market (orders, trades, holdings, hold details, funds and fund flows per user), plans, applications,
+    /// warehouses and privileges.
     /// </summary>
     public class SaleHandler : ModuleHandler
     {
+        #region error codes (015_SYSCommon/ErrorCode.xml, 销售)
+
+        public const long ErrNoFunds = -307100000001;
+        public const long ErrNoHolding = -307100000002;
+        public const long ErrNoPrivilege = -307100000003;
+        public const long ErrNoOrder = -307100000004;
+        public const long ErrFullyTraded = -307100000005;
+        public const long ErrAlreadyWithdrawn = -307100000006;
+        public const long ErrUnknownCommodity = -307100000007;
+        public const long ErrBadOrder = -307100000008;
+        public const long ErrPriceOutOfRange = -307100000009;
+        public const long ErrPendingGone = -307100000010;
+        public const long ErrOwnPending = -307100000011;
+        public const long ErrSameSide = -307100000012;
+        public const long ErrPendingQty = -307100000013;
+        public const long ErrNoApplication = -307100000014;
+        public const long ErrBadState = -307100000015;
+        public const long ErrQtyExceeded = -307100000016;
+
+        private static readonly Dictionary<long, string> Messages = new Dictionary<long, string>
+        {
+            { ErrNoFunds, "可用资金不足" },
+            { ErrNoHolding, "可用持仓不足" },
+            { ErrNoPrivilege, "您尚未开通此项权限" },
+            { ErrNoOrder, "委托单不存在" },
+            { ErrFullyTraded, "委托已全部成交，不能撤单" },
+            { ErrAlreadyWithdrawn, "委托已撤单，不能重复撤单" },
+            { ErrUnknownCommodity, "商品不存在" },
+            { ErrBadOrder, "委托价格或数量无效" },
+            { ErrPriceOutOfRange, "委托价格超出涨跌幅限制" },
+            { ErrPendingGone, "挂单不存在或已全部成交" },
+            { ErrOwnPending, "不能摘自己的挂单" },
+            { ErrSameSide, "摘单方向与挂单方向相同" },
+            { ErrPendingQty, "摘单数量超过挂单剩余数量" },
+            { ErrNoApplication, "申请记录不存在" },
+            { ErrBadState, "申请记录当前状态不能进行此操作" },
+            { ErrQtyExceeded, "申请数量超过可申请数量" }
+        };
+
+        #endregion
+
+        private long nextApplicationNo = 30001;
+
         public SaleHandler(Server server, XElement data)
             : base(server)
         {
+            Market = new Market(() => State.Now);
+            Plans = new List<SalePlan>();
+            Applications = new List<SaleApplication>();
+            Warehouses = new List<Warehouse>();
+            Privileged = new HashSet<string>();
+            MembershipFee = 0;
+            Load(data);
+            Register();
         }
 
         public override IEnumerable<string> Keys
         {
             get { return new[] { "SaleTrader", "SaleDelivery", "SalePurchase" }; }
         }
+
+        #region state
+
+        /// <summary>Orders, trades, holdings, hold details, accounts and fund flows of the sale market.</summary>
+        public Market Market { get; private set; }
+
+        public List<SalePlan> Plans { get; private set; }
+
+        /// <summary>Every non-order request (see SaleApplication.Kind).</summary>
+        public List<SaleApplication> Applications { get; private set; }
+
+        public List<Warehouse> Warehouses { get; private set; }
+
+        /// <summary>Users who opened the pick privilege (open_privilege).</summary>
+        public HashSet<string> Privileged { get; private set; }
+
+        public decimal MembershipFee { get; set; }
+
+        public IEnumerable<SaleApplication> ApplicationsOf(string user, string kind)
+        {
+            return Applications.Where(a => a.User == user && a.Kind == kind);
+        }
+
+        private void Load(XElement data)
+        {
+            if (data == null)
+            {
+                return;
+            }
+            Market.Load(data);
+            MembershipFee = (decimal?)data.Attribute("MembershipFee") ?? 0;
+            DateTime today = State.Now.Date;
+            foreach (XElement w in data.Elements("Warehouse"))
+            {
+                Warehouses.Add(new Warehouse
+                {
+                    ID = (string)w.Attribute("ID"),
+                    Name = (string)w.Attribute("Name"),
+                    Commodities = ((string)w.Attribute("Commodities") ?? string.Empty).Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList()
+                });
+            }
+            foreach (XElement p in data.Elements("Plan"))
+            {
+                Plans.Add(new SalePlan
+                {
+                    ID = (string)p.Attribute("ID"),
+                    Kind = (string)p.Attribute("Kind"),
+                    CommodityID = (string)p.Attribute("Commodity"),
+                    Price = (decimal?)p.Attribute("Price") ?? 0,
+                    Quantity = (long?)p.Attribute("Qty") ?? 0,
+                    MaxQty = (long?)p.Attribute("MaxQty") ?? 0,
+                    MinQty = (long?)p.Attribute("MinQty") ?? 1,
+                    Start = today.AddDays(-((int?)p.Attribute("StartDaysAgo") ?? 10)),
+                    End = today.AddDays((int?)p.Attribute("EndDaysAhead") ?? 30),
+                    Seed = p
+                });
+            }
+            foreach (XElement p in data.Elements("Privilege"))
+            {
+                Privileged.Add((string)p.Attribute("User"));
+            }
+        }
+
+        #endregion
+
+        private void Register()
+        {
+            // 交易 [SaleTrader]
+            Protocols["order"] = Order;
+            Protocols["order_wd"] = OrderWithdraw;
+            Protocols["my_order_query"] = MyOrderQuery;
+            Protocols["trade_query"] = TradeQuery;
+            Protocols["hold_query"] = HoldQuery;
+            Protocols["holddetail_query"] = HoldDetailQuery;
+            Protocols["firm_info"] = FirmInfo;
+            Protocols["firm_sum_info"] = FirmSumInfo;
+            Protocols["commodity_query"] = CommodityQuery;
+            Protocols["commodity_query_initial"] = CommodityQueryInitial;
+            Protocols["commodity_data_query"] = CommodityDataQuery;
+            Protocols["trade_sum_query"] = TradeSumQuery;
+            Protocols["query_buyorsell_quantity"] = BuySellQuantityQuery;
+            Protocols["sell_commodity_query"] = SellCommodityQuery;
+            Protocols["my_pending_order_query"] = PendingOrderQuery;
+            Protocols["conditionorder"] = ConditionOrder;
+            Protocols["conditionorder_wd"] = r => EndApplication(r, "ORDER_NO", SaleApplication.Condition, 0, 1);
+            Protocols["conditionorder_query"] = ConditionOrderQuery;
+            Protocols["consignment_query"] = r => Reply.Ok().Set("Q", Available(r.User, r["COI"]));
+            Protocols["rebuy_query"] = r => Reply.Ok().Set("Q", MaxBuyQty(r.User, r["COI"], Num(r, "RPR")));
+            Protocols["recommendfirm_query"] = RecommendFirmQuery;
+            Protocols["lable_sell_num_query"] = r => Reply.Ok().Set("COI", r["COI"]).Set("LID", r["LID"]).Set("QTY", Available(r.User, r["COI"]));
+            Protocols["sale_query"] = SaleQuery;
+            Protocols["sale_detail_query"] = SaleDetailQuery;
+            Protocols["issue_temp_oraryor_ration"] = RationApply;
+            Protocols["issue_temp_oraryor_ration_query"] = RationQuery;
+
+            // 行情 [SaleDelivery]
+            Protocols["commodity_hisprice_query"] = HisPriceQuery;
+
+            // 权限 [SalePurchase]
+            Protocols["open_privilege"] = OpenPrivilege;
+            Protocols["user_privilege_query"] = UserPrivilegeQuery;
+
+            // 寄售 [SalePurchase]
+            Protocols["issue_trustplan_query"] = TrustPlanQuery;
+            Protocols["warehouse_query"] = WarehouseQuery;
+            Protocols["issue_trust_bill_query"] = r => Reply.Ok().Add();
+            Protocols["issue_trust_apply"] = TrustApply;
+            Protocols["issue_trustapply_query"] = TrustApplyQuery;
+            Protocols["issue_trustapply_revoke"] = r => EndApplication(r, "AI", SaleApplication.TrustApply, 0, 1);
+            Protocols["trust_commodity_query"] = TrustCommodityQuery;
+            Protocols["trust_purchase_maxqty_query"] = r => PlanMaxQty(r, "TPI", SalePlan.Trust, "MAQ");
+            Protocols["trust_purchase"] = r => PlanPurchase(r, "TPI", SalePlan.Trust, "IQ", SaleApplication.TrustPurchase);
+            Protocols["trust_deletepurchase"] = r => EndApplication(r, "PI", SaleApplication.TrustPurchase, 1, 2);
+            Protocols["trust_purchaseorder_query"] = TrustPurchaseOrderQuery;
+            Protocols["trusttrade_query"] = r => Reply.Ok().Add();
+
+            // 配售、指派 [SalePurchase]
+            Protocols["issue_ratioassign_query"] = r => Reply.Ok().Add();
+            Protocols["issue_ratioassign_maxqty_query"] = r => Error(ErrNoApplication);
+            Protocols["issue_ratioassign_sure"] = r => Error(ErrNoApplication);
+            Protocols["issue_radiotrade_query"] = r => Reply.Ok().Add();
+            Protocols["issue_specassign_order"] = SpecAssignOrder;
+            Protocols["issue_specassign_order_query"] = SpecAssignOrderQuery;
+            Protocols["issue_specassign_trade_query"] = r => Reply.Ok().Add();
+
+            // 转售 [SalePurchase]
+            Protocols["issue_commodity_query"] = IssueCommodityQuery;
+            Protocols["issue_purchase_maxqty_query"] = r => PlanMaxQty(r, "IPI", SalePlan.Issue, "MAQ");
+            Protocols["issue_apply"] = r => PlanPurchase(r, "IPI", SalePlan.Issue, "AQ", SaleApplication.IssueApply);
+            Protocols["issue_apply_query"] = IssueApplyQuery;
+            Protocols["issue_deletepurchase"] = r => EndApplication(r, "PI", SaleApplication.IssueApply, 1, 2);
+            Protocols["issue_trade_query"] = r => Reply.Ok().Add();
+            Protocols["issue_maxresale_query"] = MaxResaleQuery;
+            Protocols["issue_resale_apply"] = ResaleApply;
+            Protocols["issue_resale_query"] = ResaleQuery;
+            Protocols["issue_resale_cancel"] = r => EndApplication(r, "RAI", SaleApplication.Resale, 0, 1);
+
+            // 提货 [SaleDelivery]
+            Protocols["issue_enable_delivery_query"] = r => Reply.Ok().Add(Market.HoldingsOf(r.User).Where(h => h.Available > 0).Select(h => Reply.Rec("COI", h.CommodityID, "DQ", h.Available)));
+            Protocols["issue_warehouse_query"] = IssueWarehouseQuery;
+            Protocols["issue_delivery_fund_apply"] = DeliveryFundApply;
+            Protocols["issue_delivery_apply"] = DeliveryApply;
+            Protocols["simple_delivery_fund_query"] = SimpleDeliveryFundQuery;
+            Protocols["simple_delivery"] = DeliveryApply;
+            Protocols["issue_delivery_query"] = DeliveryQuery;
+            Protocols["issue_delivery_revoke"] = r => EndApplication(r, "DAI", SaleApplication.Delivery, 0, 2);
+            Protocols["issue_delivery_sure"] = r => ConfirmApplication(r, "DAI", SaleApplication.Delivery);
+            Protocols["issue_verifycode_apply"] = r => Reply.Ok();
+            Protocols["issueget_interval_num"] = IntervalNum;
+            Protocols["issueget_labelled"] = Labelled;
+            Protocols["issueget_selectnum"] = SelectNum;
+            Protocols["submit_num"] = SubmitNum;
+
+            // 转让 [SaleDelivery]
+            Protocols["issue_enable_transfer_query"] = r => Reply.Ok().Add(Market.HoldingsOf(r.User).Where(h => h.Available > 0).Select(h => Reply.Rec("COI", h.CommodityID, "TQ", h.Available)));
+            Protocols["issue_transfer_fund_apply"] = TransferFundApply;
+            Protocols["issue_transfer_apply"] = TransferApply;
+            Protocols["issue_transfer_query"] = TransferQuery;
+            Protocols["issue_transfer_revoke"] = r => EndApplication(r, "TAI", SaleApplication.Transfer, 0, 2);
+            Protocols["issue_transfer_sure"] = r => ConfirmApplication(r, "TAI", SaleApplication.Transfer);
+        }
+
+        #region helpers
+
+        public static Reply Error(long code)
+        {
+            return Reply.Error(code, Messages[code]);
+        }
+
+        public static long ErrorCodeOf(MarketError error)
+        {
+            switch (error)
+            {
+                case MarketError.UnknownCommodity: return ErrUnknownCommodity;
+                case MarketError.PriceOutOfRange: return ErrPriceOutOfRange;
+                case MarketError.NoFunds: return ErrNoFunds;
+                case MarketError.NoHolding: return ErrNoHolding;
+                case MarketError.NoOrder: return ErrNoOrder;
+                case MarketError.FullyTraded: return ErrFullyTraded;
+                case MarketError.AlreadyWithdrawn: return ErrAlreadyWithdrawn;
+                case MarketError.PendingGone: return ErrPendingGone;
+                case MarketError.OwnPending: return ErrOwnPending;
+                case MarketError.SameSide: return ErrSameSide;
+                case MarketError.PendingQuantityExceeded: return ErrPendingQty;
+                default: return ErrBadOrder;
+            }
+        }
+
+        /// <summary>A decimal field; a comma decimal separator (the client writes doubles in its culture) is read too.</summary>
+        private static decimal Num(Request r, string tag)
+        {
+            string text = (r[tag] ?? string.Empty).Trim();
+            if (text.IndexOf('.') < 0)
+            {
+                text = text.Replace(',', '.');
+            }
+            decimal v;
+            return decimal.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out v) ? v : 0;
+        }
+
+        private static string Day(DateTime d)
+        {
+            return d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+        }
+
+        private string NameOf(string commodityID)
+        {
+            Commodity c = Market.CommodityOf(commodityID);
+            return c == null ? string.Empty : c.Name;
+        }
+
+        private DateTime Today
+        {
+            get { return State.Now.Date; }
+        }
+
+        /// <summary>Buy 1 + 现货 1 = 1, buy + 仓单 2 = 2, sell + 现货 = 3, sell + 仓单 = 4, as the client combines them.</summary>
+        private static int TransactionCode(int buySell, int transactionType)
+        {
+            return buySell == 1 ? (transactionType == 2 ? 2 : 1) : (transactionType == 2 ? 4 : 3);
+        }
+
+        private long Available(string user, string commodityID)
+        {
+            Holding h = Market.HoldingOf(user, commodityID, false);
+            return h == null ? 0 : h.Available;
+        }
+
+        private long MaxBuyQty(string user, string commodityID, decimal price)
+        {
+            if (price <= 0 || Market.CommodityOf(commodityID) == null)
+            {
+                return 0;
+            }
+            return (long)Math.Floor(Market.AccountOf(user).Usable / (price * (1 + Market.FeeRateOf(commodityID))));
+        }
+
+        private SaleApplication NewApplication(Request r, string kind, string commodityID, long qty, decimal price, int status)
+        {
+            SaleApplication a = new SaleApplication
+            {
+                ID = nextApplicationNo++,
+                Kind = kind,
+                User = r.User,
+                CommodityID = commodityID,
+                Quantity = qty,
+                Price = price,
+                Status = status,
+                Time = State.Now,
+                Updated = State.Now
+            };
+            foreach (KeyValuePair<string, string> f in r.Fields)
+            {
+                if (f.Key != "U" && f.Key != "SI")
+                {
+                    a.Fields[f.Key] = f.Value;
+                }
+            }
+            Applications.Add(a);
+            Market.Touch();
+            return a;
+        }
+
+        private SaleApplication FindApplication(Request r, string idTag, string kind)
+        {
+            long id = r.Long(idTag, -1);
+            return Applications.FirstOrDefault(a => a.ID == id && a.Kind == kind && a.User == r.User);
+        }
+
+        /// <summary>Ends an application in state 'from' (revoke, delete, cancel): releases what it froze.</summary>
+        private Reply EndApplication(Request r, string idTag, string kind, int from, int to)
+        {
+            SaleApplication a = FindApplication(r, idTag, kind);
+            if (a == null)
+            {
+                return Error(ErrNoApplication);
+            }
+            if (a.Status != from)
+            {
+                return Error(ErrBadState);
+            }
+            Release(a);
+            a.Status = to;
+            a.Updated = State.Now;
+            if (a.PlanID != null)
+            {
+                SalePlan plan = Plans.FirstOrDefault(p => p.ID == a.PlanID);
+                if (plan != null && (kind == SaleApplication.TrustPurchase || kind == SaleApplication.IssueApply))
+                {
+                    plan.Taken -= a.Quantity;
+                }
+            }
+            Market.Touch();
+            return Reply.Ok();
+        }
+
+        private void Release(SaleApplication a)
+        {
+            if (a.FrozenFunds > 0)
+            {
+                Market.ReleaseFunds(a.User, a.FrozenFunds);
+                a.FrozenFunds = 0;
+            }
+            if (a.FrozenQty > 0)
+            {
+                Market.ReleaseHolding(a.User, a.CommodityID, a.FrozenQty, a.Kind == SaleApplication.Delivery);
+                a.FrozenQty = 0;
+            }
+        }
+
+        /// <summary>Confirms a delivery or transfer: the frozen goods leave the holding and the fees are paid.</summary>
+        private Reply ConfirmApplication(Request r, string idTag, string kind)
+        {
+            SaleApplication a = FindApplication(r, idTag, kind);
+            if (a == null)
+            {
+                return Error(ErrNoApplication);
+            }
+            if (a.Status != 0)
+            {
+                return Error(ErrBadState);
+            }
+            long qty = a.FrozenQty;
+            Release(a);
+            decimal cost = Market.RemoveHolding(a.User, a.CommodityID, qty);
+            decimal fee = a.Fees.Sum();
+            if (fee != 0)
+            {
+                Market.AddFlow(a.User, kind == SaleApplication.Delivery ? "交收费用" : "转让费用", -fee, a.ID, a.CommodityID);
+            }
+            if (kind == SaleApplication.Transfer && Market.Accounts.ContainsKey(a.Field("ABI")) && qty > 0)
+            {
+                Market.AddHolding(a.Field("ABI"), a.CommodityID, qty, Math.Round(cost / qty, 4), State.Now, 0);
+            }
+            a.Status = 1;
+            a.Updated = State.Now;
+            Market.Touch();
+            return Reply.Ok();
+        }
+
+        /// <summary>Per-unit fees of a commodity: delivery (or transfer), insurance, storage, trustee.</summary>
+        private decimal[] UnitFees(string commodityID, long qty, bool transfer)
+        {
+            Commodity c = Market.CommodityOf(commodityID);
+            if (c == null)
+            {
+                return new decimal[4];
+            }
+            return new[]
+            {
+                Market.Money(qty * c.AttrDecimal(transfer ? "TransferFee" : "DeliveryFee")),
+                Market.Money(qty * c.AttrDecimal("InsuranceFee")),
+                Market.Money(qty * c.AttrDecimal("StorageFee")),
+                Market.Money(qty * c.AttrDecimal("TrusteeFee"))
+            };
+        }
+
+        private Warehouse WarehouseOf(string id)
+        {
+            return Warehouses.FirstOrDefault(w => w.ID == id);
+        }
+
+        #endregion
+
+        #region orders
+
+        /// <summary>order: places an order (with PN: takes that resting order, which needs the privilege) → ON, OT, TR.</summary>
+        private Reply Order(Request r)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            long pendingNo = r.Long("PN");
+            if (pendingNo > 0 && !Privileged.Contains(r.User))
+            {
+                return Error(ErrNoPrivilege);
+            }
+            Order order;
+            MarketError error = Market.Place(r.User, r["COI"], (int)r.Long("BS"), Num(r, "OP"), r.Long("OQ"), (int)r.Long("OPT", 1), (int)r.Long("OC", 1), pendingNo, out order);
+            if (error != MarketError.None)
+            {
+                return Error(ErrorCodeOf(error));
+            }
+            if (r["TI"] != null)
+            {
+                order.Tags["TI"] = r["TI"];
+            }
+            return Reply.Ok()
+                .Set("ON", order.OrderNo)
+                .Set("OT", order.Time)
+                .Set("TR", (long)(watch.Elapsed.TotalMilliseconds * 1000));
+        }
+
+        /// <summary>order_wd: ON is a comma list; EON answers "ON:code" per order (0 withdrawn); RETCODE is the error when none could be withdrawn.</summary>
+        private Reply OrderWithdraw(Request r)
+        {
+            List<string> results = new List<string>();
+            long firstError = 0;
+            bool any = false;
+            foreach (string text in (r["ON"] ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                long orderNo;
+                MarketError error = long.TryParse(text.Trim(), out orderNo) ? Market.Withdraw(r.User, orderNo) : MarketError.NoOrder;
+                long code = error == MarketError.None ? 0 : ErrorCodeOf(error);
+                results.Add(text.Trim() + ":" + code);
+                if (code == 0)
+                {
+                    any = true;
+                }
+                else if (firstError == 0)
+                {
+                    firstError = code;
+                }
+            }
+            Reply reply = any || firstError == 0 ? Reply.Ok() : Error(firstError);
+            if (results.Count == 0)
+            {
+                reply = Error(ErrNoOrder);
+            }
+            return reply.Set("EON", string.Join(",", results));
+        }
+
+        /// <summary>my_order_query: the user's orders changed since UT (today's, or still resting) → R:TC, UT.</summary>
+        private Reply MyOrderQuery(Request r)
+        {
+            long since = r.Long("UT", -1);
+            DateTime today = Today;
+            List<Order> orders = Market.Orders.Where(o => o.User == r.User && o.Seq > since && (o.Time.Date == today || o.IsResting)).OrderBy(o => o.OrderNo).ToList();
+            return Reply.Ok().Set("TC", orders.Count).Set("UT", Market.Seq).Add(orders.Select(o => Reply.Rec(
+                "OPT", o.OrderType,
+                "COI", o.CommodityID,
+                "OP", o.Price,
+                "TST", TransactionCode(o.BuySell, o.TransactionType),
+                "ON", o.OrderNo,
+                "OQ", o.Quantity,
+                "OT", o.Time,
+                "OS", o.Status,
+                "BS", o.BuySell,
+                "BAL", o.Balance,
+                "WDT", o.WithdrawTime)));
+        }
+
+        /// <summary>trade_query: today's trades of the user after LTI, at most RECCNT (when positive), newest first.</summary>
+        private Reply TradeQuery(Request r)
+        {
+            long last = r.Long("LTI");
+            long count = r.Long("RECCNT", -1);
+            DateTime today = Today;
+            IEnumerable<Trade> trades = Market.TradesOf(r.User).Where(t => t.TradeNo > last && t.Time.Date == today).OrderBy(t => t.TradeNo);
+            if (count > 0)
+            {
+                trades = trades.Take((int)count);
+            }
+            List<Trade> list = trades.Reverse().ToList();
+            return Reply.Ok().Set("TC", list.Count).Set("REW", 1).Add(list.Select(t => TradeRec(r.User, t)));
+        }
+
+        private XElement TradeRec(string user, Trade t)
+        {
+            Order own = t.OrderOf(user);
+            Order other = t.CounterOrderOf(user);
+            int side = t.SideOf(user);
+            return Reply.Rec(
+                "TN", t.TradeNo,
+                "ON", own.OrderNo,
+                "TI", t.Time,
+                "TY", side,
+                "TST", TransactionCode(side, own.TransactionType),
+                "COI", t.CommodityID,
+                "TP", t.Price,
+                "TQ", t.Quantity,
+                "TPM", Market.Money(t.Amount),
+                "OP", own.Price,
+                "CPL", side == 2 ? t.SellClosePL : 0m,
+                "CAT", 0,
+                "TF", t.FeeOf(user),
+                "ACF", 0,
+                "WF", 0,
+                "IF", 0,
+                "TRF", 0,
+                "TT", side == t.TakerSide ? 2 : 1,
+                "PI", other.User,
+                "OT", own.OrderType,
+                "PON", other.OrderNo,
+                "WHAF", 0,
+                "WHCF", 0,
+                "WHEF", 0,
+                "CF", 0);
+        }
+
+        /// <summary>hold_query: the user's holdings (COI when given) changed since UT, closed ones with HQ 0.</summary>
+        private Reply HoldQuery(Request r)
+        {
+            long since = r.Long("UT", -1);
+            string commodity = r["COI"];
+            List<Holding> rows = Market.HoldingsOf(r.User).Where(h => h.Seq > since && (string.IsNullOrEmpty(commodity) || h.CommodityID == commodity)).ToList();
+            return Reply.Ok().Set("TC", rows.Count).Set("UT", Market.Seq).Add(rows.Select(h =>
+            {
+                decimal last = Market.LastPrice(h.CommodityID);
+                return Reply.Rec(
+                    "COI", h.CommodityID,
+                    "CON", NameOf(h.CommodityID),
+                    "HQ", h.Quantity,
+                    "HAP", Math.Round(h.AveragePrice, 2),
+                    "OFQ", h.OrderFrozen,
+                    "LFQ", h.OtherFrozen,
+                    "DQ", h.DeliveryFrozen,
+                    "HF", Market.Money(h.Cost),
+                    "HPL", Market.Money((last - h.AveragePrice) * h.Quantity),
+                    "MV", Market.Money(last * h.Quantity));
+            }));
+        }
+
+        /// <summary>holddetail_query: the user's hold details (COI when given) changed since UT, sold ones with HQ 0.</summary>
+        private Reply HoldDetailQuery(Request r)
+        {
+            long since = r.Long("UT", -1);
+            string commodity = r["COI"];
+            List<HoldDetail> rows = Market.HoldDetailsOf(r.User).Where(d => d.Seq > since && (string.IsNullOrEmpty(commodity) || d.CommodityID == commodity)).ToList();
+            return Reply.Ok().Set("TC", rows.Count).Set("UT", Market.Seq).Add(rows.Select(d =>
+            {
+                Trade opened = d.TradeNo == 0 ? null : Market.Trades.FirstOrDefault(t => t.TradeNo == d.TradeNo);
+                return Reply.Rec(
+                    "HN", d.HoldNo,
+                    "COI", d.CommodityID,
+                    "P", d.Price,
+                    "OQ", d.OpenQty,
+                    "HQ", d.Quantity,
+                    "DQ", 0,
+                    "HF", Market.Money(d.Price * d.Quantity),
+                    "HT", d.Time,
+                    "SUI", opened == null ? string.Empty : opened.SellOrder.User);
+            }));
+        }
+
+        /// <summary>firm_sum_info: UF usable, DF transferable, AF total (balance + market value), HPL, MV.</summary>
+        private Reply FirmSumInfo(Request r)
+        {
+            Account account = Market.AccountOf(r.User);
+            decimal mv = Market.MarketValue(r.User);
+            return Reply.Ok()
+                .Set("UF", Market.Money(account.Usable))
+                .Set("DF", Market.Money(account.Usable))
+                .Set("AF", Market.Money(account.Balance + mv))
+                .Set("HPL", Market.HoldProfitLoss(r.User))
+                .Set("MV", mv);
+        }
+
+        /// <summary>firm_info: frozen funds and today's trade amounts and fees.</summary>
+        private Reply FirmInfo(Request r)
+        {
+            Account account = Market.AccountOf(r.User);
+            DateTime today = Today;
+            List<Trade> trades = Market.TradesOf(r.User).Where(t => t.Time.Date == today).ToList();
+            decimal deliveryFees = -Market.FundFlowsOf(r.User).Where(f => f.Time.Date == today && f.Kind == "交收费用").Sum(f => f.Amount);
+            return Reply.Ok()
+                .Set("VF", 0)
+                .Set("OFF", Market.Money(account.OrderFrozen))
+                .Set("DFPM", Market.Money(account.OtherFrozen))
+                .Set("PFF", 0)
+                .Set("AFPM", 0)
+                .Set("AFF", 0)
+                .Set("DFF", 0)
+                .Set("DHFF", 0)
+                .Set("TPMS", Market.Money(trades.Where(t => t.SideOf(r.User) == 2).Sum(t => t.Amount)))
+                .Set("TPMB", Market.Money(trades.Where(t => t.SideOf(r.User) == 1).Sum(t => t.Amount)))
+                .Set("AT", 0)
+                .Set("TF", trades.Sum(t => t.FeeOf(r.User)))
+                .Set("PP", 0)
+                .Set("PF", 0)
+                .Set("AP", 0)
+                .Set("AF", 0)
+                .Set("DF", deliveryFees)
+                .Set("HF", 0)
+                .Set("PCF", 0)
+                .Set("ICF", 0);
+        }
+
+        /// <summary>trade_sum_query: today's trades of the user per commodity.</summary>
+        private Reply TradeSumQuery(Request r)
+        {
+            DateTime today = Today;
+            return Reply.Ok().Add(Market.TradesOf(r.User).Where(t => t.Time.Date == today).GroupBy(t => t.CommodityID).Select(g =>
+            {
+                List<Trade> buys = g.Where(t => t.SideOf(r.User) == 1).ToList();
+                List<Trade> sells = g.Where(t => t.SideOf(r.User) == 2).ToList();
+                return Reply.Rec(
+                    "COI", g.Key,
+                    "BQ", buys.Sum(t => t.Quantity),
+                    "BF", buys.Sum(t => t.BuyFee),
+                    "BUA", Market.Money(buys.Sum(t => t.Amount)),
+                    "SQ", sells.Sum(t => t.Quantity),
+                    "SF", sells.Sum(t => t.SellFee),
+                    "SEA", Market.Money(sells.Sum(t => t.Amount)),
+                    "WF", 0,
+                    "IF", 0,
+                    "TF", 0);
+            }));
+        }
+
+        /// <summary>query_buyorsell_quantity: most the user can buy at P with usable funds, or sell from the holding.</summary>
+        private Reply BuySellQuantityQuery(Request r)
+        {
+            return Reply.Ok().Set("Q", r.Long("BS") == 2 ? Available(r.User, r["COI"]) : MaxBuyQty(r.User, r["COI"], Num(r, "P")));
+        }
+
+        /// <summary>conditionorder: keeps a conditional order (it never triggers) for conditionorder_query and conditionorder_wd.</summary>
+        private Reply ConditionOrder(Request r)
+        {
+            string commodity = r["COMMODITY_ID"];
+            if (Market.CommodityOf(commodity) == null)
+            {
+                return Error(ErrUnknownCommodity);
+            }
+            long qty = r.Long("QTY");
+            decimal price = Num(r, "PRICE");
+            if (qty <= 0 || price <= 0)
+            {
+                return Error(ErrBadOrder);
+            }
+            NewApplication(r, SaleApplication.Condition, commodity, qty, price, 0);
+            return Reply.Ok();
+        }
+
+        /// <summary>conditionorder_query: the user's conditional orders (COMMODITY_ID, BUY_SELL, ORDER_NO when given), STARTNUM/RECCNT paged.</summary>
+        private Reply ConditionOrderQuery(Request r)
+        {
+            List<SaleApplication> rows = ApplicationsOf(r.User, SaleApplication.Condition)
+                .Where(a => string.IsNullOrEmpty(r["COMMODITY_ID"]) || a.CommodityID == r["COMMODITY_ID"])
+                .Where(a => string.IsNullOrEmpty(r["BUY_SELL"]) || a.Field("BUY_SELL") == r["BUY_SELL"])
+                .Where(a => string.IsNullOrEmpty(r["ORDER_NO"]) || a.ID.ToString(CultureInfo.InvariantCulture) == r["ORDER_NO"])
+                .ToList();
+            Reply reply = Reply.Ok().Set("UT", Market.Seq);
+            reply.Result.Add(Reply.Element("TOTALROW", "TOTALNUM", rows.Count, "TOTALQTY", rows.Sum(a => a.Quantity)));
+            IEnumerable<SaleApplication> page = rows.Skip((int)Math.Max(0, r.Long("STARTNUM", 1) - 1));
+            if (r.Long("RECCNT") > 0)
+            {
+                page = page.Take((int)r.Long("RECCNT"));
+            }
+            return reply.Add(page.Select(a => Reply.Rec(
+                "ORDER_NO", a.ID,
+                "COMMODITY_ID", a.CommodityID,
+                "BUY_SELL", a.Field("BUY_SELL"),
+                "PRICE", a.Price,
+                "QTY", a.Quantity,
+                "CONTYPE", a.Field("CONTYPE"),
+                "CONOPERATOR", a.Field("CONOPERATOR"),
+                "CONPRICE", a.Field("CONPRICE"),
+                "CONEXPIRE", a.Field("CONEXPIRE"),
+                "STATUS", a.Status,
+                "TIME", a.Time)));
+        }
+
+        #endregion
+
+        #region commodities and quotes
+
+        private IEnumerable<Commodity> Selected(Request r)
+        {
+            string id = r["COI"];
+            return Market.Commodities.Where(c => string.IsNullOrEmpty(id) || c.ID == id);
+        }
+
+        /// <summary>commodity_query: the commodities (COI when given).</summary>
+        private Reply CommodityQuery(Request r)
+        {
+            List<Commodity> list = Selected(r).ToList();
+            return Reply.Ok().Set("TC", list.Count).Add(list.Select(c => Reply.Rec(
+                "COI", c.ID,
+                "CON", c.Name,
+                "LTD", c.Attr("LastTradeDay", Day(Today.AddYears(1))),
+                "CS", c.Status,
+                "CTS", c.Attr("Unit"),
+                "MPM", c.Attr("PriceTick", "0.01"),
+                "MQM", c.MinQty,
+                "SPU", c.PriceUp,
+                "SPD", c.PriceDown,
+                "PRC", c.PrevClose,
+                "OMOQ", c.Attr("MaxHoldQty", "0"),
+                "UT", Day(Today),
+                "CQ", c.Attr("ConversionQty", "1"),
+                "IL", c.Attr("IsLabelled", "2"))));
+        }
+
+        private Reply CommodityQueryInitial(Request r)
+        {
+            return Reply.Ok().Set("TC", Market.Commodities.Count).Add(Market.Commodities.Select(c => Reply.Rec("COI", c.ID)));
+        }
+
+        /// <summary>commodity_data_query: today's high/low, last, change and five book levels (BSL/BS: BP BQ SP SQ).</summary>
+        private Reply CommodityDataQuery(Request r)
+        {
+            DateTime today = Today;
+            List<Commodity> list = Selected(r).ToList();
+            return Reply.Ok().Set("TTLREC", list.Count).Add(list.Select(c =>
+            {
+                List<Trade> day = Market.Trades.Where(t => t.CommodityID == c.ID && t.Time.Date == today).ToList();
+                decimal last = Market.LastPrice(c.ID);
+                List<IGrouping<decimal, Order>> buys = Market.Resting(c.ID, 1).GroupBy(o => o.Price).Take(5).ToList();
+                List<IGrouping<decimal, Order>> sells = Market.Resting(c.ID, 2).GroupBy(o => o.Price).Take(5).ToList();
+                List<XElement> levels = new List<XElement>();
+                for (int i = 0; i < 5; i++)
+                {
+                    levels.Add(Reply.Element("BS",
+                        "BP", i < buys.Count ? buys[i].Key : 0m,
+                        "BQ", i < buys.Count ? buys[i].Sum(o => o.Balance) : 0,
+                        "SP", i < sells.Count ? sells[i].Key : 0m,
+                        "SQ", i < sells.Count ? sells[i].Sum(o => o.Balance) : 0));
+                }
+                return Reply.Rec(
+                    "COI", c.ID,
+                    "CON", c.Name,
+                    "HIGH", day.Count > 0 ? day.Max(t => t.Price) : 0m,
+                    "LOW", day.Count > 0 ? day.Min(t => t.Price) : 0m,
+                    "LAST", last,
+                    "CHA", last - c.PrevClose,
+                    "BSL", levels);
+            }));
+        }
+
+        /// <summary>
+        /// sell_commodity_query: one card per commodity on sale, from its resting orders. C is the number of
+        /// commodities on sale; RP is set when the client's C differs, so it rebuilds its cards.
+        /// </summary>
+        private Reply SellCommodityQuery(Request r)
+        {
+            List<Commodity> onSale = Market.Commodities.Where(c => c.Status == 0).ToList();
+            string count = onSale.Count.ToString(CultureInfo.InvariantCulture);
+            return Reply.Ok()
+                .Set("C", count)
+                .Set("RP", r["C"] == count ? string.Empty : "1")
+                .Add(onSale.Select(c =>
+                {
+                    List<Order> sells = Market.Resting(c.ID, 2);
+                    List<Order> buys = Market.Resting(c.ID, 1);
+                    decimal lowSell = sells.Count > 0 ? sells.Min(o => o.Price) : 0m;
+                    decimal highBuy = buys.Count > 0 ? buys.Max(o => o.Price) : 0m;
+                    return Reply.Rec(
+                        "MQ", c.MinQty,
+                        "COI", c.ID,
+                        "CON", c.Name,
+                        "LP", lowSell,
+                        "HP", sells.Count > 0 ? sells.Max(o => o.Price) : 0m,
+                        "Q", sells.Sum(o => o.Balance),
+                        "BLP", buys.Count > 0 ? buys.Min(o => o.Price) : 0m,
+                        "BHP", highBuy,
+                        "BQ", buys.Sum(o => o.Balance),
+                        "BHPC", buys.Where(o => o.Price == highBuy).Sum(o => o.Balance),
+                        "SLPC", sells.Where(o => o.Price == lowSell).Sum(o => o.Balance));
+                }));
+        }
+
+        /// <summary>
+        /// my_pending_order_query: rows SN..EN (from 1) of the resting orders of one commodity and side, best
+        /// price first, as the JSON array DA of {ON, OP, OQ, SQ, BI, OT}. ST is the side's change marker: when the
+        /// client sends the current one back, IC is 0 and nothing else is sent.
+        /// </summary>
+        private Reply PendingOrderQuery(Request r)
+        {
+            string commodityID = r["COI"] ?? string.Empty;
+            int buySell = (int)r.Long("BS");
+            Commodity commodity = Market.CommodityOf(commodityID);
+            if (commodity == null)
+            {
+                return Error(ErrUnknownCommodity);
+            }
+            string version = Market.BookVersion(commodityID, buySell).ToString(CultureInfo.InvariantCulture);
+            List<Order> resting = Market.Resting(commodityID, buySell);
+            Reply reply = Reply.Ok()
+                .Set("ST", version)
+                .Set("COI", commodityID)
+                .Set("BS", buySell)
+                .Set("CON", commodity.Name)
+                .Set("SN", r["SN"])
+                .Set("EN", r["EN"])
+                .Set("T", resting.Count);
+            if (r["ST"] == version)
+            {
+                return reply.Set("IC", 0);
+            }
+            long start = Math.Max(1, r.Long("SN", 1));
+            long end = r.Long("EN", resting.Count);
+            StringBuilder json = new StringBuilder("[");
+            foreach (Order o in resting.Skip((int)(start - 1)).Take((int)Math.Max(0, end - start + 1)))
+            {
+                if (json.Length > 1)
+                {
+                    json.Append(',');
+                }
+                json.AppendFormat(CultureInfo.InvariantCulture, "{{\"ON\":{0},\"OP\":{1},\"OQ\":{2},\"SQ\":{3},\"BI\":\"{4}\",\"OT\":\"{5}\"}}",
+                    o.OrderNo, o.Price, o.Quantity, o.Balance, JsonText(o.User), Reply.Text(o.Time));
+            }
+            json.Append(']');
+            return reply.Set("IC", 1).Set("DA", json.ToString());
+        }
+
+        private static string JsonText(string s)
+        {
+            return (s ?? string.Empty).Replace("\\", "\\\\").Replace("\"", "\\\"");
+        }
+
+        /// <summary>
+        /// commodity_hisprice_query: day lines (D date, P close, Q quantity) of a commodity from its trades, oldest
+        /// first. BF 1 takes the CNT days up to SD (or up to today), otherwise the CNT days from SD.
+        /// </summary>
+        private Reply HisPriceQuery(Request r)
+        {
+            string commodityID = r["COI"] ?? string.Empty;
+            List<DayLine> lines = Market.DayLines(commodityID);
+            DateTime? from = r.Date("SD");
+            long count = r.Long("CNT", 0);
+            IEnumerable<DayLine> chosen;
+            if (r["BF"] == "1" || from == null)
+            {
+                List<DayLine> upTo = lines.Where(l => from == null || l.Date <= from.Value.Date).ToList();
+                chosen = count > 0 ? upTo.Skip(Math.Max(0, upTo.Count - (int)count)) : upTo;
+            }
+            else
+            {
+                IEnumerable<DayLine> after = lines.Where(l => l.Date >= from.Value.Date);
+                chosen = count > 0 ? after.Take((int)count) : after;
+            }
+            return Reply.Ok().Set("COI", commodityID).Add(chosen.Select(l => Reply.Rec("D", Day(l.Date), "P", l.Close, "Q", l.Quantity)));
+        }
+
+        #endregion
+
+        #region users
+
+        private Reply OpenPrivilege(Request r)
+        {
+            Privileged.Add(r.User);
+            Market.Touch();
+            return Reply.Ok();
+        }
+
+        private Reply UserPrivilegeQuery(Request r)
+        {
+            string on = Privileged.Contains(r.User) ? "1" : "0";
+            return Reply.Ok()
+                .Set("OF", MembershipFee > 0 ? "0" : "1")
+                .Set("PA", MembershipFee)
+                .Set("PP", on)
+                .Set("RP", on)
+                .Set("BOP", on)
+                .Set("BCP", on)
+                .Set("SOP", on)
+                .Set("SCP", on);
+        }
+
+        /// <summary>recommendfirm_query: the other known users (FID, N).</summary>
+        private Reply RecommendFirmQuery(Request r)
+        {
+            List<string> ids = State.Users.Keys.Union(Market.Accounts.Keys).Where(u => u != r.User).Distinct().ToList();
+            return Reply.Ok().Set("TC", ids.Count).Add(ids.Select(id =>
+            {
+                XElement user;
+                return Reply.Rec("FID", id, "N", State.Users.TryGetValue(id, out user) ? (string)user.Attribute("Name") ?? id : id);
+            }));
+        }
+
+        /// <summary>sale_query: the user's holdings as sale statistics.</summary>
+        private Reply SaleQuery(Request r)
+        {
+            List<Holding> rows = Market.HoldingsOf(r.User).ToList();
+            return Reply.Ok().Set("TC", rows.Count).Set("UT", Market.Seq).Add(rows.Select(h => Reply.Rec(
+                "COI", h.CommodityID,
+                "CON", NameOf(h.CommodityID),
+                "APR", Math.Round(h.AveragePrice, 2),
+                "TQ", h.Quantity,
+                "FQ", h.OrderFrozen + h.OtherFrozen + h.DeliveryFrozen,
+                "HF", Market.Money(h.Cost),
+                "TPL", Market.Money((Market.LastPrice(h.CommodityID) - h.AveragePrice) * h.Quantity))));
+        }
+
+        /// <summary>sale_detail_query: the user's trades.</summary>
+        private Reply SaleDetailQuery(Request r)
+        {
+            List<Trade> trades = Market.TradesOf(r.User).OrderByDescending(t => t.TradeNo).ToList();
+            return Reply.Ok().Set("TC", trades.Count).Set("UT", Market.Seq).Add(trades.Select(t => Reply.Rec(
+                "COI", t.CommodityID,
+                "CON", NameOf(t.CommodityID),
+                "SHT", t.Time,
+                "P", t.Price,
+                "Q", t.Quantity,
+                "SQ", t.OrderOf(r.User).Balance,
+                "DP", 0,
+                "TM", Market.Money(t.Amount),
+                "F", t.FeeOf(r.User),
+                "TT", t.Time)));
+        }
+
+        private Reply RationApply(Request r)
+        {
+            if (Market.CommodityOf(r["COI"]) == null)
+            {
+                return Error(ErrUnknownCommodity);
+            }
+            NewApplication(r, SaleApplication.Ration, r["COI"], 0, Market.LastPrice(r["COI"]), 0);
+            return Reply.Ok();
+        }
+
+        private Reply RationQuery(Request r)
+        {
+            string commodity = r["COI"];
+            List<SaleApplication> rows = ApplicationsOf(r.User, SaleApplication.Ration).Where(a => string.IsNullOrEmpty(commodity) || a.CommodityID == commodity).ToList();
+            return Reply.Ok().Set("TC", rows.Count).Add(rows.Select(a => Reply.Rec(
+                "COI", a.CommodityID,
+                "COIN", NameOf(a.CommodityID),
+                "P", a.Price,
+                "RN", a.ID,
+                "ARQ", a.Quantity,
+                "RF", 0,
+                "MT", a.Time,
+                "IC", a.Status)));
+        }
+
+        #endregion
+
+        #region plans: consignment (trust), issue (resale), specified assignment
+
+        private SalePlan PlanOf(Request r, string idTag, string kind)
+        {
+            return Plans.FirstOrDefault(p => p.ID == r[idTag] && p.Kind == kind);
+        }
+
+        private long PlanMax(SalePlan plan, string user)
+        {
+            long left = plan.Quantity - plan.Taken;
+            if (plan.MaxQty > 0)
+            {
+                left = Math.Min(left, plan.MaxQty);
+            }
+            return Math.Max(0, Math.Min(left, MaxBuyQty(user, plan.CommodityID, plan.Price)));
+        }
+
+        private Reply PlanMaxQty(Request r, string idTag, string kind, string tag)
+        {
+            SalePlan plan = PlanOf(r, idTag, kind);
+            return plan == null ? Error(ErrNoApplication) : Reply.Ok().Set(tag, PlanMax(plan, r.User));
+        }
+
+        /// <summary>trust_purchase / issue_apply: buys from a plan: freezes the payment and fee until deleted.</summary>
+        private Reply PlanPurchase(Request r, string idTag, string planKind, string qtyTag, string kind)
+        {
+            SalePlan plan = PlanOf(r, idTag, planKind);
+            if (plan == null)
+            {
+                return Error(ErrNoApplication);
+            }
+            long qty = r.Long(qtyTag);
+            if (qty <= 0 || qty < plan.MinQty)
+            {
+                return Error(ErrBadOrder);
+            }
+            if (qty > PlanMax(plan, r.User))
+            {
+                return Error(qty > plan.Quantity - plan.Taken ? ErrQtyExceeded : ErrNoFunds);
+            }
+            decimal freeze = Market.Money(plan.Price * qty * (1 + Market.FeeRateOf(plan.CommodityID)));
+            if (!Market.FreezeFunds(r.User, freeze))
+            {
+                return Error(ErrNoFunds);
+            }
+            SaleApplication a = NewApplication(r, kind, plan.CommodityID, qty, plan.Price, 1);
+            a.PlanID = plan.ID;
+            a.FrozenFunds = freeze;
+            plan.Taken += qty;
+            return Reply.Ok();
+        }
+
+        private Reply TrustPlanQuery(Request r)
+        {
+            return Reply.Ok().Add(Plans.Where(p => p.Kind == SalePlan.Trust).Select(p => Reply.Rec(
+                "TPI", p.ID,
+                "COI", p.CommodityID,
+                "CON", NameOf(p.CommodityID),
+                "SD", Day(p.Start),
+                "ED", Day(p.End),
+                "FR", p.Attr("FeeRate"),
+                "TP", p.Price,
+                "TPR", p.Attr("PurchaseRate"),
+                "OFR", p.Attr("OverdueFeeRate"),
+                "OFD", Day(p.End))));
+        }
+
+        private Reply WarehouseQuery(Request r)
+        {
+            string commodity = r["COI"];
+            return Reply.Ok().Add(Warehouses.Where(w => string.IsNullOrEmpty(commodity) || w.Commodities.Contains(commodity)).Select(w => Reply.Rec("WI", w.ID, "WN", w.Name)));
+        }
+
+        /// <summary>issue_trust_apply: applies to consign goods under a plan into a warehouse.</summary>
+        private Reply TrustApply(Request r)
+        {
+            SalePlan plan = PlanOf(r, "TPI", SalePlan.Trust);
+            if (plan == null || WarehouseOf(r["WI"]) == null)
+            {
+                return Error(ErrNoApplication);
+            }
+            long qty = r.Long("AQ");
+            if (qty <= 0)
+            {
+                return Error(ErrBadOrder);
+            }
+            SaleApplication a = NewApplication(r, SaleApplication.TrustApply, plan.CommodityID, qty, plan.Price, 0);
+            a.PlanID = plan.ID;
+            a.WarehouseID = r["WI"];
+            return Reply.Ok();
+        }
+
+        private Reply TrustApplyQuery(Request r)
+        {
+            return Reply.Ok().Add(ApplicationsOf(r.User, SaleApplication.TrustApply).Select(a =>
+            {
+                SalePlan plan = Plans.FirstOrDefault(p => p.ID == a.PlanID);
+                Warehouse w = WarehouseOf(a.WarehouseID);
+                return Reply.Rec(
+                    "AI", a.ID,
+                    "COI", a.CommodityID,
+                    "AQ", a.Quantity,
+                    "TQ", 0,
+                    "TSD", plan == null ? string.Empty : Day(plan.Start),
+                    "TED", plan == null ? string.Empty : Day(plan.End),
+                    "TF", 0,
+                    "ODF", 0,
+                    "AS", a.Status,
+                    "WHI", a.WarehouseID,
+                    "WHN", w == null ? string.Empty : w.Name,
+                    "CT", a.Time,
+                    "AD", a.Updated,
+                    "TP", a.Price,
+                    "PQ", 0,
+                    "BPS", 0,
+                    "TFPD", string.Empty,
+                    "TFPS", 0);
+            }));
+        }
+
+        private Reply TrustCommodityQuery(Request r)
+        {
+            return Reply.Ok().Add(Plans.Where(p => p.Kind == SalePlan.Trust).Select(p => Reply.Rec(
+                "TPI", p.ID,
+                "COI", p.CommodityID,
+                "CON", NameOf(p.CommodityID),
+                "IP", p.Price,
+                "IQ", p.Quantity - p.Taken,
+                "MAPQ", p.MaxQty,
+                "MIPQ", p.MinQty,
+                "MIPCQ", p.Attr("StepQty", "1"),
+                "ISD", Day(p.Start),
+                "IED", Day(p.End))));
+        }
+
+        private Reply TrustPurchaseOrderQuery(Request r)
+        {
+            return Reply.Ok().Add(ApplicationsOf(r.User, SaleApplication.TrustPurchase).Select(a =>
+            {
+                SalePlan plan = Plans.FirstOrDefault(p => p.ID == a.PlanID);
+                decimal payment = Market.Money(a.Price * a.Quantity);
+                return Reply.Rec(
+                    "PI", a.ID,
+                    "COI", a.CommodityID,
+                    "CON", NameOf(a.CommodityID),
+                    "SD", plan == null ? string.Empty : Day(plan.Start),
+                    "ED", plan == null ? string.Empty : Day(plan.End),
+                    "OS", a.Status,
+                    "OP", a.Price,
+                    "OQ", a.Quantity,
+                    "TQ", 0,
+                    "FIP", a.Status == 1 ? payment : 0m,
+                    "FIF", a.Status == 1 ? a.FrozenFunds - payment : 0m,
+                    "IP", 0,
+                    "IF", 0,
+                    "OT", a.Time,
+                    "WT", a.Status == 2 ? Reply.Text(a.Updated) : string.Empty);
+            }));
+        }
+
+        /// <summary>issue_specassign_order: orders what a specified assignment (AID) assigns to the user.</summary>
+        private Reply SpecAssignOrder(Request r)
+        {
+            SalePlan plan = PlanOf(r, "AID", SalePlan.Assign);
+            if (plan == null)
+            {
+                return Error(ErrNoApplication);
+            }
+            SaleApplication a = NewApplication(r, SaleApplication.SpecAssign, plan.CommodityID, plan.Quantity, plan.Price, 0);
+            a.PlanID = plan.ID;
+            return Reply.Ok();
+        }
+
+        private Reply SpecAssignOrderQuery(Request r)
+        {
+            return Reply.Ok().Add(ApplicationsOf(r.User, SaleApplication.SpecAssign).Select(a =>
+            {
+                SalePlan plan = Plans.FirstOrDefault(p => p.ID == a.PlanID);
+                return Reply.Rec(
+                    "AI", a.ID,
+                    "SAI", a.PlanID,
+                    "COI", a.CommodityID,
+                    "CON", NameOf(a.CommodityID),
+                    "SD", plan == null ? string.Empty : Day(plan.Start),
+                    "ED", plan == null ? string.Empty : Day(plan.End),
+                    "IP", a.Price,
+                    "AQ", a.Quantity,
+                    "CT", a.Time,
+                    "AP", Market.Money(a.Price * a.Quantity),
+                    "AF", Market.Fee(a.CommodityID, a.Price * a.Quantity));
+            }));
+        }
+
+        private Reply IssueCommodityQuery(Request r)
+        {
+            return Reply.Ok().Add(Plans.Where(p => p.Kind == SalePlan.Issue).Select(p => Reply.Rec(
+                "IPI", p.ID,
+                "COI", p.CommodityID,
+                "CON", NameOf(p.CommodityID),
+                "IP", p.Price,
+                "IQ", p.Quantity - p.Taken,
+                "MAPQ", p.MaxQty,
+                "MIPQ", p.MinQty,
+                "MIPCQ", p.Attr("StepQty", "1"),
+                "ISD", Day(p.Start),
+                "IED", Day(p.End),
+                "IFA", p.Attr("FeeAmount"),
+                "IFRB", p.Attr("FeeRate"),
+                "CF", p.Attr("ContractUnit", "1"))));
+        }
+
+        private Reply IssueApplyQuery(Request r)
+        {
+            return Reply.Ok().Add(ApplicationsOf(r.User, SaleApplication.IssueApply).Select(a =>
+            {
+                SalePlan plan = Plans.FirstOrDefault(p => p.ID == a.PlanID);
+                decimal payment = Market.Money(a.Price * a.Quantity);
+                return Reply.Rec(
+                    "AI", a.ID,
+                    "IPI", a.PlanID,
+                    "COI", a.CommodityID,
+                    "CN", NameOf(a.CommodityID),
+                    "SD", plan == null ? string.Empty : Day(plan.Start),
+                    "ED", plan == null ? string.Empty : Day(plan.End),
+                    "STA", a.Status,
+                    "AP", a.Price,
+                    "AQ", a.Quantity,
+                    "AT", a.Time,
+                    "FPM", a.Status == 1 ? payment : 0m,
+                    "FF", a.Status == 1 ? a.FrozenFunds - payment : 0m,
+                    "WT", a.Status == 2 ? Reply.Text(a.Updated) : string.Empty);
+            }));
+        }
+
+        /// <summary>issue_maxresale_query: how much of the plan's commodity the user can resell.</summary>
+        private Reply MaxResaleQuery(Request r)
+        {
+            SalePlan plan = PlanOf(r, "IPI", SalePlan.Issue);
+            return plan == null ? Error(ErrNoApplication) : Reply.Ok().Set("MRQ", Available(r.User, plan.CommodityID));
+        }
+
+        /// <summary>issue_resale_apply: offers AQ of the holding at CP; the holding stays frozen until cancelled.</summary>
+        private Reply ResaleApply(Request r)
+        {
+            SalePlan plan = PlanOf(r, "IPI", SalePlan.Issue);
+            if (plan == null)
+            {
+                return Error(ErrNoApplication);
+            }
+            long qty = r.Long("AQ");
+            decimal price = Num(r, "CP");
+            if (qty <= 0 || price <= 0)
+            {
+                return Error(ErrBadOrder);
+            }
+            if (!Market.FreezeHolding(r.User, plan.CommodityID, qty, false))
+            {
+                return Error(ErrNoHolding);
+            }
+            SaleApplication a = NewApplication(r, SaleApplication.Resale, plan.CommodityID, qty, price, 0);
+            a.PlanID = plan.ID;
+            a.FrozenQty = qty;
+            return Reply.Ok();
+        }
+
+        private Reply ResaleQuery(Request r)
+        {
+            return Reply.Ok().Add(ApplicationsOf(r.User, SaleApplication.Resale).Select(a => Reply.Rec(
+                "COI", a.CommodityID,
+                "CON", NameOf(a.CommodityID),
+                "RAI", a.ID,
+                "RP", a.Price,
+                "RQ", a.Quantity,
+                "TQ", 0,
+                "TM", 0,
+                "F", 0,
+                "RT", a.Time,
+                "RS", a.Status)));
+        }
+
+        #endregion
+
+        #region delivery and transfer
+
+        private Reply IssueWarehouseQuery(Request r)
+        {
+            string commodity = r["COI"] ?? string.Empty;
+            long qty = Available(r.User, commodity);
+            return Reply.Ok().Add(Warehouses.Where(w => w.Commodities.Contains(commodity)).Select(w => Reply.Rec("COI", commodity, "WHI", w.ID, "WHN", w.Name, "Q", qty)));
+        }
+
+        private Reply DeliveryFundApply(Request r)
+        {
+            decimal[] fees = UnitFees(r["COI"], r.Long("DQ"), false);
+            return Reply.Ok().Set("FDF", fees[0]).Set("FIF", fees[1]).Set("FSF", fees[2]).Set("FTF", fees[3]);
+        }
+
+        /// <summary>Freight of a simple delivery: DT 2 (distribution) pays FreightFee per unit.</summary>
+        private decimal Freight(Request r)
+        {
+            Commodity c = Market.CommodityOf(r["COI"]);
+            return c == null || r["DT"] != "2" ? 0m : Market.Money(r.Long("DQ") * c.AttrDecimal("FreightFee"));
+        }
+
+        private Reply SimpleDeliveryFundQuery(Request r)
+        {
+            decimal[] fees = UnitFees(r["COI"], r.Long("DQ"), false);
+            return Reply.Ok().Set("DF", fees[0]).Set("IF", fees[1]).Set("SF", fees[2]).Set("TF", fees[3]).Set("DVF", Freight(r));
+        }
+
+        /// <summary>issue_delivery_apply / simple_delivery: freezes DQ of the holding for delivery from warehouse WI.</summary>
+        private Reply DeliveryApply(Request r)
+        {
+            string commodity = r["COI"];
+            if (Market.CommodityOf(commodity) == null)
+            {
+                return Error(ErrUnknownCommodity);
+            }
+            Warehouse w = WarehouseOf(r["WI"]);
+            if (w == null || !w.Commodities.Contains(commodity))
+            {
+                return Error(ErrNoApplication);
+            }
+            long qty = r.Long("DQ");
+            if (qty <= 0)
+            {
+                return Error(ErrBadOrder);
+            }
+            if (!Market.FreezeHolding(r.User, commodity, qty, true))
+            {
+                return Error(ErrNoHolding);
+            }
+            SaleApplication a = NewApplication(r, SaleApplication.Delivery, commodity, qty, 0, 0);
+            a.WarehouseID = w.ID;
+            a.FrozenQty = qty;
+            a.Fees = UnitFees(commodity, qty, false);
+            a.Fees[0] += Freight(r);
+            return Reply.Ok();
+        }
+
+        private Reply DeliveryQuery(Request r)
+        {
+            return Reply.Ok().Add(ApplicationsOf(r.User, SaleApplication.Delivery).Select(a =>
+            {
+                Warehouse w = WarehouseOf(a.WarehouseID);
+                Commodity c = Market.CommodityOf(a.CommodityID);
+                bool open = a.Status == 0;
+                return Reply.Rec(
+                    "DAI", a.ID,
+                    "COI", a.CommodityID,
+                    "CON", NameOf(a.CommodityID),
+                    "WHI", a.WarehouseID,
+                    "WHN", w == null ? string.Empty : w.Name,
+                    "DQ", a.Quantity,
+                    "AQ", a.Quantity,
+                    "U", c == null ? string.Empty : c.Attr("Unit"),
+                    "DD", a.Field("DD"),
+                    "DS", a.Status,
+                    "IN", a.Field("N") == string.Empty ? 0 : 1,
+                    "FDF", open ? a.Fees[0] : 0m,
+                    "FIF", open ? a.Fees[1] : 0m,
+                    "FSF", open ? a.Fees[2] : 0m,
+                    "FTF", open ? a.Fees[3] : 0m,
+                    "DF", a.Status == 1 ? a.Fees[0] : 0m,
+                    "IF", a.Status == 1 ? a.Fees[1] : 0m,
+                    "SF", a.Status == 1 ? a.Fees[2] : 0m,
+                    "TF", a.Status == 1 ? a.Fees[3] : 0m,
+                    "CT", a.Time,
+                    "UT", a.Updated);
+            }));
+        }
+
+        private Reply IntervalNum(Request r)
+        {
+            SaleApplication a = FindApplication(r, "DAI", SaleApplication.Delivery);
+            return a == null ? Error(ErrNoApplication) : Reply.Ok().Set("MN", 1).Set("C", a.Quantity);
+        }
+
+        /// <summary>issueget_labelled: the numbers SN..EN within the delivery's quantity.</summary>
+        private Reply Labelled(Request r)
+        {
+            SaleApplication a = FindApplication(r, "DAI", SaleApplication.Delivery);
+            if (a == null)
+            {
+                return Error(ErrNoApplication);
+            }
+            long start = Math.Max(1, r.Long("SN", 1));
+            long end = Math.Min(a.Quantity, r.Long("EN", a.Quantity));
+            List<string> numbers = new List<string>();
+            for (long n = start; n <= end; n++)
+            {
+                numbers.Add(n.ToString(CultureInfo.InvariantCulture));
+            }
+            return Reply.Ok().Set("L", string.Join(",", numbers));
+        }
+
+        private Reply SelectNum(Request r)
+        {
+            SaleApplication a = FindApplication(r, "DAI", SaleApplication.Delivery);
+            return a == null ? Error(ErrNoApplication) : Reply.Ok().Set("SN", a.Field("N"));
+        }
+
+        /// <summary>submit_num: stores the chosen numbers N with the delivery.</summary>
+        private Reply SubmitNum(Request r)
+        {
+            SaleApplication a = FindApplication(r, "DAI", SaleApplication.Delivery);
+            if (a == null)
+            {
+                return Error(ErrNoApplication);
+            }
+            a.Fields["N"] = r["N"] ?? string.Empty;
+            a.Updated = State.Now;
+            Market.Touch();
+            return Reply.Ok().Set("L", a.Fields["N"]);
+        }
+
+        private Reply TransferFundApply(Request r)
+        {
+            decimal[] fees = UnitFees(r["COI"], r.Long("TQ"), true);
+            return Reply.Ok().Set("IF", fees[1]).Set("SF", fees[2]).Set("TTF", fees[3]).Set("TF", fees[0]);
+        }
+
+        /// <summary>issue_transfer_apply: freezes TQ of the holding for a transfer to ABI until confirmed or revoked.</summary>
+        private Reply TransferApply(Request r)
+        {
+            string commodity = r["COI"];
+            if (Market.CommodityOf(commodity) == null)
+            {
+                return Error(ErrUnknownCommodity);
+            }
+            long qty = r.Long("TQ");
+            if (qty <= 0)
+            {
+                return Error(ErrBadOrder);
+            }
+            if (!Market.FreezeHolding(r.User, commodity, qty, false))
+            {
+                return Error(ErrNoHolding);
+            }
+            SaleApplication a = NewApplication(r, SaleApplication.Transfer, commodity, qty, 0, 0);
+            a.FrozenQty = qty;
+            a.Fees = UnitFees(commodity, qty, true);
+            return Reply.Ok();
+        }
+
+        private Reply TransferQuery(Request r)
+        {
+            return Reply.Ok().Add(ApplicationsOf(r.User, SaleApplication.Transfer).Select(a =>
+            {
+                Commodity c = Market.CommodityOf(a.CommodityID);
+                return Reply.Rec(
+                    "TAI", a.ID,
+                    "COI", a.CommodityID,
+                    "CON", NameOf(a.CommodityID),
+                    "TQ", a.Quantity,
+                    "AQ", a.Quantity,
+                    "U", c == null ? string.Empty : c.Attr("Unit"),
+                    "STA", a.Status,
+                    "ABI", a.Field("ABI"),
+                    "TF", a.Fees[0],
+                    "IF", a.Fees[1],
+                    "SF", a.Fees[2],
+                    "TTF", a.Fees[3],
+                    "CT", a.Time,
+                    "UT", a.Updated);
+            }));
+        }
+
+        #endregion
     }
 }
