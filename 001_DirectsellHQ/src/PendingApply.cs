@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
-using GnntDIYForm;
+using ZenvovelDIYForm;
 using DirectsellService;
 using DirectsellService.VO.DirectsellTradeVO;
 using DirectsellService.Service.DirectsellTradeService;
@@ -20,7 +20,7 @@ namespace DirectsellHQ
     /// Dialog that shows one listed order, takes a quantity and an open or transfer choice,
     /// confirms with the user, submits asynchronously, and closes only after a successful result.
     /// </summary>
-    public class PendingApply : GnntDIYForm.MyForm
+    public class PendingApply : ZenvovelDIYForm.MyForm
     {
         private DataGridViewRow dataRow;
         private OrderService OrderService;
@@ -314,9 +314,9 @@ namespace DirectsellHQ
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel pnlContext;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnCancel;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnOK;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnPending;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnCancel;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnOK;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnPending;
         private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox tbPendingValue;
         private System.Windows.Forms.Label lbPendingNum;
         private System.Windows.Forms.Label lbPendingTime;
@@ -355,7 +355,7 @@ namespace DirectsellHQ
             this.pnlContext = new System.Windows.Forms.Panel();
             this.lbMinQtyValue = new System.Windows.Forms.Label();
             this.lbMinQty = new System.Windows.Forms.Label();
-            this.btnPending = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnPending = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.tbPendingValue = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.lbPendingTimeValue = new System.Windows.Forms.Label();
             this.lbPendingUserIDValue = new System.Windows.Forms.Label();
@@ -365,8 +365,8 @@ namespace DirectsellHQ
             this.lbPendingPriceValue = new System.Windows.Forms.Label();
             this.lbCommodityNameValue = new System.Windows.Forms.Label();
             this.lbCommodityIDValue = new System.Windows.Forms.Label();
-            this.btnCancel = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnOK = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnCancel = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnOK = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.lbPendingNum = new System.Windows.Forms.Label();
             this.lbPendingTime = new System.Windows.Forms.Label();
             this.lbPendingUserID = new System.Windows.Forms.Label();

@@ -35,10 +35,52 @@ namespace OwnDrawControl
     public enum ControlStyleEnum
     {
         /// <summary>
-        /// Picks the paint routine in ZenvovelButton. Any other value draws nothing.
+        /// Picks the paint routine in ZenvovelButton: Win7 is the gradient look, Win8 the flat one.
         /// </summary>
         Win7 = 0,
-        Win8 = 1
+        Win8 = 1,
+        /// <summary>
+        /// The names the designers set for the flat look; they all stand for Win8, so a button
+        /// given any of them is painted flat.
+        /// </summary>
+        Blue = Win8,
+        Custom = Win8,
+        Default = Win8,
+        Normal = Win8,
+        GAP = Win8,
+        Rectangle = Win8,
+        OrangeYellow = Win8,
+        BUTTON = Win8,
+        Style1 = Win8,
+        GrayBlue = Win8,
+        Flat = Win8,
+        Cotangent_Style = Win8,
+        WhiteNormal = Win8,
+        Small = Win8,
+        MinButton = Win8,
+        Button = Win8,
+        WJ = Win8,
+        StyleMine = Win8,
+        Simple = Win8,
+        Shape = Win8,
+        One = Win8,
+        新型样式 = Win8,
+        Reset = Win8,
+        Query = Win8,
+        Style2 = Win8,
+        Form = Win8,
+        whiteStyle = Win8,
+        Bule = Win8,
+        StyleSaleSelectButton = Win8,
+        Special = Win8,
+        GreenStyle = Win8,
+        Green = Win8,
+        Fillet = Win8,
+        Button_2 = Win8,
+        Button1 = Win8,
+        Blend = Win8,
+        Big = Win8,
+        OwnDraw01 = Win8
     }
 
     /// <summary>

@@ -71,8 +71,8 @@ namespace SaleTradeView
             this.trvOperation = new OwnDrawControl.Zenvovel.Control.MyTreeView.MyTreeView();
             this.pnlDataQuery = new System.Windows.Forms.Panel();
             this.pnlFirmInfo = new System.Windows.Forms.Panel();
-            this.btnSet = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnRefresh = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnSet = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnRefresh = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.lbcyszValue = new System.Windows.Forms.Label();
             this.lbcysz = new System.Windows.Forms.Label();
             this.lbcyykValue = new System.Windows.Forms.Label();
@@ -541,8 +541,8 @@ namespace SaleTradeView
         private OwnDrawControl.Zenvovel.Control.MyTreeView.MyTreeView treeView;
         private System.Windows.Forms.Panel pnlDataQuery;
         private System.Windows.Forms.Panel pnlFirmInfo;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnSet;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnRefresh;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnSet;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnRefresh;
         private System.Windows.Forms.Label lbcyszValue;
         private System.Windows.Forms.Label lbcysz;
         private System.Windows.Forms.Label lbcyykValue;

@@ -29,7 +29,6 @@ using OwnDrawControl.Zenvovel.Control.MyButton;
 using SaleTradeView.SaleOperateControl;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
 using SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO;
-using OwnDrawControl.Zenvovel.Control.MyCombobox;
 using System.Globalization;
 namespace SaleTradeView
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using ZenvovelComponent.Model;
-using OwnDrawControl.Zenvovel.Control.MyGradView.MyColumns;
 using OwnDrawControl.Zenvovel.Control.MyPanel;
 using OwnDrawControl.Zenvovel.Control.MyScrollH;
 using OwnDrawControl.Zenvovel.Control.MyScrollV;

@@ -6,8 +6,8 @@ using System.Drawing;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using GnntComponent.Notifier;
-using GnntDIYForm;
+using ZenvovelComponent.Notifier;
+using ZenvovelDIYForm;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using OwnDrawControl.Zenvovel.Control.MyTabControl;
@@ -666,7 +666,7 @@ namespace UserMessageView
                 var time = dataGridView.Rows[e.RowIndex].Cells["BroadcastTime"].Value.ToString();
                 var type = dataGridView.Rows[e.RowIndex].Cells["BroadcastType"].Value.ToString();
                 var broadcastID = dataGridView.Rows[e.RowIndex].Cells["BroadcastID"].Value.ToString();
-                var message = new GnntComponent.Model.MessageVO()
+                var message = new ZenvovelComponent.Model.MessageVO()
                 {
                     Title = type,
                     SubTitle = title,
@@ -801,12 +801,12 @@ namespace UserMessageView
                     // When any new message arrives, the broadcast list is requeried. If the form
                     // is hidden and the start date is after the end date, no query runs.
                     btnSearch_Click(null, null);
-                    var messageList = new List<GnntComponent.Model.MessageVO>();
-                    var tradeInfoList = new List<GnntComponent.Model.MessageVO>();
+                    var messageList = new List<ZenvovelComponent.Model.MessageVO>();
+                    var tradeInfoList = new List<ZenvovelComponent.Model.MessageVO>();
                     // Bank reports are not added to this list. HandleBankInterfaceMessage adds
                     // them to tradeInfoList and sends them itself, so the bank block below never
                     // runs.
-                    var bankInterfaceInfo = new List<GnntComponent.Model.MessageVO>();
+                    var bankInterfaceInfo = new List<ZenvovelComponent.Model.MessageVO>();
                     foreach (var message in messageInfoList)
                     {
                         // The resource key is "Notifier_" followed by the numeric type, for
@@ -819,7 +819,7 @@ namespace UserMessageView
                             case 1:
                             case 2:
                             case 3://市场消息，会员消息，市场公告
-                                messageList.Add(new GnntComponent.Model.MessageVO()
+                                messageList.Add(new ZenvovelComponent.Model.MessageVO()
                                 {
                                     Title = messageTypeName,
                                     MessageInfo = message.MessageContext,
@@ -900,7 +900,7 @@ namespace UserMessageView
                         }
                         else
                         {
-                            var messageVos = new List<GnntComponent.Model.MessageVO>();
+                            var messageVos = new List<ZenvovelComponent.Model.MessageVO>();
                             foreach (var messageInfo in messageList)
                             {
                                 if (messageInfo.IsForcePopup)
@@ -922,7 +922,7 @@ namespace UserMessageView
                             // If system pop-ups are turned off, only forced items are kept. Items
                             // built by the trade handlers never set IsForcePopup, so they end up
                             // in an empty list that DisplayTradeInfo ignores.
-                            var messageVos = new List<GnntComponent.Model.MessageVO>();
+                            var messageVos = new List<ZenvovelComponent.Model.MessageVO>();
                             foreach (var messageInfo in tradeInfoList)
                             {
                                 if (messageInfo.IsForcePopup)
@@ -941,7 +941,7 @@ namespace UserMessageView
                         }
                         else
                         {
-                            var messageVos = new List<GnntComponent.Model.MessageVO>();
+                            var messageVos = new List<ZenvovelComponent.Model.MessageVO>();
                             foreach (var messageInfo in bankInterfaceInfo)
                             {
                                 if (messageInfo.IsForcePopup)
@@ -965,7 +965,7 @@ namespace UserMessageView
         /// Routes a type-4 message by JsonType to the handler for its market and report kind. A
         /// code not listed here is dropped without a log entry.
         /// </summary>
-        private void HandleSystemMessage(MessageCollectionVO message, List<GnntComponent.Model.MessageVO> tradeInfoList)
+        private void HandleSystemMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> tradeInfoList)
         {
             switch (message.JsonType)
             {
@@ -1031,7 +1031,7 @@ namespace UserMessageView
         /// strTradeMessageIssue as ';'-separated "key,value" pairs ending in '|'. For example, two
         /// records give "TN,a;...;CON,x|TN,b;...;CON,y|".
         /// </summary>
-        private void HandleIssueTradeMessage(MessageCollectionVO message, List<GnntComponent.Model.MessageVO> messageInfoList)
+        private void HandleIssueTradeMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> messageInfoList)
         {
             if ((message == null) || string.IsNullOrEmpty(message.JsonString))
             {
@@ -1048,7 +1048,7 @@ namespace UserMessageView
                 {
                     for (int i = 0; i < issueTradeMessageVOList.Count; i++)
                     {
-                        messageInfoList.Add(new GnntComponent.Model.MessageVO
+                        messageInfoList.Add(new ZenvovelComponent.Model.MessageVO
                         {
                             Title = message.MessageTitle,
                             MessageInfo = message.MessageContext,
@@ -1109,7 +1109,7 @@ namespace UserMessageView
         /// Same record layout as the issue handler, using the MEBS field set. The output goes to
         /// strTradeMessageMebs.
         /// </summary>
-        private void HandleMebsTradeMessage(MessageCollectionVO message, List<GnntComponent.Model.MessageVO> messageInfoList)
+        private void HandleMebsTradeMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> messageInfoList)
         {
             if ((message == null) || string.IsNullOrEmpty(message.JsonString))
             {
@@ -1123,7 +1123,7 @@ namespace UserMessageView
                 {
                     for (int i = 0; i < mebsTradeMessageVOList.Count; i++)
                     {
-                        messageInfoList.Add(new GnntComponent.Model.MessageVO
+                        messageInfoList.Add(new ZenvovelComponent.Model.MessageVO
                         {
                             Title = message.MessageTitle,
                             MessageInfo = message.MessageContext,
@@ -1184,7 +1184,7 @@ namespace UserMessageView
         /// Same layout as the issue handler, with extra OPB, OPO and OT fields. The output goes to
         /// strTradeMessageSale.
         /// </summary>
-        private void HandleSaleTradeMessage(MessageCollectionVO message, List<GnntComponent.Model.MessageVO> messageInfoList)
+        private void HandleSaleTradeMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> messageInfoList)
         {
             if ((message == null) || string.IsNullOrEmpty(message.JsonString))
             {
@@ -1199,7 +1199,7 @@ namespace UserMessageView
                 {
                     for (int i = 0; i < saleTradeMessageVOList.Count; i++)
                     {
-                        messageInfoList.Add(new GnntComponent.Model.MessageVO
+                        messageInfoList.Add(new ZenvovelComponent.Model.MessageVO
                         {
                             Title = message.MessageTitle,
                             MessageInfo = message.MessageContext,
@@ -1261,7 +1261,7 @@ namespace UserMessageView
         /// Same layout as the MEBS handler, followed by OPB, OPO and OT. The output goes to
         /// strTradeMessageDirectsell.
         /// </summary>
-        private void HandleDirectsellTradeMessage(MessageCollectionVO message, List<GnntComponent.Model.MessageVO> messageInfoList)
+        private void HandleDirectsellTradeMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> messageInfoList)
         {
             if ((message == null) || string.IsNullOrEmpty(message.JsonString))
             {
@@ -1276,7 +1276,7 @@ namespace UserMessageView
                 {
                     for (int i = 0; i < dirctSellTradeMessageVOList.Count; i++)
                     {
-                        messageInfoList.Add(new GnntComponent.Model.MessageVO
+                        messageInfoList.Add(new ZenvovelComponent.Model.MessageVO
                         {
                             Title = message.MessageTitle,
                             MessageInfo = message.MessageContext,
@@ -1338,7 +1338,7 @@ namespace UserMessageView
         /// This format uses "key:value" pairs, not "key,value". Receivers of 1029 for this window
         /// parse this variant. The ON key appears twice and carries the same value.
         /// </summary>
-        private void HandleQuoteTradeMessage(MessageCollectionVO message, List<GnntComponent.Model.MessageVO> messageInfoList)
+        private void HandleQuoteTradeMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> messageInfoList)
         {
             if ((message == null) || string.IsNullOrEmpty(message.JsonString))
             {
@@ -1375,7 +1375,7 @@ namespace UserMessageView
                         tradeMessageString.Append("|");
 
                         //显示消息
-                        messageInfoList.Add(new GnntComponent.Model.MessageVO
+                        messageInfoList.Add(new ZenvovelComponent.Model.MessageVO
                         {
                             Title = message.MessageTitle,
                             MessageInfo = message.MessageContext,
@@ -1412,7 +1412,7 @@ namespace UserMessageView
         /// Decodes the same QuoteTradeMessageVO shape and uses the same ':' format as the quote
         /// handler. The output goes to strTradeMessageReact.
         /// </summary>
-        private void HandleReactTradeMessage(MessageCollectionVO message, List<GnntComponent.Model.MessageVO> messageInfoList)
+        private void HandleReactTradeMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> messageInfoList)
         {
             if ((message == null) || string.IsNullOrEmpty(message.JsonString))
             {
@@ -1449,7 +1449,7 @@ namespace UserMessageView
                         tradeMessageString.Append("|");
 
                         //显示消息
-                        messageInfoList.Add(new GnntComponent.Model.MessageVO
+                        messageInfoList.Add(new ZenvovelComponent.Model.MessageVO
                         {
                             Title = message.MessageTitle,
                             MessageInfo = message.MessageContext,
@@ -1485,7 +1485,7 @@ namespace UserMessageView
         /// <summary>
         /// Withdraw records are "ON,x;OQ,y;WR,z;WT,w|". These pop-up items carry no MessageDetail.
         /// </summary>
-        private void HandleIssueWithdrawOrderMessage(MessageCollectionVO message, List<GnntComponent.Model.MessageVO> messageInfoList)
+        private void HandleIssueWithdrawOrderMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> messageInfoList)
         {
             if ((message == null) || string.IsNullOrEmpty(message.JsonString))
             {
@@ -1506,7 +1506,7 @@ namespace UserMessageView
                                                                issueWithdrawOrderMessageVOList[i].WT));
 
                         //显示消息
-                        messageInfoList.Add(new GnntComponent.Model.MessageVO
+                        messageInfoList.Add(new ZenvovelComponent.Model.MessageVO
                         {
                             Title = message.MessageTitle,
                             MessageInfo = message.MessageContext,
@@ -1541,7 +1541,7 @@ namespace UserMessageView
         /// Same record format as the issue withdraw handler. The output goes to
         /// strWithdrawOrderMessageMebs.
         /// </summary>
-        private void HandleMebsWithdrawOrderMessage(MessageCollectionVO message, List<GnntComponent.Model.MessageVO> messageInfoList)
+        private void HandleMebsWithdrawOrderMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> messageInfoList)
         {
             if ((message == null) || string.IsNullOrEmpty(message.JsonString))
             {
@@ -1562,7 +1562,7 @@ namespace UserMessageView
                                                                issueWithdrawOrderMessageVOList[i].WT));
 
                         //显示消息
-                        messageInfoList.Add(new GnntComponent.Model.MessageVO
+                        messageInfoList.Add(new ZenvovelComponent.Model.MessageVO
                         {
                             Title = message.MessageTitle,
                             MessageInfo = message.MessageContext,
@@ -1596,7 +1596,7 @@ namespace UserMessageView
         /// <summary>
         /// Quote withdraw records use ':' and have no WT field, for example "ON:x;OQ:y;WR:z|".
         /// </summary>
-        private void HandleQuoteWithdrawOrderMessage(MessageCollectionVO message, List<GnntComponent.Model.MessageVO> messageInfoList)
+        private void HandleQuoteWithdrawOrderMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> messageInfoList)
         {
             if ((message == null) || string.IsNullOrEmpty(message.JsonString))
             {
@@ -1617,7 +1617,7 @@ namespace UserMessageView
                                            withdrawOrderMessageVoList[i].WR));
 
                         //显示消息
-                        messageInfoList.Add(new GnntComponent.Model.MessageVO
+                        messageInfoList.Add(new ZenvovelComponent.Model.MessageVO
                         {
                             Title = message.MessageTitle,
                             MessageInfo = message.MessageContext,
@@ -1650,7 +1650,7 @@ namespace UserMessageView
         /// Same ':' format as the quote withdraw handler. The output goes to
         /// strWithdrawOrderMessageReact.
         /// </summary>
-        private void HandleReactWithdrawOrderMessage(MessageCollectionVO message, List<GnntComponent.Model.MessageVO> messageInfoList)
+        private void HandleReactWithdrawOrderMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> messageInfoList)
         {
             if ((message == null) || string.IsNullOrEmpty(message.JsonString))
             {
@@ -1671,7 +1671,7 @@ namespace UserMessageView
                                            withdrawOrderMessageVoList[i].WR));
 
                         //显示消息
-                        messageInfoList.Add(new GnntComponent.Model.MessageVO
+                        messageInfoList.Add(new ZenvovelComponent.Model.MessageVO
                         {
                             Title = message.MessageTitle,
                             MessageInfo = message.MessageContext,
@@ -1705,7 +1705,7 @@ namespace UserMessageView
         /// <summary>
         /// Sale withdraw records add OT: "ON,x;OQ,y;OT,t;WR,z;WT,w|".
         /// </summary>
-        private void HandleSaleWithdrawOrderMessage(MessageCollectionVO message, List<GnntComponent.Model.MessageVO> messageInfoList)
+        private void HandleSaleWithdrawOrderMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> messageInfoList)
         {
             if ((message == null) || string.IsNullOrEmpty(message.JsonString))
             {
@@ -1727,7 +1727,7 @@ namespace UserMessageView
                                                                saleWithdrawOrderMessageVOList[i].WT));
 
                         //显示消息
-                        messageInfoList.Add(new GnntComponent.Model.MessageVO
+                        messageInfoList.Add(new ZenvovelComponent.Model.MessageVO
                         {
                             Title = message.MessageTitle,
                             MessageInfo = message.MessageContext,
@@ -1761,7 +1761,7 @@ namespace UserMessageView
         /// <summary>
         /// Decodes the sale withdraw VO shape and writes the same five-field format.
         /// </summary>
-        private void HandleDirectsellWithdrawOrderMessage(MessageCollectionVO message, List<GnntComponent.Model.MessageVO> messageInfoList)
+        private void HandleDirectsellWithdrawOrderMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> messageInfoList)
         {
             if ((message == null) || string.IsNullOrEmpty(message.JsonString))
             {
@@ -1783,7 +1783,7 @@ namespace UserMessageView
                                                                directsellWithdrawOrderMessageVOList[i].WT));
 
                         //显示消息
-                        messageInfoList.Add(new GnntComponent.Model.MessageVO
+                        messageInfoList.Add(new ZenvovelComponent.Model.MessageVO
                         {
                             Title = message.MessageTitle,
                             MessageInfo = message.MessageContext,
@@ -1818,7 +1818,7 @@ namespace UserMessageView
         /// message. The TP field carries the code passed in by HandleSystemMessage, not a value
         /// from the JSON. Each record also ends with ';' before the '|'.
         /// </summary>
-        private void HandleBankInterfaceMessage(MessageCollectionVO message, List<GnntComponent.Model.MessageVO> messageInfoList, short type)
+        private void HandleBankInterfaceMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> messageInfoList, short type)
         {
             if ((message == null) || string.IsNullOrEmpty(message.JsonString))
             {
@@ -1839,7 +1839,7 @@ namespace UserMessageView
                                                                bankInterfaceMessage.MY));
 
                         //显示消息
-                        messageInfoList.Add(new GnntComponent.Model.MessageVO
+                        messageInfoList.Add(new ZenvovelComponent.Model.MessageVO
                         {
                             Title = message.MessageTitle,
                             MessageInfo = message.MessageContext,
@@ -1868,7 +1868,7 @@ namespace UserMessageView
         /// </summary>
         /// <param name="message"></param>
         /// <param name="messageInfoList"></param>
-        private void HandleOtherMessage(MessageCollectionVO message, List<GnntComponent.Model.MessageVO> messageInfoList)
+        private void HandleOtherMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> messageInfoList)
         {
             if ((message == null) || string.IsNullOrEmpty(message.JsonString))
             {
@@ -1876,7 +1876,7 @@ namespace UserMessageView
             }
             try
             {
-                messageInfoList.Add(new GnntComponent.Model.MessageVO
+                messageInfoList.Add(new ZenvovelComponent.Model.MessageVO
                 {
                     Title = message.MessageTitle,
                     MessageInfo = message.MessageContext,
@@ -1893,7 +1893,7 @@ namespace UserMessageView
         /// 显示交易弹出信息
         /// </summary>
         /// <param name="tradeInfoList"></param>
-        private void DisplayTradeInfo(List<GnntComponent.Model.MessageVO> tradeInfoList)
+        private void DisplayTradeInfo(List<ZenvovelComponent.Model.MessageVO> tradeInfoList)
         {
             try
             {
@@ -1935,7 +1935,7 @@ namespace UserMessageView
         /// 显示银行弹出信息
         /// </summary>
         /// <param name="bankInterfaceInfoList"></param>
-        private void DisplayBankInterfaceMessage(List<GnntComponent.Model.MessageVO> bankInterfaceInfoList)
+        private void DisplayBankInterfaceMessage(List<ZenvovelComponent.Model.MessageVO> bankInterfaceInfoList)
         {
             try
             {
@@ -1972,7 +1972,7 @@ namespace UserMessageView
         /// 显示公告，会员消息，市场消息等弹出信息
         /// </summary>
         /// <param name="messageInfoList"></param>
-        private void DisplayMessageInfo(List<GnntComponent.Model.MessageVO> messageInfoList)
+        private void DisplayMessageInfo(List<ZenvovelComponent.Model.MessageVO> messageInfoList)
         {
             try
             {
@@ -2013,7 +2013,7 @@ namespace UserMessageView
         /// Opens a detail window for a pop-up item. An empty ID and false are passed, as for
         /// non-grid messages.
         /// </summary>
-        private void msgNotifier_QueryDetailE(GnntComponent.Model.MessageVO message)
+        private void msgNotifier_QueryDetailE(ZenvovelComponent.Model.MessageVO message)
         {
             var messageForm = new MessageForm("", this, false);
             messageForm.Show(message);
@@ -2068,11 +2068,11 @@ namespace UserMessageView
             components = new System.ComponentModel.Container();
             pnlBroadcast = new System.Windows.Forms.Panel();
             roundTipPanel1 = new SelfControl.RoundTipPanel();
-            btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             cmbMessageType = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
             lblMessageType = new System.Windows.Forms.Label();
             dgvBroadcast = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage();
-            btnSearch = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            btnSearch = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             dtpEnd = new System.Windows.Forms.DateTimePicker();
             dtpStart = new System.Windows.Forms.DateTimePicker();
             labEndDate = new System.Windows.Forms.Label();
@@ -2269,12 +2269,12 @@ namespace UserMessageView
         private System.Windows.Forms.DateTimePicker dtpStart;
         private System.Windows.Forms.Label labStartDate;
         private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage dgvBroadcast;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnSearch;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnSearch;
         private System.Windows.Forms.ContextMenuStrip contextMenuStripBroadCast;
         private System.Windows.Forms.Timer timerSysMessage;
         private System.Windows.Forms.Label lblMessageType;
         private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cmbMessageType;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnReset;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnReset;
         private SelfControl.RoundTipPanel roundTipPanel1;
         private System.Windows.Forms.Label labEndDate;
     }

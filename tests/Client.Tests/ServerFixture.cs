@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using CommunicateInterface.Zenvovel.Interface;
 using TradeServer;
 
 namespace Client.Tests
@@ -24,6 +26,20 @@ namespace Client.Tests
         public static string Url(string key)
         {
             return Instance.BaseAddress + key;
+        }
+    }
+
+    /// <summary>
+    /// The client's own start-up setup, run once against the in-process server as user trader1.
+    /// </summary>
+    public static class TestClient
+    {
+        private static readonly Lazy<Dictionary<string, ICommunicate>> communicates =
+            new Lazy<Dictionary<string, ICommunicate>>(() => global::Client.Startup.Setup(TestServer.Instance.BaseAddress, "trader1"));
+
+        public static Dictionary<string, ICommunicate> Communicates
+        {
+            get { return communicates.Value; }
         }
     }
 }

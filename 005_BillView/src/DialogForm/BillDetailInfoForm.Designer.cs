@@ -20,7 +20,7 @@ namespace BillView.DialogForm
         private System.Windows.Forms.Label labOldVoucherIDValue;
         private System.Windows.Forms.Label labOldVoucherID;
         private System.Windows.Forms.Label labBillDetailInfo;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnReturn;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnReturn;
         private System.Windows.Forms.Label lab11Value;
         private System.Windows.Forms.Label lab11;
         private System.Windows.Forms.Label labQualityIndex;
@@ -73,7 +73,7 @@ namespace BillView.DialogForm
             this.labBillLoading = new System.Windows.Forms.Label();
             this.labLoadingKeyValue = new System.Windows.Forms.Label();
             this.labLoadingKey = new System.Windows.Forms.Label();
-            this.btnReturn = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnReturn = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.lab11Value = new System.Windows.Forms.Label();
             this.lab11 = new System.Windows.Forms.Label();
             this.labQualityIndex = new System.Windows.Forms.Label();

@@ -9,7 +9,7 @@ namespace BillView.DialogForm
     /// <summary>
     /// 仓单详细信息对话框
     /// </summary>
-    public partial class BillDetailInfoForm : GnntDIYForm.MyForm
+    public partial class BillDetailInfoForm : ZenvovelDIYForm.MyForm
     {
         #region 构造函数
 

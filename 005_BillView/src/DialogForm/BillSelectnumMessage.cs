@@ -8,7 +8,7 @@ using BillView.Library;
 
 namespace BillView.DialogForm
 {
-    public class BillSelectnumMessage : GnntDIYForm.MyForm
+    public class BillSelectnumMessage : ZenvovelDIYForm.MyForm
     {
         /// <summary>
         /// 仓单主界面

@@ -9,12 +9,11 @@ using System.Windows.Forms;
 using BillProtocol.Zenvovel.VO.BillRequestVO;
 using BillProtocol.Zenvovel.VO.BillResponseVO;
 using OwnDrawControl.Zenvovel.Control.MyButton;
-using OwnDrawControl.Zenvovel.Control.MyLabel;
 using OwnDrawControl.Zenvovel.Control.MyPanel;
 using OwnDrawControl.Zenvovel.Control.MyTextBox;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using SYSCommon.Library;
-using GnntDIYForm;
+using ZenvovelDIYForm;
 using BillService.Service;
 using BillService;
 using BillService.VO;
@@ -218,7 +217,7 @@ namespace BillView.DialogForm
                 //如果不允许选号，动态生成按钮并进行相应的初始化
                 if (this.IsEnableSelectID == 0)
                 {
-                    GnntButton btn = new GnntButton();
+                    ZenvovelButton btn = new ZenvovelButton();
                     btn.Size = this.btnBill1.Size;
                     // The button is lined up vertically with the box just added, which is the last
                     // item in listBox.
@@ -259,7 +258,7 @@ namespace BillView.DialogForm
         //动态生成的button的事件
         private void button_MouseClick(object sender, EventArgs e)
         {
-            GnntButton btn = (GnntButton)sender;
+            ZenvovelButton btn = (ZenvovelButton)sender;
             TextBox txtBox = new TextBox();
             bool flag = false;
             // Buttons in listBtn and boxes in listBox are added and removed together, so index i
@@ -887,13 +886,13 @@ namespace BillView.DialogForm
             this.labBalanceQty = new System.Windows.Forms.Label();
             this.lbBillTypeValue = new System.Windows.Forms.Label();
             this.lbBillType = new System.Windows.Forms.Label();
-            this.btnCancel = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnSubmit = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnDelete = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnAdd = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnCancel = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnSubmit = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnDelete = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnAdd = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.pnlSplit = new OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel();
-            this.btnBill2 = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnBill1 = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnBill2 = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnBill1 = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.txtSplitBill2 = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.txtSplitBill1 = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.labCommodityQtyValue = new System.Windows.Forms.Label();
@@ -1188,14 +1187,14 @@ namespace BillView.DialogForm
         private System.Windows.Forms.Label labCurBillID;
         private System.Windows.Forms.Label labSplitBill;
         private OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel pnlSplit;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnCancel;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnSubmit;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnDelete;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnAdd;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnCancel;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnSubmit;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnDelete;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnAdd;
         private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox txtSplitBill2;
         private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox txtSplitBill1;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnBill1;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnBill2;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnBill1;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnBill2;
         private System.Windows.Forms.Label lbBillTypeValue;
         private System.Windows.Forms.Label lbBillType;
         private System.Windows.Forms.Label labBalanceQtyValue;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Threading;
 using UtilFile.INI;
 using System.Collections.Generic;
-using SYSCommon.Control;
 using BillService.Service;
 using BillService.VO;
 using BillProtocol.Zenvovel.VO.BillResultCollectionVO;

@@ -42,8 +42,8 @@ namespace BillView.MyControl
             this.tabGageDeliveryBill = new System.Windows.Forms.TabPage();
             this.dgvGageDeliveryBill = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage();
             this.pnlFilter = new System.Windows.Forms.Panel();
-            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnQuery = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnQuery = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.txtBillID = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.labBillID = new System.Windows.Forms.Label();
             this.contextMenuStripEFrozenBill = new System.Windows.Forms.ContextMenuStrip(this.components);

@@ -4,7 +4,6 @@ using OwnDrawControl.Zenvovel.Control;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using OwnDrawControl.Zenvovel.Control.MyPanel;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
-using OwnDrawControl.Zenvovel.LgnComponent.ControlStyle;
 using SaleService;
 using SaleService.Service;
 using SaleService.Service.SaleOperateService;
@@ -37,7 +36,7 @@ namespace SaleHQ
         private PendingPanel pnlOwnCommodity;
         private System.Windows.Forms.Timer timerRefreshAllCom;
         private System.Windows.Forms.Timer timerRefreshPending;
-        private GnntComponent.MyControl.LoadingCircle allLoadingCircle;
+        private ZenvovelComponent.MyControl.LoadingCircle allLoadingCircle;
         private PendingPanel pnlAllCommodity;
         private System.Windows.Forms.Panel pnlSearch;
         private System.Windows.Forms.TextBox tbSearch;
@@ -71,7 +70,7 @@ namespace SaleHQ
             this.tabControlHQ = new OwnDrawControl.Zenvovel.Control.MyTabControl.TabControlEx();
             this.tabAllCommodity = new System.Windows.Forms.TabPage();
             this.pnlAllCommodity = new OwnDrawControl.Zenvovel.Control.MyPanel.PendingPanel();
-            this.allLoadingCircle = new GnntComponent.MyControl.LoadingCircle();
+            this.allLoadingCircle = new ZenvovelComponent.MyControl.LoadingCircle();
             this.refresh = new SaleHQ.Refresh();
             this.tabHQ = new System.Windows.Forms.TabPage();
             this.tabOwnCommodity = new System.Windows.Forms.TabPage();
@@ -159,7 +158,7 @@ namespace SaleHQ
             this.allLoadingCircle.RotationSpeed = 100;
             this.allLoadingCircle.Size = new System.Drawing.Size(150, 150);
             this.allLoadingCircle.SpokeThickness = 2;
-            this.allLoadingCircle.StylePreset = GnntComponent.MyControl.LoadingCircle.EStylePresets.MacOSX;
+            this.allLoadingCircle.StylePreset = ZenvovelComponent.MyControl.LoadingCircle.EStylePresets.MacOSX;
             this.allLoadingCircle.TabIndex = 3;
             // 
             // refresh

@@ -9,7 +9,6 @@ using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using OwnDrawControl.Zenvovel.Control.MyPanel;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.QuoteCard;
-using OwnDrawControl.Zenvovel.LgnComponent.ControlStyle;
 using SaleService;
 using SaleService.Service;
 using SaleService.Service.SaleOperateService;

@@ -54,7 +54,7 @@ namespace SaleTradeView.Handle
         }
 
 
-        public static void SetColor(GnntButton button)
+        public static void SetColor(ZenvovelButton button)
         {
             button.ForeColor = SysColors.ButtonForeColor;
             button.BackColor = SysColors.ToolBarBackColor;

@@ -39,8 +39,8 @@ namespace SaleTradeView.OperateDialogForm
             this.txtTelPhone = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.txtPostCode = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.labPostCode = new System.Windows.Forms.Label();
-            this.btnClose = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnOut = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnClose = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnOut = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.panOut = new System.Windows.Forms.Panel();
             this.myPanelAdress = new OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel();
             this.panOut.SuspendLayout();
@@ -269,8 +269,8 @@ namespace SaleTradeView.OperateDialogForm
         private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox txtTelPhone;
         private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox txtPostCode;
         private System.Windows.Forms.Label labPostCode;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnClose;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnOut;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnClose;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnOut;
         private System.Windows.Forms.Panel panOut;
         private OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel myPanelAdress;
     }

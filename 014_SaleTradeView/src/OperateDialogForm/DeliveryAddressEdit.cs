@@ -18,7 +18,7 @@ using BillProtocol.Zenvovel.VO.BillRequestVO;
 using SaleService.Protocol;
 using CommunicateInterface.Gnnt.VO;
 using CommunicateInterface.Gnnt.Factory.Base;
-using GnntDIYForm;
+using ZenvovelDIYForm;
 using MyMessageBox = OwnDrawControl.Zenvovel.Control.MyMessageBox;
 
 namespace SaleTradeView.OperateDialogForm

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using OwnDrawControl.Zenvovel.Control.LMList.VO;
 using SaleService;
 using SaleService.Service;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleBankResponseVO;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using GnntDIYForm;
+using ZenvovelDIYForm;
 using OwnDrawControl.Zenvovel.Control.MyPanel;
 using SaleService;
 using SaleService.Service.SaleTradeService;

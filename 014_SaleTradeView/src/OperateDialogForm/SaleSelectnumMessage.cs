@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using GnntDIYForm;
+using ZenvovelDIYForm;
 using SaleTradeView.Handle;
 using SaleTradeView.Library;
 using SYSCommon.Library;

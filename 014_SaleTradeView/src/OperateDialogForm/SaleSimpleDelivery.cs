@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using GnntDIYForm;
+using ZenvovelDIYForm;
 using OwnDrawControl;
 using OwnDrawControl.Zenvovel.Control.MyButton;
 using OwnDrawControl.Zenvovel.Control.MyComboBox;
@@ -50,12 +50,12 @@ namespace SaleTradeView.OperateDialogForm
 		private MyTextBox tbDeliveryCount;
 		private ComboBoxEx cboWarehouse;
 		private DateTimePicker dtpDate;
-		private GnntButton btnRegister;
+		private ZenvovelButton btnRegister;
 		private Label lbMaxCount;
 		private Label lbMaxCountValue;
 		private ComboBoxEx cboCommodityNameValue;
 		private Label lbDeliveryQtyValue;
-		private GnntButton btnReset;
+		private ZenvovelButton btnReset;
 		private Label labBillLoading;
 		private MyTextBox txtBillLoading;
 		private Label labBillLoadingID;
@@ -70,7 +70,7 @@ namespace SaleTradeView.OperateDialogForm
 		private Label labTelPhone;
 		private MyPanel myPanelAdress;
 		private RichTextBox richTextTakeGoodsAddress;
-		private GnntButton btnSeleceAddress;
+		private ZenvovelButton btnSeleceAddress;
 		private Panel pnlContext;
 
 		public SaleSimpleDelivery(SaleTrade saleTrade)
@@ -773,12 +773,12 @@ namespace SaleTradeView.OperateDialogForm
 			this.tbDeliveryCount = new MyTextBox();
 			this.cboWarehouse = new ComboBoxEx();
 			this.dtpDate = new DateTimePicker();
-			this.btnRegister = new GnntButton();
+			this.btnRegister = new ZenvovelButton();
 			this.lbMaxCount = new Label();
 			this.lbMaxCountValue = new Label();
 			this.cboCommodityNameValue = new ComboBoxEx();
 			this.lbDeliveryQtyValue = new Label();
-			this.btnReset = new GnntButton();
+			this.btnReset = new ZenvovelButton();
 			this.labBillLoading = new Label();
 			this.txtBillLoading = new MyTextBox();
 			this.labBillLoadingID = new Label();
@@ -793,7 +793,7 @@ namespace SaleTradeView.OperateDialogForm
 			this.labTelPhone = new Label();
 			this.myPanelAdress = new MyPanel();
 			this.richTextTakeGoodsAddress = new RichTextBox();
-			this.btnSeleceAddress = new GnntButton();
+			this.btnSeleceAddress = new ZenvovelButton();
 			this.pnlContext = new Panel();
 			this.myPanelAdress.SuspendLayout();
 			this.pnlContext.SuspendLayout();

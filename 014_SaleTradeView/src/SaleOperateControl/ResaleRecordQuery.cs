@@ -28,8 +28,8 @@ namespace SaleTradeView.SaleOperateControl
         private MyDataGridView dgvResaleRecordQuery;
         private Panel pnlResaleCommodityQuery;
         private Panel pnlFilter;
-        private GnntButton btnReset;
-        private GnntButton btnSearch;
+        private ZenvovelButton btnReset;
+        private ZenvovelButton btnSearch;
         private MyTextBox tbCommodityName;
         private MyTextBox tbCommodityID;
         private Label lbCommodityName;
@@ -422,8 +422,8 @@ namespace SaleTradeView.SaleOperateControl
             dgvResaleRecordQuery = new MyDataGridView();
             pnlResaleCommodityQuery = new Panel();
             pnlFilter = new Panel();
-            btnReset = new GnntButton();
-            btnSearch = new GnntButton();
+            btnReset = new ZenvovelButton();
+            btnSearch = new ZenvovelButton();
             tbCommodityName = new MyTextBox();
             tbCommodityID = new MyTextBox();
             lbCommodityName = new Label();

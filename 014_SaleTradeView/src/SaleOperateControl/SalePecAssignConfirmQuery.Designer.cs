@@ -28,8 +28,8 @@ namespace SaleTradeView.SaleOperateControl
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             this.pnlPecAssignOrderQuery = new System.Windows.Forms.Panel();
             this.pnlFilter = new System.Windows.Forms.Panel();
-            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnSearch = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnSearch = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.tbCommodityName = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.tbCommodityID = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.lbCommodityName = new System.Windows.Forms.Label();
@@ -227,8 +227,8 @@ namespace SaleTradeView.SaleOperateControl
         private System.Windows.Forms.Panel pnlPecAssignOrderQuery;
         private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView dgvSaleSpecAssignConfirmQuery;
         private System.Windows.Forms.Panel pnlFilter;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnReset;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnSearch;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnReset;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnSearch;
         private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox tbCommodityName;
         private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox tbCommodityID;
         private System.Windows.Forms.Label lbCommodityName;

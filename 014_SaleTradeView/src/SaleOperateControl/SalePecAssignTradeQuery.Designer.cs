@@ -35,12 +35,12 @@ namespace SaleTradeView.SaleOperateControl
             this.pnlSpecAssignTradeQuery = new System.Windows.Forms.Panel();
             this.dgvSpecAssignTradeQuery = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView();
             this.pnlFilter = new System.Windows.Forms.Panel();
-            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.tbCommodityName = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.tbCommodityID = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.lbCommodityName = new System.Windows.Forms.Label();
             this.lbCommodityID = new System.Windows.Forms.Label();
-            this.btnSearch = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnSearch = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.pnlSpecAssignTradeQuery.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSpecAssignTradeQuery)).BeginInit();
             this.pnlFilter.SuspendLayout();
@@ -222,11 +222,11 @@ namespace SaleTradeView.SaleOperateControl
         private System.Windows.Forms.Panel pnlSpecAssignTradeQuery;
         private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView dgvSpecAssignTradeQuery;
         private System.Windows.Forms.Panel pnlFilter;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnSearch;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnSearch;
         private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox tbCommodityName;
         private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox tbCommodityID;
         private System.Windows.Forms.Label lbCommodityName;
         private System.Windows.Forms.Label lbCommodityID;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnReset;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnReset;
     }
 }

@@ -34,8 +34,8 @@ namespace SaleTradeView.SaleOperateControl
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SaleTrustApplyQuery));
             this.dgvTrustApplyQuery = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView();
             this.pnlFilter = new System.Windows.Forms.Panel();
-            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnSearch = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnSearch = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.tbCommodityName = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.tbCommodityID = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.lbCommodityName = new System.Windows.Forms.Label();
@@ -216,11 +216,11 @@ namespace SaleTradeView.SaleOperateControl
 
         private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView dgvTrustApplyQuery;
         private System.Windows.Forms.Panel pnlFilter;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnSearch;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnSearch;
         private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox tbCommodityName;
         private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox tbCommodityID;
         private System.Windows.Forms.Label lbCommodityName;
         private System.Windows.Forms.Label lbCommodityID;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnReset;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnReset;
     }
 }

@@ -39,8 +39,8 @@ namespace SaleTradeView.SaleTradeControl
             this.lbCommodityName = new System.Windows.Forms.Label();
             this.lbPrice = new System.Windows.Forms.Label();
             this.lbNum = new System.Windows.Forms.Label();
-            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnOK = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnOK = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.numNum = new OwnDrawControl.Zenvovel.Control.MyNumericUpDown.NumericUpDownEx();
             this.numPrice = new OwnDrawControl.Zenvovel.Control.MyNumericUpDown.NumericUpDownEx();
             this.cboBuySell = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
@@ -295,7 +295,7 @@ namespace SaleTradeView.SaleTradeControl
         private System.Windows.Forms.Label lbNum;
         private ComboBoxEx cboCommodityID;
         private System.Windows.Forms.Label lbInfo;
-        private GnntButton btnReset;
-        private GnntButton btnOK;
+        private ZenvovelButton btnReset;
+        private ZenvovelButton btnOK;
     }
 }

@@ -34,10 +34,10 @@ namespace SaleTradeView.SaleTradeControl
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.btnSend = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnSelNone = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnSelAll = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnDelete = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnSend = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnSelNone = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnSelAll = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnDelete = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.dgvPreDelegate = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView();
             this.cmsPreOrder = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.pnlFilter = new System.Windows.Forms.Panel();
@@ -267,10 +267,10 @@ namespace SaleTradeView.SaleTradeControl
 
         #endregion
 
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnSend;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnSelNone;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnSelAll;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnDelete;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnSend;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnSelNone;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnSelAll;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnDelete;
         private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView dgvPreDelegate;
         private System.Windows.Forms.Panel pnlFilter;
         private System.Windows.Forms.DataGridViewCheckBoxColumn SelectFlag;

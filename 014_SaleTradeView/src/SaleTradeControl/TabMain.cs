@@ -16,13 +16,13 @@ namespace SaleTradeView.SaleTradeControl
 
 		private MyPanel pnlTabMain;
 
-		private GnntButton BtnRevokeSell;
+		private ZenvovelButton BtnRevokeSell;
 
-		private GnntButton BtnRevokeBuy;
+		private ZenvovelButton BtnRevokeBuy;
 
-		private GnntButton BtnRevokeAll;
+		private ZenvovelButton BtnRevokeAll;
 
-		private GnntButton BtnRevokeLast;
+		private ZenvovelButton BtnRevokeLast;
 
 		private TabControlEx tabControl;
 
@@ -201,7 +201,7 @@ namespace SaleTradeView.SaleTradeControl
 			// All four revoke buttons share this handler, and the button's Name tells RevokeReady
 			// which orders to cancel. Renaming a button changes what gets cancelled.
 			OrderQuery orderQuery = base.saleTrade.dataOrderQueryWindows["OrderQuery"] as OrderQuery;
-			GnntButton gnntButton = sender as GnntButton;
+			ZenvovelButton gnntButton = sender as ZenvovelButton;
 			orderQuery.RevokeReady(gnntButton.Name);
 			// Focus goes back to the button's parent so the letter shortcuts keep reaching
 			// ChangeIndex after a click.
@@ -225,10 +225,10 @@ namespace SaleTradeView.SaleTradeControl
 		private void InitializeComponent()
 		{
 			this.pnlTabMain = new MyPanel();
-			this.BtnRevokeSell = new GnntButton();
-			this.BtnRevokeBuy = new GnntButton();
-			this.BtnRevokeAll = new GnntButton();
-			this.BtnRevokeLast = new GnntButton();
+			this.BtnRevokeSell = new ZenvovelButton();
+			this.BtnRevokeBuy = new ZenvovelButton();
+			this.BtnRevokeAll = new ZenvovelButton();
+			this.BtnRevokeLast = new ZenvovelButton();
 			this.tabControl = new TabControlEx();
 			this.tabPageHoldSum = new TabPage();
 			this.tabPageTradeSum = new TabPage();

@@ -7,9 +7,7 @@ using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.MyComboBox;
 using OwnDrawControl.Zenvovel.Control.MyTextBox;
 using OwnDrawControl.Zenvovel.Control.MyButton;
-using OwnDrawControl.Zenvovel.Control.MyListView;
 using OwnDrawControl.Zenvovel.Control.MyTabControl;
-using OwnDrawControl.Theme;
 
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;

@@ -123,6 +123,25 @@ namespace SYSCommon.Library
         }
 
         ///  <summary>   
+        /// 依据控件布局规则计算控件横坐标（浮点值）
+        ///  </summary>   
+        ///  <param name="x">控件横坐标</param>   
+        ///  <returns>变换后的控件横坐标</returns>   
+        public static int ResizeX(float x)
+        {
+            if (controlScaleX == 0 || x <= 0)
+            {
+                return (int)x;
+            }
+            int result = (int)((x * controlScaleX) + 0.5);
+            if (result == 0)
+            {
+                result = 1;
+            }
+            return result;
+        }
+
+        ///  <summary>   
         /// 依据控件布局规则计算控件纵坐标
         ///  </summary>   
         ///  <param name="y">控件纵坐标</param>   

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Reflection;
 using SYSCommon.Library;
-using SYSCommon.View;
 using OwnDrawControl.Zenvovel.Control.MyComboBox;
 using OwnDrawControl.Zenvovel.Control.MyTabControl;
 

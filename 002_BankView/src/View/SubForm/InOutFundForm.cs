@@ -37,7 +37,7 @@ namespace BankView.View.SubForm
     /// </summary>
     public class InOutFundForm : UserControl
     {
-        private GnntButton btnInoutFundsFlowSearch;
+        private ZenvovelButton btnInoutFundsFlowSearch;
         private DateTimePicker dtpInOutFundsEnd;
         private Label lblInoutFundsEndDate;
         private Label lblInoutFundsStartDate;
@@ -65,10 +65,10 @@ namespace BankView.View.SubForm
         private Label lblOutFundPassword;
         private Label lblSelectOutFundSystem;
         private Label lblOutFundBankSelect;
-        private GnntButton btnOutFundReset;
-        private GnntButton btnOutFundOK;
-        private GnntButton btnInFundReset;
-        private GnntButton btnInFundOK;
+        private ZenvovelButton btnOutFundReset;
+        private ZenvovelButton btnOutFundOK;
+        private ZenvovelButton btnInFundReset;
+        private ZenvovelButton btnInFundOK;
         private Label lblInFundBankTimeTip;
         private Label lblInFundBankPasswordTip;
         private Label lblOutFundBankPasswordTip;
@@ -2228,20 +2228,20 @@ namespace BankView.View.SubForm
             this.lblOutFundPassword = new System.Windows.Forms.Label();
             this.lblSelectOutFundSystem = new System.Windows.Forms.Label();
             this.lblOutFundBankSelect = new System.Windows.Forms.Label();
-            this.btnInFundReset = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnInFundOK = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnInFundReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnInFundOK = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.txtOutFundBankPassword = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.txtOutFundPassword = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.cmbSelectOutFundSystem = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
             this.cmbOutFundBank = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
-            this.btnOutFundReset = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnOutFundOK = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnOutFundReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnOutFundOK = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.txtInFundBankPassword = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.txtInFundPassword = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.cmbSelectInFundSystem = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
             this.cmbInFundBank = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
             this.dgvFundQuery = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage();
-            this.btnInoutFundsFlowSearch = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnInoutFundsFlowSearch = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.lblInFundBankTimeTip = new System.Windows.Forms.Label();
             this.lblInFundBankPasswordTip = new System.Windows.Forms.Label();
             this.lblOutFundBankPasswordTip = new System.Windows.Forms.Label();

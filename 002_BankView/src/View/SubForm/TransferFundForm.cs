@@ -1416,7 +1416,7 @@ namespace BankView.View.SubForm
         /// </summary>
         private IContainer components = null;
 
-        private GnntButton btnFundsTransferSearch;
+        private ZenvovelButton btnFundsTransferSearch;
         private DateTimePicker dtpFundsTransferEnd;
         private DateTimePicker dtpFundsTransferStart;
         private Label lblTransferEndDate;
@@ -1431,12 +1431,12 @@ namespace BankView.View.SubForm
         private Label lblFundsAllotFundsMoneyAmount;
         private ComboBoxEx cmbFundsAllotInFundspoolNumber;
         private Label lblFundsAllotInFundspoolNumber;
-        private GnntButton btnFundsAllotOK;
+        private ZenvovelButton btnFundsAllotOK;
         private Label lblFundsAllotOutFundspoolNumber;
         private ComboBoxEx cmbFundsAllotOutFundspoolNumber;
         private Label lblFundsTransferOutFundspoolNumber;
         private ComboBoxEx cmbFundsTransferInFundspoolNumber;
-        private GnntButton btnFundsTransferOK;
+        private ZenvovelButton btnFundsTransferOK;
         private Label lblFundsTransferInFundspoolNumber;
         private MyTextBox txtFundsTransferFundPassword;
         private Label lblFundsTransferMoneyAmonut;
@@ -1444,8 +1444,8 @@ namespace BankView.View.SubForm
         private Label lblFundsTransferFundPassword;
         private ComboBoxEx cmbFundsTransferOutFundspoolNumber;
         private System.Windows.Forms.Timer delayTimer;
-        private GnntButton btnAllotReset;
-        private GnntButton btnTransferReset;
+        private ZenvovelButton btnAllotReset;
+        private ZenvovelButton btnTransferReset;
         private Label lblTransferFunds;
         private Label lblAllotFunds;
         private Label lblFundsTransferFlowQuery;
@@ -1476,12 +1476,12 @@ namespace BankView.View.SubForm
         private void InitializeComponent()
         {
             this.components = new Container();
-            this.btnFundsTransferSearch = new GnntButton();
+            this.btnFundsTransferSearch = new ZenvovelButton();
             this.dtpFundsTransferEnd = new DateTimePicker();
             this.dtpFundsTransferStart = new DateTimePicker();
             this.lblTransferEndDate = new Label();
             this.lblTransferBeginDate = new Label();
-            this.btnAllotReset = new GnntButton();
+            this.btnAllotReset = new ZenvovelButton();
             this.cmbFundsAllotInFundspoolBelongMan = new ComboBoxEx();
             this.lblFundsAllotInFundspoolBelongMan = new Label();
             this.cmbFundsAllotOutFundspoolBelongMan = new ComboBoxEx();
@@ -1491,13 +1491,13 @@ namespace BankView.View.SubForm
             this.lblFundsAllotFundsMoneyAmount = new Label();
             this.cmbFundsAllotInFundspoolNumber = new ComboBoxEx();
             this.lblFundsAllotInFundspoolNumber = new Label();
-            this.btnFundsAllotOK = new GnntButton();
+            this.btnFundsAllotOK = new ZenvovelButton();
             this.lblFundsAllotOutFundspoolNumber = new Label();
             this.cmbFundsAllotOutFundspoolNumber = new ComboBoxEx();
-            this.btnTransferReset = new GnntButton();
+            this.btnTransferReset = new ZenvovelButton();
             this.lblFundsTransferOutFundspoolNumber = new Label();
             this.cmbFundsTransferInFundspoolNumber = new ComboBoxEx();
-            this.btnFundsTransferOK = new GnntButton();
+            this.btnFundsTransferOK = new ZenvovelButton();
             this.lblFundsTransferInFundspoolNumber = new Label();
             this.txtFundsTransferFundPassword = new MyTextBox();
             this.lblFundsTransferMoneyAmonut = new Label();

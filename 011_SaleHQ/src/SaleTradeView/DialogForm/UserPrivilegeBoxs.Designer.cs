@@ -17,8 +17,8 @@ namespace SaleTradeView.DialogForm
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UserPrivilegeBoxs));
             this.pnlAll = new System.Windows.Forms.Panel();
-            this.btnCancel = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnSure = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnCancel = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnSure = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.lbInfo = new System.Windows.Forms.Label();
             this.pnlAll.SuspendLayout();
             this.SuspendLayout();
@@ -111,7 +111,7 @@ namespace SaleTradeView.DialogForm
 
         private System.Windows.Forms.Panel pnlAll;
         private System.Windows.Forms.Label lbInfo;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnCancel;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnSure;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnCancel;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnSure;
     }
 }

@@ -7,7 +7,7 @@ using System.Threading;
 
 namespace SaleTradeView.DialogForm
 {
-    public partial class UserPrivilegeBoxs : GnntDIYForm.MyForm
+    public partial class UserPrivilegeBoxs : ZenvovelDIYForm.MyForm
     {
         private SaleHQ.MainForm mainForm;
 

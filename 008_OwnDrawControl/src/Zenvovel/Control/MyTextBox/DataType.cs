@@ -13,6 +13,24 @@ namespace OwnDrawControl.Zenvovel.Control.MyTextBox
         /// </summary>
         All = 0,
         Integer = 1,
-        Uinteger = 2
+        Uinteger = 2,
+        /// <summary>
+        /// Other names the designers use. Int and IntType stand for Integer; the rest stand for
+        /// All, so MyTextBox puts no number restriction on them.
+        /// </summary>
+        Int = Integer,
+        IntType = Integer,
+        Normal = All,
+        String = All,
+        STRING = All,
+        None = All,
+        ALL = All,
+        ALPHAEBT = All,
+        Text = All,
+        Character = All,
+        CharCnEn = All,
+        Byte = All,
+        AllHave = All,
+        Accept = All
     }
 }

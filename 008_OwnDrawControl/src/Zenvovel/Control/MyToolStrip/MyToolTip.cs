@@ -87,7 +87,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyToolStrip
         {
             InitializeComponent();
         }
-        public void Show(Control window, string text, Point point)
+        public void Show(System.Windows.Forms.Control window, string text, Point point)
         {
             startPoint = point;
             // The point is in the window's client coordinates; the screen copy below needs it in

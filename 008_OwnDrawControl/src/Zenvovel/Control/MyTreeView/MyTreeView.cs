@@ -49,8 +49,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyTreeView
         }
         private Color nodeBackColor = Color.FromArgb(61, 103, 167);
         private Color nodeSelectedBackColor = Color.FromArgb(0, 103, 167);
-        public MyScrollH scrollH = new MyScrollH();
-        public MyScrollV scrollV = new MyScrollV();
+        public MyScrollH.MyScrollH scrollH = new MyScrollH.MyScrollH();
+        public MyScrollV.MyScrollV scrollV = new MyScrollV.MyScrollV();
         public MyTreeView()
         {
             InitializeComponent();
@@ -206,10 +206,25 @@ namespace OwnDrawControl.Zenvovel.Control.MyTreeView
             }
         }
         /// <summary>
-        /// Write-only; the style is applied to the scrollbar at once.
+        /// Setting applies the style to the scrollbar at once; reading gives the scrollbar's
+        /// current settings.
         /// </summary>
         public MyScrollVStyle ScrollVStyle
         {
+            get
+            {
+                MyScrollVStyle vStyle = new MyScrollVStyle();
+                vStyle.IsLeftRightBtnShow = this.scrollV.isLeftRightBtnShow;
+                vStyle.ScrollBarBackImage = this.scrollV.ScrollBarBackImage;
+                vStyle.ScrollBarBackImageOver = this.scrollV.ScrollBarBackImageOver;
+                vStyle.ScrollBackImage = this.scrollV.ScrollBackImage;
+                vStyle.ScrollBackColor = this.scrollV.ScrollBackColor;
+                vStyle.ScrollBarBackColor = this.scrollV.ScrollBarBackColor;
+                vStyle.ScrollBarBackColorOver = this.scrollV.ScrollBarBackColorOver;
+                vStyle.OtherColor = this.scrollV.OtherColor;
+                vStyle.ScrollWidth = this.scrollV.ScrollShowWidth;
+                return vStyle;
+            }
             set
             {
                 SetScrollVStyle(value);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;
-using OwnDrawControl.Zenvovel.ReportControl.DrawVO;
 namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
 {
     /// <summary>

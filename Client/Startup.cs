@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using CommunicateHttpXML;
+using CommunicateInterface.Zenvovel.Interface;
+using SYSCommon;
+using SYSCommon.Library;
+using SYSCommon.VO.CommonVO;
+
+namespace Client
+{
+    /// <summary>
+    /// 启动准备：工作目录、界面缩放、颜色、错误码、当前用户，以及各模块的通讯对象
+    /// </summary>
+    public static class Startup
+    {
+        /// <summary>
+        /// 通讯键；每个键的请求发往服务器地址加键名
+        /// </summary>
+        public static readonly string[] CommunicateKeys =
+        {
+            "SaleTrader", "SaleDelivery", "SalePurchase", "DirectsellTrader", "DirectsellDelivery", "Bill", "Report", "UserMessage", "Bank"
+        };
+
+        /// <summary>
+        /// 完成启动准备，返回按键名登记的通讯对象
+        /// </summary>
+        /// <param name="serverAddress">服务器地址，如 http://127.0.0.1:8090/</param>
+        /// <param name="userID">当前用户</param>
+        public static Dictionary<string, ICommunicate> Setup(string serverAddress, string userID)
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            CommonMemoryData common = CommonMemoryData.GetInstance();
+            common.SkinColorURL = "Skin/Blue/";
+            common.CurSkin = 1;
+            common.SysConfigInfo.SysIcon = SystemIcons.Application;
+            common.Encrypt = new SysTimeEncrypt();
+            ControlLayout.InitScaleValue();
+            SysColors.InitColors();
+            SysErrorCode.InitErrorCode();
+
+            UserInfoVO user = new UserInfoVO();
+            user.UserID = userID;
+            // 没有登录协议：会话号由本程序生成，服务端接受所给的会话
+            user.UserLogoedInfo.SessionID = Environment.TickCount & int.MaxValue;
+            common.SetCurUserInfo(user);
+
+            if (!serverAddress.EndsWith("/"))
+            {
+                serverAddress += "/";
+            }
+            Dictionary<string, ICommunicate> communicates = new Dictionary<string, ICommunicate>();
+            foreach (string key in CommunicateKeys)
+            {
+                communicates[key] = new HttpXmlCommunicate(serverAddress + key);
+            }
+            common.CommonLogger.Info(string.Format("用户 {0} 使用服务器 {1}", userID, serverAddress));
+            return communicates;
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System.Diagnostics;
+using System.Threading;
+using BillProtocol.Zenvovel.VO.BillRequestVO;
+using BillProtocol.Zenvovel.VO.BillResponseVO;
+using SYSCommon;
+using SYSCommon.Library;
+using Xunit;
+
+namespace Client.Tests
+{
+    public class ClientSetupTests
+    {
+        [Fact]
+        public void SetupRegistersCommunicatesThatReachTheServerAsTheCurrentUser()
+        {
+            var communicates = TestClient.Communicates;
+            SysTimeQueryRequestVO request = new SysTimeQueryRequestVO();
+            request.UserID = CommonMemoryData.GetInstance().GetCurUserInfo().UserID;
+            request.SessionID = CommonMemoryData.GetInstance().GetCurUserInfo().UserLogoedInfo.SessionID;
+
+            SysTimeQueryResponseVO response = (SysTimeQueryResponseVO)communicates["Bill"].GetRepsonseVOByRequestVO(request);
+
+            Assert.Equal("trader1", request.UserID);
+            Assert.True(CommonMemoryData.GetInstance().IsLogonSucess);
+            Assert.Equal(0, response.Result.RetCode);
+            Assert.Equal(TestServer.Instance.State.TradeDay, response.Result.CurrentDate);
+        }
+
+        [Fact]
+        public void AServerErrorCodeShowsTheMessageFromErrorCodeXml()
+        {
+            BillUnregisterQueryResponseVO response = (BillUnregisterQueryResponseVO)TestClient.Communicates["UserMessage"].GetRepsonseVOByRequestVO(new BillUnregisterQueryRequestVO());
+            string code = response.Result.RetCode.ToString();
+
+            Stopwatch wait = Stopwatch.StartNew();
+            while (SysErrorCode.GetErrorMessageByErrorCode(code) == code && wait.ElapsedMilliseconds < 10000)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.Equal("-307000000001", code);
+            Assert.Equal("不支持的请求", SysErrorCode.GetErrorMessageByErrorCode(code));
+            Assert.Equal("系统繁忙，请稍后再试[-1]", SysErrorCode.GetErrorMessageByErrorCode("-1"));
+        }
+    }
+}

@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using OwnDrawControl.Zenvovel.Control.MyDataGridView;
+using OwnDrawControl.Zenvovel.Control.MyListBox;
+using OwnDrawControl.Zenvovel.Control.MyMessageBox;
+using OwnDrawControl.Zenvovel.Control.MyPanel;
+using Xunit;
+
+namespace Client.Tests
+{
+    /// <summary>
+    /// 008's controls on a real (Xvfb) display: the pager, the scrolling panels and the message box.
+    /// </summary>
+    public class OwnDrawControlTests
+    {
+        /// <summary>
+        /// Runs the body on its own STA thread, as a window's thread, and rethrows what it throws.
+        /// </summary>
+        private static void OnUiThread(Action body)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    body();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null)
+            {
+                throw new Exception("UI thread failed", error);
+            }
+        }
+
+        private static void Click(System.Windows.Forms.Control owner, string name)
+        {
+            ((Button)owner.Controls.Find(name, true)[0]).PerformClick();
+        }
+
+        [Fact]
+        public void OwnDrawControl_PageButtonsMovePageIndexWithinPageCountAndCallSearch()
+        {
+            OnUiThread(() =>
+            {
+                using (Form form = new Form())
+                {
+                    MyDataGridViewPage page = new MyDataGridViewPage { Dock = DockStyle.Fill };
+                    form.Controls.Add(page);
+                    form.Show();
+                    page.NumPerPage = 20;
+                    page.TotalCount = 45;
+                    List<long> searched = new List<long>();
+                    page.Search += p => searched.Add(p);
+
+                    Assert.Equal(3, page.PageCount);
+                    Click(page, "btnNext");
+                    Click(page, "btnNext");
+                    Click(page, "btnNext");
+                    Assert.Equal(3, page.PageIndex);
+                    Click(page, "btnLast");
+                    Assert.Equal(2, page.PageIndex);
+                    Click(page, "btnFirst");
+                    Click(page, "btnEnd");
+                    page.Controls.Find("txtPage", true)[0].Text = "2";
+                    Click(page, "btnGo");
+                    // The third Next is past the last page: nothing moves and nothing is searched.
+                    Assert.Equal(new long[] { 2, 3, 2, 1, 3, 2 }, searched);
+                    Assert.Equal(2, page.PageIndex);
+                }
+            });
+        }
+
+        [Fact]
+        public void OwnDrawControl_PageLeavesPagingToTheCallersDelegateAndSearchesPageOneOnANewPageSize()
+        {
+            OnUiThread(() =>
+            {
+                using (Form form = new Form())
+                {
+                    MyDataGridViewPage page = new MyDataGridViewPage { Dock = DockStyle.Fill };
+                    form.Controls.Add(page);
+                    form.Show();
+                    page.TotalCount = 100;
+                    page.PageIndex = 3;
+                    List<string> calls = new List<string>();
+                    page.NextPage_Clicks = (MyDataGridViewPage.NextPage_Click)Delegate.Combine(page.NextPage_Clicks,
+                        new MyDataGridViewPage.NextPage_Click((s, e) => calls.Add("next")));
+                    page.Search += p => calls.Add("search " + p + " per " + page.NumPerPage);
+                    page.perPageRemember += p => calls.Add("remember " + p.NumPerPage);
+
+                    Click(page, "btnNext");
+                    Assert.Equal(3, page.PageIndex);
+                    ComboBox perPage = page.cobPerPage;
+                    perPage.SelectedIndex = perPage.Items.IndexOf("50");
+                    Assert.Equal(new[] { "next", "remember 50", "search 1 per 50" }, calls);
+                    Assert.Equal(1, page.PageIndex);
+                    Assert.Equal(2, page.PageCount);
+                }
+            });
+        }
+
+        [Fact]
+        public void OwnDrawControl_ScrollingPanelsCanBeAddedToAShownForm()
+        {
+            OnUiThread(() =>
+            {
+                using (Form form = new Form { ClientSize = new Size(400, 300) })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    MyPanel panel = new MyPanel { Location = new Point(10, 10), Size = new Size(150, 100), AutoScroll = true };
+                    panel.Controls.Add(new Button { Location = new Point(300, 400), Text = "far" });
+                    form.Controls.Add(panel);
+                    MyListBox list = new MyListBox { Location = new Point(200, 10), Size = new Size(120, 84) };
+                    form.Controls.Add(list);
+                    for (int i = 0; i < 30; i++)
+                    {
+                        list.Items.Add("item " + i);
+                    }
+                    list.SelectedIndex = 25;
+                    Application.DoEvents();
+
+                    Assert.Same(form, panel.scrollV.Parent);
+                    Assert.Same(form, panel.scrollH.Parent);
+                    // 30 items of 12 px do not fit in 84 px, so the list's own bar shows beside it.
+                    Assert.True(list.scrollV.Visible);
+                }
+            });
+        }
+
+        [Fact]
+        public void OwnDrawControl_MessageBoxReturnsTheButtonPressedAndCancelForTheCloseBox()
+        {
+            OnUiThread(() =>
+            {
+                DialogResult yes = ShowAndAnswer(MessageBoxButtons.YesNo, box => Click(box, "btnYes"));
+                DialogResult closed = ShowAndAnswer(MessageBoxButtons.OKCancel, box =>
+                {
+                    System.Windows.Forms.Control close = box.Controls.Find("pbClose", true)[0];
+                    typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(close, new object[] { EventArgs.Empty });
+                });
+                Assert.Equal(DialogResult.Yes, yes);
+                Assert.Equal(DialogResult.Cancel, closed);
+            });
+        }
+
+        /// <summary>
+        /// Shows a message box and, once it is up, answers it with the given action.
+        /// </summary>
+        private static DialogResult ShowAndAnswer(MessageBoxButtons buttons, Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is MyMessageBox && open.Visible)
+                    {
+                        timer.Stop();
+                        answer(open);
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            DialogResult result = MyMessageBox.Show("text of the message", "caption", buttons, MessageBoxIcon.Question);
+            timer.Dispose();
+            return result;
+        }
+    }
+}
