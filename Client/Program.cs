@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
+using UtilSendMessage.Enum;
 
 namespace Client
 {
@@ -17,7 +18,40 @@ namespace Client
         /// </summary>
         public static readonly Dictionary<string, Func<Form>> Windows = new Dictionary<string, Func<Form>>
         {
+            { "message", () => new UserMessageView.UserMessageForm() },
+            { "bank", () => new BankView.BankForm() },
+            { "salehq", () => new SaleHQ.MainForm(true, new HQClient.gnnt.View.MainWindow()) },
+            { "bill", () => new BillView.BillForm() },
+            { "saletrade", () => new SaleTradeView.SaleTrade() },
         };
+
+        /// <summary>
+        /// 用户消息窗口按名称转发回报：挂售回报发给 SaleSellerQuotationForm，银行消息发给 BankTransfer；
+        /// 摘单窗口的挂单变化（1046）发给 PendingApply。在本程序里由交易窗口和银行窗口接收（它们自己以 SaleTrader、Bank 登记）
+        /// </summary>
+        public static readonly Dictionary<string, EFormName[]> Receivers = new Dictionary<string, EFormName[]>
+        {
+            { "saletrade", new[] { EFormName.SaleSellerQuotationForm, EFormName.PendingApply } },
+            { "bank", new[] { EFormName.BankTransfer } },
+        };
+
+        /// <summary>
+        /// 创建窗口；接收转发回报的窗口立即（句柄重建时再次）以接收名称登记其句柄
+        /// </summary>
+        public static Form Open(string name)
+        {
+            Form form = Windows[name]();
+            EFormName[] receivers;
+            if (Receivers.TryGetValue(name, out receivers))
+            {
+                foreach (EFormName receiver in receivers)
+                {
+                    form.HandleCreated += (s, e) => UtilSendMessage.SendMessage.UtilSendMessage.AddHwnd(receiver, form.Handle);
+                    UtilSendMessage.SendMessage.UtilSendMessage.AddHwnd(receiver, form.Handle);
+                }
+            }
+            return form;
+        }
 
         [STAThread]
         public static int Main(string[] args)
@@ -52,7 +86,9 @@ namespace Client
             {
                 names.AddRange(Windows.Keys);
             }
-            Application.Run(new WindowsContext(names.Select(n => Windows[n]())));
+            Application.Run(new WindowsContext(names.Select(n => Open(n))));
+            // 交易窗口的委托监听线程是前台线程且不结束：最后一个窗口关闭后由此结束进程
+            Environment.Exit(0);
             return 0;
         }
 

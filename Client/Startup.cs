@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
 using CommunicateHttpXML;
 using CommunicateInterface.Zenvovel.Interface;
@@ -43,6 +44,9 @@ namespace Client
             user.UserID = userID;
             // 没有登录协议：会话号由本程序生成，服务端接受所给的会话
             user.UserLogoedInfo.SessionID = Environment.TickCount & int.MaxValue;
+            // 用户所属的交易系统号取自本程序的配置（Client.exe.config），由哪个进程调用都一样
+            KeyValueConfigurationElement systems = ConfigurationManager.OpenExeConfiguration(typeof(Startup).Assembly.Location).AppSettings.Settings["SysNOList"];
+            user.UserLogoedInfo.SysNOList.AddRange((systems == null ? string.Empty : systems.Value).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
             common.SetCurUserInfo(user);
 
             if (!serverAddress.EndsWith("/"))
@@ -54,8 +58,37 @@ namespace Client
             {
                 communicates[key] = new HttpXmlCommunicate(serverAddress + key);
             }
+            RegisterServiceCommunicates(communicates, userID);
             common.CommonLogger.Info(string.Format("用户 {0} 使用服务器 {1}", userID, serverAddress));
             return communicates;
+        }
+
+        /// <summary>
+        /// 把通讯对象交给各服务模块，并建立其他代码不建立的用户缓存（直销的；销售的在窗口打开前就要用到）
+        /// </summary>
+        private static void RegisterServiceCommunicates(Dictionary<string, ICommunicate> communicates, string userID)
+        {
+            SaleService.SaleMemoryData.GetInstance().SaleCommunicates = new Dictionary<string, ICommunicate>
+            {
+                { "SaleTrader", communicates["SaleTrader"] }, { "SaleDelivery", communicates["SaleDelivery"] }, { "SalePurchase", communicates["SalePurchase"] }
+            };
+            DirectsellService.DirectsellMemoryData.GetInstance().DirectsellCommunicates = new Dictionary<string, ICommunicate>
+            {
+                { "DirectsellTrader", communicates["DirectsellTrader"] }, { "DirectsellDelivery", communicates["DirectsellDelivery"] }
+            };
+            BillService.BillMemoryData.GetInstance().BillCommunicate = communicates["Bill"];
+            ReportService.ReportMemoryData.GetInstance().ReportCommunicate = communicates["Report"];
+            UserMessageService.UserMessageMemoryData.GetInstance().UserMessageCommunicate = communicates["UserMessage"];
+            BankService.BankMemoryData.GetInstance().BankCommunicate = communicates["Bank"];
+
+            if (!SaleService.SaleMemoryData.GetInstance().HtUserDataInfo.ContainsKey(userID))
+            {
+                SaleService.SaleMemoryData.GetInstance().HtUserDataInfo.Add(userID, new SaleService.VO.UserDataVO());
+            }
+            if (!DirectsellService.DirectsellMemoryData.GetInstance().HtUserDataInfo.ContainsKey(userID))
+            {
+                DirectsellService.DirectsellMemoryData.GetInstance().HtUserDataInfo.Add(userID, new DirectsellService.VO.UserDataVO());
+            }
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using SYSCommon;
 using SYSCommon.Library;
+using SaleHQ;
 
 namespace DirectsellHQ
 {

@@ -11,7 +11,8 @@ using DirectsellService.Service.DirectsellTradeService;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellTradeResponseVO;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using UtilCommon;
-using CommunicateInterface.Gnnt.VO.XmlVO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using SaleHQ;
 using OwnDrawControl.Zenvovel.Control.MyTextBox;
 
 namespace DirectsellHQ

@@ -68,6 +68,10 @@ namespace BillService
         /// until something assigns it.
         /// </summary>
         private long gageDeliveryBilltotalCount = 0;
+        /// <summary>
+        /// 仓单申请总笔数
+        /// </summary>
+        private long inputApplyBillTotalCount = 0;
         //<summary>
         //日志变量
         //</summary>
@@ -245,6 +249,14 @@ namespace BillService
         {
             get { return gageDeliveryBilltotalCount; }
             set { gageDeliveryBilltotalCount = value; }
+        }
+        /// <summary>
+        /// 仓单申请总笔数
+        /// </summary>
+        public long InputApplyBillTotalCount
+        {
+            get { return inputApplyBillTotalCount; }
+            set { inputApplyBillTotalCount = value; }
         }
         /// <summary>
         /// 日志变量

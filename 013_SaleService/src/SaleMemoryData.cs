@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Resources;
 using CommunicateInterface.Zenvovel.Interface;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
+using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;
 using SaleService.Enum;
 using SaleService.VO;
 using SYSCommon;
@@ -38,6 +39,8 @@ namespace SaleService {
         /// </summary>
         private string sellCommodityCount = "0";
         private string pendingCount = "0";
+        private string transcribeCount; //全局转让记笔数限制数量
+        private List<ClientCommodityResultCollectionVO> clientCommodityList; //行情商品信息
 
         #region 私有化构造函数
 
@@ -260,6 +263,22 @@ namespace SaleService {
             set {
                 pendingCount = value;
             }
+        }
+
+        /// <summary>
+        /// 全局转让记笔数限制数量
+        /// </summary>
+        public string TranscribeCount {
+            get { return transcribeCount; }
+            set { transcribeCount = value; }
+        }
+
+        /// <summary>
+        /// 行情商品信息
+        /// </summary>
+        public List<ClientCommodityResultCollectionVO> ClientCommodityList {
+            get { return clientCommodityList; }
+            set { clientCommodityList = value; }
         }
         #endregion 属性
     }

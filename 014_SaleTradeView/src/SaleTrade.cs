@@ -17,7 +17,6 @@ using SaleTradeView.Enum;
 using SaleTradeView.Library;
 using SaleTradeView.SaleTradeControl;
 using SaleService.VO;
-using SaleService.VO.HTTP;
 using SaleService.Enum;
 using CommunicateHttpXML;
 using UtilSendMessage;
@@ -1000,7 +999,7 @@ namespace SaleTradeView
                 {
                     queryData.CommodityQuery();
                     SaleService.SaleMemoryData.GetInstance().TradeDay = response.Result.TradeDate;
-                    SaleService.SaleMemoryData.GetInstance().GetUserDataInfo().HtDataInfo[EUserDataName.CommodityCollection.ToString()] = null;
+                    SaleService.SaleMemoryData.GetInstance().GetUserDataInfo().HtDataInfo[EUserDataName.CommodityInfo.ToString()] = null;
 
                     UtilSendMessage.SendMessage.UtilSendMessage.SendMessage(new MessageInfoVO { SendFormName = EFormName.SaleTrader, FormName = EFormName.Main, MessageType = 1042, MessageFormat = EMessageFormat.Main });
                     StopRefresh();
@@ -1351,9 +1350,9 @@ namespace SaleTradeView
                 newVo.CloseAddedTax = ConvertType.StrToDouble(infos["CAT"]);
                 newVo.TradeFee = ConvertType.StrToDouble(infos["TF"]);
                 newVo.AddCommFee = ConvertType.StrToDouble(infos["ACF"]);
-                newVo.InsuranceFee = ConvertType.StrToDouble(infos["IF"]);
-                newVo.StorageFee = ConvertType.StrToDouble(infos["WF"]);
-                newVo.TrusteeFee = ConvertType.StrToDouble(infos["TRF"]);
+                newVo.InsuranceFee = infos["IF"];
+                newVo.StorageFee = infos["WF"];
+                newVo.TrusteeFee = infos["TRF"];
                 newVo.TradeType = ConvertType.StrToShort(infos["TT"]);
                 // The OPB, OT and OPO keys are optional and are present only for trades that match
                 // a pending order.
@@ -1406,9 +1405,9 @@ namespace SaleTradeView
             }
             List<OrderResultCollectionVO> newList = new List<OrderResultCollectionVO>();
 
-            if (userData.HtDataInfo.ContainsKey(EUserDataName.OrderCollection.ToString()))
+            if (userData.HtDataInfo.ContainsKey(EUserDataName.OrderData.ToString()))
             {
-                newList = (List<OrderResultCollectionVO>)userData.HtDataInfo[EUserDataName.OrderCollection.ToString()];
+                newList = (List<OrderResultCollectionVO>)userData.HtDataInfo[EUserDataName.OrderData.ToString()];
                 foreach (OrderResultCollectionVO item in newList)
                 {
 
@@ -1434,7 +1433,7 @@ namespace SaleTradeView
 
                     }
                 }
-                userData.HtDataInfo[EUserDataName.OrderCollection.ToString()] = newList;
+                userData.HtDataInfo[EUserDataName.OrderData.ToString()] = newList;
             }
         }
 
@@ -1502,9 +1501,9 @@ namespace SaleTradeView
             }
             List<OrderResultCollectionVO> newList = new List<OrderResultCollectionVO>();
 
-            if (userData.HtDataInfo.ContainsKey(EUserDataName.OrderCollection.ToString()))
+            if (userData.HtDataInfo.ContainsKey(EUserDataName.OrderData.ToString()))
             {
-                newList = (List<OrderResultCollectionVO>)userData.HtDataInfo[EUserDataName.OrderCollection.ToString()];
+                newList = (List<OrderResultCollectionVO>)userData.HtDataInfo[EUserDataName.OrderData.ToString()];
                 foreach (OrderResultCollectionVO item in newList)
                 {
                     if (item.OrderNo == orderNoLong)
@@ -1524,7 +1523,7 @@ namespace SaleTradeView
                         break;
                     }
                 }
-                userData.HtDataInfo[EUserDataName.OrderCollection.ToString()] = newList;
+                userData.HtDataInfo[EUserDataName.OrderData.ToString()] = newList;
             }
         }
 

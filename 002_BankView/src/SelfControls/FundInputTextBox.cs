@@ -86,7 +86,7 @@ namespace BankView.SelfControls
                     // digits.
                     if (s.Length < maxIntegerNumber)
                     {
-                        if (Util.Validator.IsFundNumber(sTemp))
+                        if (UtilCommon.Validator.IsFundNumber(sTemp))
                         {
                             e.Handled = false;
                         }

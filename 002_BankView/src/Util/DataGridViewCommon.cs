@@ -11,7 +11,6 @@ using System.Xml;
 using BankView.Hanlde;
 using BankView.Model;
 using BankView.SelfControls;
-using UtilFile.DataTables;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using UtilCommon;
 using UtilFile.INI;
@@ -793,7 +792,7 @@ namespace BankView.Util
                     // loop, any error stores no sub-bank data at all and is only logged.
                     dicSubBankInfo.Add(subbankID, subBankVO);
                 }
-                MemoryDataHandle.UserDataInfoAdd(dicSubBankInfo, EUserDataName.SUBBANKINFO);
+                MemoryDataHandle.UserDataInfoAdd(dicSubBankInfo, EUserDataName.SubBankInfo);
             }
             catch (Exception ex)
             {

@@ -174,7 +174,7 @@ namespace BankView.View
 						MessageBoxButtons.OK, MessageBoxIcon.Error, MemoryDataHandle.AppIcon);
 					return;
 				}
-                if (!Util.Validator.ValidateFundPassword(txtFundPassword.Text))
+                if (!UtilCommon.Validator.ValidateFundPassword(txtFundPassword.Text))
                 {
                     MyMessageBox.Show("资金密码必须为6位数字", MemoryDataHandle.ResourceContents["TIP"].ToString(),
                         MessageBoxButtons.OK, MessageBoxIcon.Error, MemoryDataHandle.AppIcon);
@@ -189,7 +189,7 @@ namespace BankView.View
 						MessageBoxButtons.OK, MessageBoxIcon.Error, MemoryDataHandle.AppIcon);
 					return;
 				}
-				if (!Util.Validator.IsIntegerLength(this.txtBankPassword.Text, 6, 6))
+				if (!UtilCommon.Validator.IsIntegerLength(this.txtBankPassword.Text, 6, 6))
 				{
 					MyMessageBox.Show(this.lblBankPassword.Text+"必须为6位数字", MemoryDataHandle.ResourceContents["TIP"].ToString(),
 						MessageBoxButtons.OK, MessageBoxIcon.Error, MemoryDataHandle.AppIcon);

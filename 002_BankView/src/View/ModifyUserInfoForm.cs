@@ -3,7 +3,6 @@ using BankView.Util;
 using BankView.View.SubForm;
 using BankService.Enum;
 using BankService.Service;
-using BankService.VO.Client;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 using OwnDrawControl.Zenvovel.Control.MyButton;
 using OwnDrawControl.Zenvovel.Control.MyComboBox;
@@ -20,6 +19,7 @@ using BankProtocol.Zenvovel.VO.BankResponseVO;
 using ZenvovelDIYForm;
 using BankProtocol.Zenvovel.VO.BankInfoVO;
 using BankService.VO;
+using UtilCommon;
 
 namespace BankView.View
 {

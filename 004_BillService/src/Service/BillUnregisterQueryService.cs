@@ -3,7 +3,6 @@ namespace BillService.Service
     #region
     using BillProtocol.Zenvovel.VO.BillRequestVO;
     using BillProtocol.Zenvovel.VO.BillResponseVO;
-    using BillProtocol.Zenvovel.VO.XmlVO;
     using SYSCommon;
     using SYSCommon.VO.CommonVO;
     using System;

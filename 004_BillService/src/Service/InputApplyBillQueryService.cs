@@ -4,7 +4,6 @@ namespace BillService.Service
     using BillProtocol.Zenvovel.VO.BillRequestVO;
     using BillProtocol.Zenvovel.VO.BillResponseVO;
     using BillProtocol.Zenvovel.VO.BillResultCollectionVO;
-    using BillProtocol.Zenvovel.VO.XmlVO;
     using BillService.VO;
     using SYSCommon;
     using SYSCommon.VO.CommonVO;

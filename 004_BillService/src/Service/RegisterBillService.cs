@@ -4,7 +4,6 @@ using System.Threading;
 using BillProtocol.Zenvovel.VO.BillRequestVO;
 using BillProtocol.Zenvovel.VO.BillResponseVO;
 using BillProtocol.Zenvovel.VO.BillResultCollectionVO;
-using BillService.Library;
 using BillService.VO;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SYSCommon.VO.CommonVO;

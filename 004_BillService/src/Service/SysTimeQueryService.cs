@@ -3,7 +3,6 @@ using System.Threading;
 
 using BillProtocol.Zenvovel.VO.BillRequestVO;
 using BillProtocol.Zenvovel.VO.BillResponseVO;
-using BillService.Library;
 using SYSCommon.VO.CommonVO;
 
 namespace BillService.Service

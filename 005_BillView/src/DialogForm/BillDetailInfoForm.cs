@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using SYSCommon.Library;
-using UtilCommon.Tool;
 
 namespace BillView.DialogForm
 {

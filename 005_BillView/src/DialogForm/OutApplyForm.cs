@@ -11,6 +11,7 @@ using BillProtocol.Zenvovel.VO.BillResultCollectionVO;
 using SYSCommon;
 using SYSCommon.Library;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
+using UtilCommon;
 
 namespace BillView.DialogForm
 {

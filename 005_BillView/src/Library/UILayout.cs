@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
+using SYSCommon.Library;
 
 namespace BillView.Library
 {
@@ -78,6 +79,36 @@ namespace BillView.Library
         {
             // Only Y changes, measured from the bottom edge of baseCtr.
             desCtr.Location = new Point(desCtr.Location.X, baseCtr.Location.Y + baseCtr.Height + distance);
+        }
+
+        /// <summary>
+        /// 重置输入框的大小：以156*21为基准按屏幕比例缩放.
+        /// </summary>
+        /// <param name="control">输入框</param>
+        public static void ResizeTextBox(TextBox control)
+        {
+            control.Width = ControlLayout.ResizeWidth(156);
+            control.Height = ControlLayout.ResizelHeight(21);
+        }
+
+        /// <summary>
+        /// 重置下拉框的大小：宽度以156为基准、列表项高度以28为基准按屏幕比例缩放.
+        /// </summary>
+        /// <param name="control">下拉框</param>
+        public static void ResizeCombobox(ComboBox control)
+        {
+            control.Width = ControlLayout.ResizeWidth(156);
+            control.ItemHeight = ControlLayout.ResizelHeight(28);
+        }
+
+        /// <summary>
+        /// 重置面板的大小：以129*32为基准按屏幕比例缩放.
+        /// </summary>
+        /// <param name="control">面板</param>
+        public static void ResizePanle(Panel control)
+        {
+            control.Width = ControlLayout.ResizeWidth(129);
+            control.Height = ControlLayout.ResizelHeight(32);
         }
 
     }

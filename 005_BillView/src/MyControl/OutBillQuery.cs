@@ -316,14 +316,14 @@ namespace BillView.MyControl
                     ColItemInfoVO colItemInfoVO = dictOutBillApplyColumnInfo[keyValuePair.Key];
                     // Columns marked WareHide get no menu entry, so the user cannot show them. The
                     // others are checked when their display type is Display.
-                    if (colItemInfoVO.DisplayType != SYSCommon.Enum.DisplayType.WareHide)
+                    if (colItemInfoVO.DisplayType != (short)SYSCommon.Enum.DisplayType.WareHide)
                     {
                         // The item is named by the column key, the same key used in
                         // dictOutBillApplyColumnInfo, which the click handler receives along with
                         // the sender.
                         ToolStripMenuItem stripMenuItemOutBillApply_SpecificGoodsNameClassInfoA = new ToolStripMenuItem(BillView.Library.ReaderResourceObject.GetResourceString(keyValuePair.Key), null, null, keyValuePair.Key);
                         stripMenuItemShowItems.DropDownItems.Add(stripMenuItemOutBillApply_SpecificGoodsNameClassInfoA);
-                        if (colItemInfoVO.DisplayType == SYSCommon.Enum.DisplayType.Display)
+                        if (colItemInfoVO.DisplayType == (short)SYSCommon.Enum.DisplayType.Display)
                         {
                             stripMenuItemOutBillApply_SpecificGoodsNameClassInfoA.Checked = true;
                         }

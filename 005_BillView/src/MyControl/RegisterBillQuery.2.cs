@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using BillProtocol.Zenvovel.VO;
+using BillResultCollectionVO = BillProtocol.Zenvovel.VO.BillResultCollectionVO;
 using BillService;
 using BillService.Service;
 using BillService.VO;

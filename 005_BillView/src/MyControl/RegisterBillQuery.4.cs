@@ -14,7 +14,6 @@ using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using BillView.Library;
 using UtilFile.INI;
 using BillView.VO;
-using BillView.Forms;
 
 
 namespace BillView.MyControl

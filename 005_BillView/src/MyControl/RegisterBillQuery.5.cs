@@ -8,8 +8,6 @@ using BillProtocol.Zenvovel.VO.BillResultCollectionVO;
 using BillService;
 using BillService.Service;
 using BillView.Library;
-using BillView.Library.Help;
-using BillView.MyForm;
 using BillView.VO;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;

@@ -9,11 +9,8 @@ using UtilLog.Enum;
 using DirectsellService.VO;
 using DirectsellService.Enum;
 using SYSCommon;
-using CommunicateInterface.Zenvovel.Transfer.Factory;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SYSCommon.Library;
-using CommunicateInterface.Zenvovel.Transfer.VO;
-using CommunicateInterface.Zenvovel.Transfer.Enum;
 
 namespace DirectsellService
 {

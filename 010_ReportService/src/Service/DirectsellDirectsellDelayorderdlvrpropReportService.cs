@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 
-using UtilLog4Net.Log4Net;
 using ReportProtocol.Zenvovel.VO.ReportRequestVO;
 using ReportProtocol.Zenvovel.VO.ReportResponseVO;
 using CommunicateInterface.Zenvovel.VO.XmlVO;

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 
 using SYSCommon;
-using SYSCommon.Service;
 using SYSCommon.VO;
 using SYSCommon.VO.CommonVO;
 

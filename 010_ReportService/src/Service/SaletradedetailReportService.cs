@@ -4,7 +4,6 @@ using ReportProtocol.Zenvovel.VO.ReportRequestVO;
 using ReportProtocol.Zenvovel.VO.ReportResponseVO;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SYSCommon;
-using System.Windows.Threading;
 using System.Threading;
 using ReportService.VO;
 

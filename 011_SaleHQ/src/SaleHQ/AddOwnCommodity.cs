@@ -39,8 +39,8 @@ namespace SaleHQ
             this.picRefresh = new PictureBox();
             this.lbInfo = new System.Windows.Forms.Label();
             this.pbTip = new PictureBox();
-            this.picRefresh.BeginInit();
-            this.pbTip.BeginInit();
+            ((ISupportInitialize)this.picRefresh).BeginInit();
+            ((ISupportInitialize)this.pbTip).BeginInit();
             base.SuspendLayout();
             this.picRefresh.Location = new Point(0x89, 0x35);
             this.picRefresh.Name = "picRefresh";
@@ -69,8 +69,8 @@ namespace SaleHQ
             base.Controls.Add(this.pbTip);
             base.Name = "AddOwnCommodity";
             base.Size = new Size(0x128, 0x67);
-            this.picRefresh.EndInit();
-            this.pbTip.EndInit();
+            ((ISupportInitialize)this.picRefresh).EndInit();
+            ((ISupportInitialize)this.pbTip).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();
         }

@@ -1,5 +1,6 @@
 namespace SaleHQ
 {
+    using DirectsellHQ;
     using HQClient;
     using System;
     using System.Collections;

@@ -13,11 +13,9 @@ using SYSCommon.Library;
 using SaleService.VO.SaleTradeVO;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
-using CommunicateInterface.Gnnt.VO.XmlVO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
 using Newtonsoft.Json;
-using ResultVO = SaleProtocol.Zenvovel.VO.ResultVO;
 using SaleHQ.DataVO;
-using SaleHQ.MyTabControl;
 using UtilFile.INI;
 using UtilCommon;
 

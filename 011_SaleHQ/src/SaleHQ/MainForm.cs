@@ -18,15 +18,14 @@ using SYSCommon.Library;
 using SaleService.VO.SaleTradeVO;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
-using CommunicateInterface.Gnnt.VO.XmlVO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
 using Newtonsoft.Json;
-using ResultVO = SaleProtocol.Zenvovel.VO.ResultVO;
 using SaleHQ.DataVO;
-using SaleHQ.MyTabControl;
 using HQClient.gnnt.View;
 using System.Net;
 using System.Diagnostics;
 using SaleHQ.SubForm;
+using DirectsellHQ;
 using HQClient.gnnt.CommonData.MemoryData;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO;
 using UtilFile.INI;
@@ -1339,6 +1338,7 @@ namespace SaleHQ
                             this.PendingDetailInfoDic[currentCommodityID][1].dgvDefine.Rows[index].Cells[5].Style.SelectionForeColor = SysColors.PendingDetailPriceColor;
                             this.PendingDetailInfoDic[currentCommodityID][1].dgvDefine.Rows[index].Cells[5].Style.BackColor = SYSCommon.Library.SysColors.BackColor;
                             this.PendingDetailInfoDic[currentCommodityID][1].dgvDefine.Rows[index].Cells[5].Style.SelectionBackColor = SysColors.QuoteDgvRowSelectBackColor;
+                            index++;
                             continue;
                         }
                     }
@@ -1466,6 +1466,7 @@ namespace SaleHQ
                                 this.PendingDetailInfoDic[currentCommodityID][2].dgvDefine.Rows[index].Cells[5].Style.SelectionForeColor = SysColors.PendingDetailPriceColor;
                                 this.PendingDetailInfoDic[currentCommodityID][2].dgvDefine.Rows[index].Cells[5].Style.BackColor = SYSCommon.Library.SysColors.BackColor;
                                 this.PendingDetailInfoDic[currentCommodityID][2].dgvDefine.Rows[index].Cells[5].Style.SelectionBackColor = SysColors.QuoteDgvRowSelectBackColor;
+                                index++;
                                 continue;
                             }
                         }
@@ -1623,6 +1624,7 @@ namespace SaleHQ
                             this.PendingDetailInfoDic[currentCommodityID][currentBS].dgvDefine.Rows[index].Cells[5].Style.SelectionForeColor = SysColors.PendingDetailPriceColor;
                             this.PendingDetailInfoDic[currentCommodityID][currentBS].dgvDefine.Rows[index].Cells[5].Style.BackColor = SYSCommon.Library.SysColors.BackColor;
                             this.PendingDetailInfoDic[currentCommodityID][currentBS].dgvDefine.Rows[index].Cells[5].Style.SelectionBackColor = SysColors.QuoteDgvRowSelectBackColor;
+                            index++;
                             continue;
                         }
                     }
@@ -1690,7 +1692,7 @@ namespace SaleHQ
             pnlAllCommodity.Visible = true;
             SellCommodityQueryResponseVO result = o as SellCommodityQueryResponseVO;
             // RetCode below 0 counts as failure, as does any missing part of the reply.
-            if (result == null || result.ResultList == null || result.ResultList.ResultCollection == null || ((CommunicateInterface.Gnnt.VO.XmlVO.ResultVO)result.Result).RetCode < 0)
+            if (result == null || result.ResultList == null || result.ResultList.ResultCollection == null || ((CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO)result.Result).RetCode < 0)
             {
                 // A failed reply changes the screen only when nothing has been loaded yet. In that
                 // case the refresh prompt replaces the panel and the 3-second timer stops, so

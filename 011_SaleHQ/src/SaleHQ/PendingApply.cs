@@ -17,6 +17,7 @@ using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO;
 using SaleTradeView.DialogForm;
 using UtilSendMessage.Enum;
 using UtilSendMessage.SendMessage;
+using Library = SYSCommon.Library;
 
 namespace SaleHQ
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO;
-using CommunicateInterface.Gnnt.VO.XmlVO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;
 using SYSCommon.VO.CommonVO;
 using System.Threading;

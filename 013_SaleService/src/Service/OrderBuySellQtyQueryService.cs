@@ -3,7 +3,7 @@ using SYSCommon.VO.CommonVO;
 using SYSCommon;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO;
-using CommunicateInterface.Gnnt.VO.XmlVO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
 using System.Threading;
 using SaleService.VO;
 

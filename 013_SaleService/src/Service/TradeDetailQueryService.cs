@@ -261,8 +261,9 @@ namespace SaleService.Service
             return userTradeResult;
         }
         /// <summary>
-        /// Writes 21 encrypted length-prefixed strings per trade, and a null value becomes an empty
-        /// string so field positions stay aligned.
+        /// Writes 25 encrypted length-prefixed strings per trade, in the order ReadInfo reads them
+        /// back (TradeDetailResultCollectionVO's string fields as declared); a null value becomes
+        /// an empty string so field positions stay aligned.
         /// </summary>
         private void WriteTradeBufferInfo(List<TradeDetailResultCollectionVO> tradeInfoList, string fileName)
         {            
@@ -285,6 +286,7 @@ namespace SaleService.Service
                     item.OrderNo.ToString(),
                     item.TradeTime,
                     item.BSFlag.ToString(),
+                    item.TransactionType.ToString(),
                     item.CommodityID.ToString(),
                     item.TradePrice.ToString(),
                     item.TradeQty.ToString(),
@@ -301,7 +303,10 @@ namespace SaleService.Service
                     item.PendingUserID.ToString(),
                     item.OrderType.ToString(),
                     item.PendingOrderNo.ToString(),
-                    item.TransactionType.ToString()};
+                    item.WithholdAddedFee.ToString(),
+                    item.WithholdCityFee.ToString(),
+                    item.WithholdEducationalFee.ToString(),
+                    item.CommissionFee.ToString()};
                 for (int i = 0; i < strarr.Length; i++)
                 {
                     if (strarr[i] != null)

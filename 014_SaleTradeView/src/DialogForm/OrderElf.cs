@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using CommunicateInterface.Library;
 using SaleTradeView.Library;
-using SaleTradeView.Library.Concern;
 using SaleTradeView.SaleTradeControl;
 
 using SYSCommon.Library;

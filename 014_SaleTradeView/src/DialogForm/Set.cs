@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using SaleService.Library;
 
 namespace SaleTradeView.DialogForm
 {
@@ -8,13 +7,13 @@ namespace SaleTradeView.DialogForm
     /// </summary>
     public partial class Set : ZenvovelDIYForm.MyForm
     {
-        private SaleTrade.SaleTrade saleTrade;
+        private SaleTradeView.SaleTrade saleTrade;
 
         /// <summary>
         /// The supplied UserSet control is hosted here, filling pnlContext. It gets this form as
         /// parentForm so it can reach RefreshOrderForm.
         /// </summary>
-        public Set(SaleTradeControl.UserSet set, SaleTrade.SaleTrade mainForm)
+        public Set(SaleTradeControl.UserSet set, SaleTradeView.SaleTrade mainForm)
         {
             InitializeComponent();
             SetColor();

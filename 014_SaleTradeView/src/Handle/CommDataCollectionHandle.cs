@@ -9,7 +9,7 @@ using SYSCommon;
 namespace SaleTradeView.Handle
 {
     /// <summary>
-    /// Keeps the quote data per user in SaleMemoryData under EUserDataName.commDataInfo.
+    /// Keeps the quote data per user in SaleMemoryData under EUserDataName.CommodityData.
     /// </summary>
     public class CommDataCollectionHandle
     {
@@ -32,15 +32,15 @@ namespace SaleTradeView.Handle
                 UserDataVO tmpUserDataVO = (UserDataVO)SaleMemoryData.GetInstance().HtUserDataInfo[CommonMemoryData.GetInstance().CurUserID];
 
                 //判断该用户的数据集合中是否包含行情数据，有则更新
-                if (tmpUserDataVO.HtDataInfo.ContainsKey(EUserDataName.commDataInfo))
+                if (tmpUserDataVO.HtDataInfo.ContainsKey(EUserDataName.CommodityData))
                 {
                     // Assigning through the indexer replaces the old value. Add on an existing key
                     // would throw.
-                    tmpUserDataVO.HtDataInfo[EUserDataName.commDataInfo] = commData;
+                    tmpUserDataVO.HtDataInfo[EUserDataName.CommodityData] = commData;
                 }
                 else//没有则添加
                 {
-                    tmpUserDataVO.HtDataInfo.Add(EUserDataName.commDataInfo, commData);
+                    tmpUserDataVO.HtDataInfo.Add(EUserDataName.CommodityData, commData);
                 }
             }
         }
@@ -83,9 +83,9 @@ namespace SaleTradeView.Handle
             object HqResult = null;
 
             //取得行情数据
-            if (tmpUserDataVO.HtDataInfo.ContainsKey(EUserDataName.commDataInfo))
+            if (tmpUserDataVO.HtDataInfo.ContainsKey(EUserDataName.CommodityData))
             {
-                HqResult = (object)tmpUserDataVO.HtDataInfo[EUserDataName.commDataInfo];
+                HqResult = (object)tmpUserDataVO.HtDataInfo[EUserDataName.CommodityData];
             }
 
             return HqResult;

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Data;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using SYSCommon.Library;
+using UtilCommon;
 using UtilLog;
 using SaleTradeView.VO;
 using OwnDrawControl.Zenvovel.Control.MyListBox;

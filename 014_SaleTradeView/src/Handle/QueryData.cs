@@ -578,5 +578,62 @@ namespace SaleTradeView.Handle
             var mainWindowFillSaleTransferData = new SendOrPostCallback(mainForm.dataOperatorQueryWindows["SaleTransferQuery"].FillData);
             mainForm.synchronizationContest.Send(mainWindowFillSaleTransferData, o);
         }
+
+        /// <summary>
+        /// 推荐会员查询（recommendfirm_query），结果交给 "recommendFirm" 页面
+        /// </summary>
+        public override void recommendFirmQuery()
+        {
+            new SaleService.Service.SaleTradeService.RecommendFirmQueryService().QueryRecommendFirmByAsync(o => FillOrderWindow("recommendFirm", o));
+        }
+
+        /// <summary>
+        /// 销售记录查询，结果交给 "SaleRecord" 页面
+        /// </summary>
+        public override void SaleRecordQuery()
+        {
+            new SaleService.Service.SaleTradeService.CommodityHistradeQueryService().CommodityHistradeQueryByAsync(o => FillOrderWindow("SaleRecord", o));
+        }
+
+        /// <summary>
+        /// 销售明细查询，结果交给 "SaleDetail" 页面
+        /// </summary>
+        public override void SaleDetailQuery()
+        {
+            new SaleService.Service.SaleTradeService.CommodityHistradedetailQueryService().CommodityHistradedetailQueryByAsync(o => FillOrderWindow("SaleDetail", o));
+        }
+
+        /// <summary>
+        /// 配售委托查询（issue_temp_oraryor_ration_query），结果交给 "TemporaryorRation" 页面
+        /// </summary>
+        public override void TemporaryorRationQuery()
+        {
+            new SaleService.Service.SaleOperateService.SaleTemporaryorRationQueryService().QuerySaleTemporaryorRationByAsync(o => FillOrderWindow("TemporaryorRation", o));
+        }
+
+        /// <summary>
+        /// 转售记录查询，结果交给业务办理的 "ResaleRecordQuery" 页面
+        /// </summary>
+        public override void ResaleRecordQuery()
+        {
+            new SaleService.Service.SaleOperateService.SaleResaleQueryService().SaleResaleQueryByAsync(o =>
+            {
+                if (mainForm.dataOperatorQueryWindows.ContainsKey("ResaleRecordQuery"))
+                {
+                    mainForm.synchronizationContest.Send(new SendOrPostCallback(mainForm.dataOperatorQueryWindows["ResaleRecordQuery"].FillData), o);
+                }
+            });
+        }
+
+        /// <summary>
+        /// 这些页面不在交易树中，只在已登记时填充
+        /// </summary>
+        private void FillOrderWindow(string key, object o)
+        {
+            if (mainForm.dataOrderQueryWindows.ContainsKey(key))
+            {
+                mainForm.synchronizationContest.Send(new SendOrPostCallback(mainForm.dataOrderQueryWindows[key].FillData), o);
+            }
+        }
     }
 }

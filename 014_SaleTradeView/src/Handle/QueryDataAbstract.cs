@@ -12,7 +12,7 @@ namespace SaleTradeView.Handle
         /// <summary>
         /// Main trade form passed to the constructor, for subclasses to update.
         /// </summary>
-        internal SaleTrade.SaleTrade mainForm;
+        internal SaleTradeView.SaleTrade mainForm;
 
         /// <summary>
         /// Starts empty for each instance. It is a separate object from the per-user cache in
@@ -61,7 +61,7 @@ namespace SaleTradeView.Handle
         protected SaleService.Service.SaleOperateService.SaleTransferQueryService saleTransferQueryService = new SaleService.Service.SaleOperateService.SaleTransferQueryService();
 
 
-        public QueryDataAbstract(SaleTrade.SaleTrade saleTrade)
+        public QueryDataAbstract(SaleTradeView.SaleTrade saleTrade)
         {
             this.mainForm = saleTrade;
 
@@ -178,6 +178,21 @@ namespace SaleTradeView.Handle
         public virtual void SaleEnableTransferQuery()
         { }
         public virtual void SaleTransferQuery()
+        { }
+
+        public virtual void recommendFirmQuery()
+        { }
+
+        public virtual void SaleRecordQuery()
+        { }
+
+        public virtual void SaleDetailQuery()
+        { }
+
+        public virtual void TemporaryorRationQuery()
+        { }
+
+        public virtual void ResaleRecordQuery()
         { }
     }
 }

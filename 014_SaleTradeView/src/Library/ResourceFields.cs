@@ -39,6 +39,8 @@ namespace SaleTradeView.Library
         public static string[] DeliveryIsSelectNo;
         public static string[] TransferStatus;
         public static string[] ReceiveDeliveryType;
+        public static string[] SaleType;
+        public static string[] ResaleState;
 
         public static Icon IconLabel;
         public static String SelectAll;
@@ -246,6 +248,10 @@ namespace SaleTradeView.Library
             Unlock = FormStyleConfig.ResizeImage(new Bitmap(CommonMemoryData.GetInstance().SkinColorURL + "Image/Unlock.png"), 0.8);
 
             Pickup = SaleMemoryData.GetInstance().SaleResourceManager.GetString("Pickup");
+
+            //销售类型（从 0 起）与转售状态（从 1 起，下标为状态减 1）
+            SaleType = new string[] { SaleMemoryData.GetInstance().SaleResourceManager.GetString("SaleType1"), SaleMemoryData.GetInstance().SaleResourceManager.GetString("SaleType2") };
+            ResaleState = new string[] { SaleMemoryData.GetInstance().SaleResourceManager.GetString("ResaleState1"), SaleMemoryData.GetInstance().SaleResourceManager.GetString("ResaleState2"), SaleMemoryData.GetInstance().SaleResourceManager.GetString("ResaleState3") };
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CommunicateHttpXML.Gnnt.Factory.Base;
 using SaleService;
 using BillService;
 using BillService.Service;
@@ -13,11 +12,9 @@ using BillProtocol.Zenvovel.VO.BillResultCollectionVO;
 using SYSCommon.Library;
 
 using BillProtocol.Zenvovel.VO.BillResponseVO;
-using CommunicateInterface.Gnnt.VO.XmlVO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
 using BillProtocol.Zenvovel.VO.BillRequestVO;
-using SaleService.Protocol;
-using CommunicateInterface.Gnnt.VO;
-using CommunicateInterface.Gnnt.Factory.Base;
+using CommunicateInterface.Zenvovel.VO;
 using ZenvovelDIYForm;
 using MyMessageBox = OwnDrawControl.Zenvovel.Control.MyMessageBox;
 
@@ -273,7 +270,7 @@ namespace SaleTradeView.OperateDialogForm
             }
             // The format validators get the untrimmed text, while the empty checks above used
             // Trim. Surrounding spaces therefore reach the validators.
-            if (!Library.Validator.IsChineseCharacter(this.txtBillLoading.Text))
+            if (!UtilCommon.Validator.IsChineseCharacter(this.txtBillLoading.Text))
             {
                 MyMessageBox.MyMessageBox.Show("提货人请使用中文字符!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, this.Icon);
                 this.txtBillLoading.Focus();
@@ -287,7 +284,7 @@ namespace SaleTradeView.OperateDialogForm
                 this.txtBillLoading.Focus();
                 return false;
             }
-            if (!Library.Validator.IsIDCard(this.txtBillLoadingID.Text))
+            if (!UtilCommon.Validator.IsIDCard(this.txtBillLoadingID.Text))
             {
                 MyMessageBox.MyMessageBox.Show("请输入正确的身份证号!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, this.Icon);
                 this.txtBillLoadingID.Focus();
@@ -301,13 +298,13 @@ namespace SaleTradeView.OperateDialogForm
                 return false;
             }
             
-            if (!Library.Validator.IsZipCode(this.txtPostCode.Text))
+            if (!UtilCommon.Validator.IsZipCode(this.txtPostCode.Text))
             {
                 MyMessageBox.MyMessageBox.Show("请输入正确的邮编!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, this.Icon);
                 this.txtPostCode.Focus();
                 return false;
             }
-            if (!Library.Validator.IsPhoneNumber(this.txtTelPhone.Text))
+            if (!UtilCommon.Validator.IsPhoneNumber(this.txtTelPhone.Text))
             {
                 MyMessageBox.MyMessageBox.Show("请输入正确的电话号码!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, this.Icon);
                 this.txtTelPhone.Focus();

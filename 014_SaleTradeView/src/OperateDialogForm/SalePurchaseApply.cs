@@ -11,7 +11,6 @@ using OwnDrawControl.Zenvovel.Control.MyTextBox;
 using SaleService;
 using SaleService.VO.SaleOperateVO;
 using SaleService.Service.SaleOperateService;
-using SaleService.VO.CommonVO;
 
 using SaleTradeView.Library;
 using SaleTradeView.Handle;

@@ -9,7 +9,6 @@ using OwnDrawControl.Zenvovel.Control.MyTextBox;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
 using SaleService;
 using SaleTradeView.Library;
-using UtiFile;
 
 namespace SaleTradeView.SaleOperateControl
 {
@@ -74,7 +73,7 @@ namespace SaleTradeView.SaleOperateControl
             InitColumnInfo("ResaleCommodityQuery.ini", "ResaleCommodityQuery"); //初始化DataGridView数据视图中的列(表头)信息
 
             // The shared grid style is applied after the columns exist, so it also covers them.
-            Handle.DataGridViewCommon.SetDgvStyle(dgvResaleCommodityQuery);
+            SaleTradeView.Handle.DataGridViewCommon.SetDgvStyle(dgvResaleCommodityQuery);
             // Sizes are scaled after colors and columns are set. This method looks up the style
             // entry by this.Name, which InitializeComponent has already set.
             SetControlStyle();
@@ -88,8 +87,8 @@ namespace SaleTradeView.SaleOperateControl
             this.BackColor = SYSCommon.Library.SysColors.IssueDgvBackColor;
             this.ForeColor = SYSCommon.Library.SysColors.ForeColor;
 
-            Handle.ControlColorSet.SetColor(tbCommodityID);
-            Handle.ControlColorSet.SetColor(tbCommodityName);
+            SaleTradeView.Handle.ControlColorSet.SetColor(tbCommodityID);
+            SaleTradeView.Handle.ControlColorSet.SetColor(tbCommodityName);
 
             btnSearch.ForeColor = SYSCommon.Library.SysColors.ButtonForeColor;
             btnSearch.BackColor = SYSCommon.Library.SysColors.SelectButtonBackColor;
@@ -176,10 +175,10 @@ namespace SaleTradeView.SaleOperateControl
                         // If the commodity collection is missing or has no entry for this code,
                         // the code itself is shown as the name. The name column is then never
                         // empty.
-                        if (Handle.CommodityCollectionHandle.GetCommodityCollection() != null &&
-                            Handle.CommodityCollectionHandle.GetCommodityCollection().ContainsKey(saleCommodity.CommodityID))
+                        if (SaleTradeView.Handle.CommodityCollectionHandle.GetCommodityCollection() != null &&
+                            SaleTradeView.Handle.CommodityCollectionHandle.GetCommodityCollection().ContainsKey(saleCommodity.CommodityID))
                         {
-                            dr["CommodityName"] = Handle.CommodityCollectionHandle.GetCommodityCollection()[saleCommodity.CommodityID].CommodityName;
+                            dr["CommodityName"] = SaleTradeView.Handle.CommodityCollectionHandle.GetCommodityCollection()[saleCommodity.CommodityID].CommodityName;
                         }
                         else
                         {

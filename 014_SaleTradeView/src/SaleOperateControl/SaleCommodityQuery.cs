@@ -79,7 +79,7 @@ namespace SaleTradeView.SaleOperateControl
         {
             // The dictionary indexer throws if there is no style entry for this.Name, which
             // InitializeComponent sets to "SaleCommodityQuery".
-            Dictionary<string, SubControlStyle> styleDic = FormStyleConfig.controlStyleDic[this.Name];
+            Dictionary<string, System.Drawing.Rectangle> styleDic = FormStyleConfig.controlStyleDic[this.Name];
             FormStyleConfig.SetSubControlSize(this, styleDic, FormStyleConfig.queryFontScaleX);
             // The ID label is centred vertically in the filter panel. For example, with a panel
             // height of 40 and a label height of 17, integer division gives 20 - 8 = 12.

@@ -7,7 +7,6 @@ using OwnDrawControl.Zenvovel.Control.MyButton;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.MyTextBox;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
-using SaleProtocol.Zenvovel.StaticObject;
 using SaleTradeView.Handle;
 using System.Collections.Generic;
 

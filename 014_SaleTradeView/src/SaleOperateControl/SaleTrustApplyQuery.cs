@@ -15,7 +15,6 @@ using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectio
 using SaleTradeView.Handle;
 using SaleTradeView.Library;
 using SaleService;
-using SaleTradeView.TradeCommon;
 
 namespace SaleTradeView.SaleOperateControl
 {

@@ -28,9 +28,9 @@ namespace SaleTradeView.SaleTradeControl
         {
             this.BackColor = SYSCommon.Library.SysColors.IssueDgvBackColor;
             this.ForeColor = SYSCommon.Library.SysColors.ForeColor;
-            Handle.ControlColorSet.SetColor(cboBuySell);
-            Handle.ControlColorSet.SetColor(cboCommodityID);
-            Handle.ControlColorSet.SetColor(cboCommodityName);
+            SaleTradeView.Handle.ControlColorSet.SetColor(cboBuySell);
+            SaleTradeView.Handle.ControlColorSet.SetColor(cboCommodityID);
+            SaleTradeView.Handle.ControlColorSet.SetColor(cboCommodityName);
             btnRefresh.ForeColor = SYSCommon.Library.SysColors.ButtonForeColor;
             btnRefresh.BackColor = SYSCommon.Library.SysColors.SelectButtonBackColor;
             btnRefresh.FlatAppearance.MouseOverBackColor = SYSCommon.Library.SysColors.SelectButtonMouseMoveBackColor;
@@ -287,7 +287,7 @@ namespace SaleTradeView.SaleTradeControl
         }
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            RefreshData(Library.Config.ButtonRefreshTime, false);
+            RefreshData(Config.ButtonRefreshTime, false);
         }
         //设置列头排序DataGridView的列排序模式属性设置为Programmatic
         private void dgvHoldDetail_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)

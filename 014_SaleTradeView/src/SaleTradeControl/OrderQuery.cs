@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using SaleProtocol.Zenvovel.Data;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO;
 using SaleService;
 using SaleService.Enum;
@@ -384,9 +383,9 @@ namespace SaleTradeView.SaleTradeControl
 
             List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO.OrderResultCollectionVO> orderList =
                new List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO.OrderResultCollectionVO>();
-            if (userDataInfo.HtDataInfo.ContainsKey(EUserDataName.OrderQuery.ToString()))
+            if (userDataInfo.HtDataInfo.ContainsKey(EUserDataName.OrderData.ToString()))
             {
-                orderList = (List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO.OrderResultCollectionVO>)userDataInfo.HtDataInfo[EUserDataName.OrderQuery.ToString()];
+                orderList = (List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO.OrderResultCollectionVO>)userDataInfo.HtDataInfo[EUserDataName.OrderData.ToString()];
 
                 FillData(orderList);
             }

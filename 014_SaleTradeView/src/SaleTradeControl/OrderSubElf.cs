@@ -11,7 +11,7 @@ using SYSCommon.Library;
 using System.Windows.Forms;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;
-using CommunicateInterface.Gnnt.VO.XmlVO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SaleService;
 using OwnDrawControl.Zenvovel.Control.MyNumericUpDown;
 using SaleService.VO;

@@ -11,9 +11,7 @@ using SaleService.Enum;
 using SaleTradeView.Library;
 using SaleTradeView.VO;
 using SaleTradeView.Handle;
-using SaleTradeView.Control;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;
-using Zenvovel.Util.Log;
 
 namespace SaleTradeView.SaleTradeControl
 {
@@ -446,9 +444,9 @@ namespace SaleTradeView.SaleTradeControl
 
             // When memory holds no pending-order entry, the grid is not refilled and keeps what it
             // already shows.
-            if (userDataVO.HtDataInfo.ContainsKey(EUserDataName.pendingQuery.ToString()))
+            if (userDataVO.HtDataInfo.ContainsKey(EUserDataName.OrderData.ToString()))
             {
-                htdata = (List<OrderResultCollectionVO>)userDataVO.HtDataInfo[EUserDataName.pendingQuery.ToString()];
+                htdata = (List<OrderResultCollectionVO>)userDataVO.HtDataInfo[EUserDataName.OrderData.ToString()];
                 this.FillData(htdata);
             }
         }

@@ -4,9 +4,7 @@ using System.Data;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using Zenvovel.EUCP.EUserCommunicate;
 
-using Zenvovel.EUCP.SaleProtocol.VO;
 
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;
 using SaleTradeView.Handle;
@@ -548,9 +546,9 @@ namespace SaleTradeView.SaleTradeControl
 
             // If the user data has no trade entry, FillData is not called, so the grid is not
             // updated.
-            if (userData.HtDataInfo.ContainsKey(SaleService.Enum.EUserDataName.TradeInfo.ToString()))
+            if (userData.HtDataInfo.ContainsKey(SaleService.Enum.EUserDataName.TradeData.ToString()))
             {
-                tradeInfoList = (List<TradeDetailResultCollectionVO>)userData.HtDataInfo[SaleService.Enum.EUserDataName.TradeInfo.ToString()];
+                tradeInfoList = (List<TradeDetailResultCollectionVO>)userData.HtDataInfo[SaleService.Enum.EUserDataName.TradeData.ToString()];
                 FillData(tradeInfoList);
             }
         }

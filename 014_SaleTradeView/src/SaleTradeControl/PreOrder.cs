@@ -66,12 +66,12 @@ namespace SaleTradeView.SaleTradeControl
         {
             this.ForeColor = SYSCommon.Library.SysColors.ForeColor;
             this.BackColor = SYSCommon.Library.SysColors.IssueDgvBackColor;
-            Handle.ControlColorSet.SetColor(this.btnDelete);
-            Handle.ControlColorSet.SetColor(this.btnSelNone);
-            Handle.ControlColorSet.SetColor(this.btnSelAll);
-            Handle.ControlColorSet.SetColor(this.btnSend);
-            Handle.ControlColorSet.SetColor(this.btnDelete);
-            Handle.ControlColorSet.SetColor(this.cboCommodityID);
+            SaleTradeView.Handle.ControlColorSet.SetColor(this.btnDelete);
+            SaleTradeView.Handle.ControlColorSet.SetColor(this.btnSelNone);
+            SaleTradeView.Handle.ControlColorSet.SetColor(this.btnSelAll);
+            SaleTradeView.Handle.ControlColorSet.SetColor(this.btnSend);
+            SaleTradeView.Handle.ControlColorSet.SetColor(this.btnDelete);
+            SaleTradeView.Handle.ControlColorSet.SetColor(this.cboCommodityID);
 
             // These button colors are applied after ControlColorSet so they replace its general
             // settings.

@@ -445,9 +445,9 @@ namespace SaleTradeView.SaleTradeControl
             List<OrderResultCollectionVO> htList = new List<OrderResultCollectionVO>();
             // If the user data has no OrderResult entry, FillData is not called and the grid keeps
             // its current rows.
-            if (vo.HtDataInfo.ContainsKey(EUserDataName.OrderResult.ToString()))
+            if (vo.HtDataInfo.ContainsKey(EUserDataName.OrderData.ToString()))
             {
-                htList = (List<OrderResultCollectionVO>)vo.HtDataInfo[EUserDataName.OrderResult.ToString()];
+                htList = (List<OrderResultCollectionVO>)vo.HtDataInfo[EUserDataName.OrderData.ToString()];
                 FillData(htList);
             }
         }

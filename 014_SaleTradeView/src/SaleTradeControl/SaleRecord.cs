@@ -9,7 +9,6 @@ using SaleTradeView.Library;
 using SaleService;
 using SaleResultCollectionVO = SaleProtocol.Zenvovel.VO.SaleResultCollectionVO;
 using SaleTradeView.Handle;
-using SaleTradeView.Lang;
 
 namespace SaleTradeView.SaleTradeControl
 {

@@ -11,14 +11,11 @@ using OwnDrawControl.Zenvovel.Control.MyTabControl;
 
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;
-using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.CollectResultVO;
 using SaleService.VO;
 using SaleService.Enum;
 using SaleService;
 using SaleTradeView.VO;
 using SaleTradeView.Handle;
-using SaleTradeView.OwnDrawPainting.SaleTradeDataGridViewPainting;
-using SaleProtocol.Zenvovel.ConstType;
 using SaleTradeView.OperateDialogForm;
 
 namespace SaleTradeView.SaleTradeControl
@@ -469,9 +466,9 @@ namespace SaleTradeView.SaleTradeControl
             List<TradeDetailResultCollectionVO> arrTradeInfo = new List<TradeDetailResultCollectionVO>();
             // If the memory store has no trade-detail entry, the grid keeps its current contents
             // and is not cleared.
-            if (userDataVO.HtDataInfo.ContainsKey(EUserDataName.Trade_Detail_Data.ToString()))
+            if (userDataVO.HtDataInfo.ContainsKey(EUserDataName.TradeData.ToString()))
             {
-                arrTradeInfo = (List<TradeDetailResultCollectionVO>)userDataVO.HtDataInfo[EUserDataName.Trade_Detail_Data.ToString()];
+                arrTradeInfo = (List<TradeDetailResultCollectionVO>)userDataVO.HtDataInfo[EUserDataName.TradeData.ToString()];
                 this.FillData(arrTradeInfo);
             }
         }

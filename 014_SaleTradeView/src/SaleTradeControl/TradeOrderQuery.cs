@@ -365,9 +365,9 @@ namespace SaleTradeView.SaleTradeControl
             List<OrderResultCollectionVO> OrderInfoList = new List<OrderResultCollectionVO>();
             // When the cache holds no entry under this key, FillData is not called and the grid
             // keeps its previous rows.
-            if (UserDataVOInfo.HtDataInfo.ContainsKey(EUserDataName.HtDataInfo3.ToString()))
+            if (UserDataVOInfo.HtDataInfo.ContainsKey(EUserDataName.OrderData.ToString()))
             {
-                OrderInfoList = (List<OrderResultCollectionVO>)UserDataVOInfo.HtDataInfo[EUserDataName.HtDataInfo3.ToString()];
+                OrderInfoList = (List<OrderResultCollectionVO>)UserDataVOInfo.HtDataInfo[EUserDataName.OrderData.ToString()];
                 FillData(OrderInfoList);
             }
         }

@@ -1,11 +1,11 @@
 namespace SYSCommon.Enum
 {
     /// <summary>
-    /// 显示方式：隐藏或显示
+    /// 显示方式：列配置（INI）中的显示属性，0--显示列，2--隐藏且不在列菜单中
     /// </summary>
     public enum DisplayType
     {
-        WareHide,
-        Display
+        WareHide = 2,
+        Display = 0
     }
 }

@@ -364,10 +364,8 @@ namespace UserMessageView.Library
                 {
                     string strName = strKeyArray[i];
                     ColItemInfoVO colItemInfoVO = dictColItemData[strName];
-                    // Only five fields are written and alignment is left out, but
-                    // GetDataGridViewColumnInfo reads six, so a file saved here does not read back
-                    // there.
-                    string strValues = string.Format("{0};{1};{2};{3};{4}", colItemInfoVO.Width, colItemInfoVO.Format, colItemInfoVO.SortID, colItemInfoVO.DataType, colItemInfoVO.DisplayType);
+                    // The six fields GetDataGridViewColumnInfo reads back, alignment last.
+                    string strValues = string.Format("{0};{1};{2};{3};{4};{5}", colItemInfoVO.Width, colItemInfoVO.Format, colItemInfoVO.SortID, colItemInfoVO.DataType, colItemInfoVO.DisplayType, colItemInfoVO.Alignment);
                     iniFile.IniWriteValue(strKey, strName, strValues);
                 }
             }

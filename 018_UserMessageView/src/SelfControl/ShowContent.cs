@@ -69,12 +69,25 @@ namespace UserMessageView.SelfControl
         }
 
 
+        /// <summary>
+        /// Mono's Font setter repaints for every new Font object, even an equal one, so the font is
+        /// set only when it differs; otherwise each paint would ask for another.
+        /// </summary>
+        private void SetFont18()
+        {
+            Font font = SysFont.GetFont(SYSCommon.Enum.EFontSize.Font18, this.CreateGraphics());
+            if (!font.Equals(this.Font))
+            {
+                this.Font = font;
+            }
+        }
+
         protected override void OnPaint(PaintEventArgs pe)
         {
             base.OnPaint(pe);
              // The font is reset to Font18 on every paint, so a Font set from outside does not
              // persist.
-             this.Font = SysFont.GetFont(SYSCommon.Enum.EFontSize.Font18,this.CreateGraphics());
+             SetFont18();
             //测算出文字实际显示所需的大小
             SizeF rect = pe.Graphics.MeasureString(this.Text,this.Font, BodyBounds.Width-10);
             //创建文字显示区域
@@ -122,7 +135,7 @@ namespace UserMessageView.SelfControl
         /// </summary>
         protected void OnPaintBody(Graphics g)
         {
-            this.Font = SysFont.GetFont(SYSCommon.Enum.EFontSize.Font18,this.CreateGraphics());
+            SetFont18();
             g.FillRectangle(new SolidBrush(this.BackColor), BodyBounds);
             //此处设置提示信息的颜色，将提示信息颜色设置为白色，容易混淆，设置为灰色
             if (this.Text.Length < 1)

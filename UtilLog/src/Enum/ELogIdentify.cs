@@ -10,6 +10,7 @@ namespace UtilLog.Enum
         ELog_Sale,
         MebsLogger,
         RAR,
-        渠道消息_消息类
+        渠道消息_消息类,
+        Bank
     }
 }

@@ -1,8 +1,8 @@
 namespace BankView.View.SubForm
 {
-    using BankProtocol.Gnnt.VO;
-    using BankProtocol.Gnnt.VO.BankInfoVO;
-    using BankProtocol.Gnnt.VO.BankResponseVO;
+    using BankProtocol.Zenvovel.VO;
+    using BankProtocol.Zenvovel.VO.BankInfoVO;
+    using BankProtocol.Zenvovel.VO.BankResponseVO;
     using BankService.Enum;
     using BankService.Service;
     using BankService.VO;
@@ -10,7 +10,7 @@ namespace BankView.View.SubForm
     using BankView.Hanlde;
     using BankView.SelfControls;
     using BankView.Util;
-    using CommunicateInterface.Gnnt.VO.XmlVO;
+    using CommunicateInterface.Zenvovel.VO.XmlVO;
     using OwnDrawControl;
     using OwnDrawControl.Zenvovel.Control.MyButton;
     using OwnDrawControl.Zenvovel.Control.MyComboBox;

@@ -20,6 +20,7 @@ using OwnDrawControl.Zenvovel.Control.MyButton;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using System.Drawing;
 using SYSCommon.Library;
+using UtilCommon;
 
 namespace BankView.View.SubForm
 {
@@ -63,7 +64,7 @@ namespace BankView.View.SubForm
         {
             // This must run before the grid is filled: the returned table is the column schema
             // that GetDataSet clones.
-            ColsConfigFromFile configFromFile = MemoryDataHandle.ResourceContents;
+            Dictionary<string, object> configFromFile = MemoryDataHandle.ResourceContents;
             string iniFilePath = AppDomain.CurrentDomain.BaseDirectory + @"BANKModule\Config\BANKItems\BankRegest.ini";
 
             dataTable = DataGridViewCommon.InitDgvColumnByIni(dgvSetPrimaryBank, configFromFile, iniFilePath, "Regest");

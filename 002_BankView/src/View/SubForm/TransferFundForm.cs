@@ -16,11 +16,11 @@ using System.Windows.Forms;
 using BankView.SelfControls;
 using BankView.Util;
 using System.Threading;
-using BankProtocol.Gnnt.VO.BankInfoVO;
+using BankProtocol.Zenvovel.VO.BankInfoVO;
 using BankView.Hanlde;
 using SYSCommon;
 using SYSCommon.Library;
-using BankProtocol.Gnnt.VO.BankResponseVO;
+using BankProtocol.Zenvovel.VO.BankResponseVO;
 using UtilCommon;
 
 namespace BankView.View.SubForm

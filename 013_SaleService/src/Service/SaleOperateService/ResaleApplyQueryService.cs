@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 
 using SYSCommon.VO.CommonVO;
-using SaleProtocol.Zenvovel.VO.SaleSendVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;

@@ -1,6 +1,5 @@
 using System;
 
-using SaleService.DAO.SaleOperateDAO;
 using SaleService.VO.SaleOperateVO;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;

@@ -1,7 +1,6 @@
 using System;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
-using SaleService.DAO.SaleOperateDAO;
 using SaleService.VO.SaleOperateVO;
 using SYSCommon;
 using System.Threading;

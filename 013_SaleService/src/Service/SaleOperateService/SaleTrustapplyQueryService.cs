@@ -1,6 +1,5 @@
 using System;
 
-using SaleService.DAO.SaleOperateDAO;
 using SaleService.VO.SaleOperateVO;
 using System.Collections.Generic;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO;

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 
 using SYSCommon.VO.CommonVO;
-using SaleProtocol.Zenvovel.VO.SaleSendVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO;

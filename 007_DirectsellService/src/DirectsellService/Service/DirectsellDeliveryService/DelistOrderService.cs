@@ -1,9 +1,8 @@
 using System;
 using System.Threading;
-using CommunicateInterface.Gnnt.VO.XmlVO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SYSCommon;
 using SYSCommon.VO.CommonVO;
-using DirectsellProtocol.Zenvovel.BO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellRequestVO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellRequestVO.DirectsellDeliveryRequestVO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResultVO;

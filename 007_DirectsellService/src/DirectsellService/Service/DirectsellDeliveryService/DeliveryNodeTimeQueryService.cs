@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using CommunicateInterface.Gnnt.VO.XmlVO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SYSCommon;
 using SYSCommon.VO.CommonVO;
-using DirectsellProtocol.Zenvovel.BO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellRequestVO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellRequestVO.DirectsellDeliveryRequestVO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResultVO;

@@ -4,7 +4,6 @@ using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellTradeRespons
 using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
 using DirectsellService.VO;
 using DirectsellService.VO.DirectsellTradeVO;
-using DirectsellService.VO.DirectsellTradeVO.EnumVO;
 using SYSCommon.VO.CommonVO;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using UtilCommon;
 using SYSCommon;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
-using CommunicateInterface.Zenvovel.VO.XmlVO.XmlPackets;
 using MebsService.VO.MebsTradeVO;
 using SYSCommon.Library;
 

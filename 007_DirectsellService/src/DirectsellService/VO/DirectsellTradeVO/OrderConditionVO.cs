@@ -2,7 +2,6 @@ using CommunicateInterface.Zenvovel.VO.XmlVO;
 using UtilCommon;
 using SYSCommon;
 using DirectsellService;
-using CommunicateInterface.Zenvovel.VO.XmlVO.XmlPackets;
 using SYSCommon.Library;
 
 namespace DirectsellService.VO.DirectsellTradeVO

@@ -104,7 +104,6 @@ namespace MebsService.Service.MebsTradeService
                 // Only a successful reply updates the stored count, so a failed query leaves the
                 // next request unchanged.
                 DirectsellMemoryData.GetInstance().SellCommodityCount = commodityInfoRepVO.Result.Count;
-                string resultCollection = commodityInfoRepVO.ResultList.ResultCollection;
             }
             return commodityInfoRepVO;
         }
