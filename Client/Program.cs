@@ -82,6 +82,10 @@ namespace Client
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Startup.Setup(server, user);
+            BillProtocol.Zenvovel.VO.BillResponseVO.SysTimeQueryResponseVO time = new BillService.Service.SysTimeQueryService().QuerySysTimeBySync();
+            SYSCommon.CommonMemoryData.GetInstance().CommonLogger.Info(time == null || time.Result == null || time.Result.RetCode < 0
+                ? "交易服务器无应答：" + server
+                : string.Format("交易服务器 {0} 时间 {1} {2}", server, time.Result.CurrentDate, time.Result.CurrentTime));
             if (names.Count == 0)
             {
                 names.AddRange(Windows.Keys);

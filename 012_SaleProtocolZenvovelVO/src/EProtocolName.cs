@@ -85,5 +85,13 @@ namespace SaleProtocol.Zenvovel.VO
         simple_delivery,//简单现货交割货款验证请求
         issue_temp_oraryor_ration_query,//临时配额查询
         issue_temp_oraryor_ration,//临时配额申请
+        issue_specassign_confirm_query,//定向配货确认查询
+        issue_specassign_confirm,//定向配货确认
+        holdtoscore_fee_query,//存货转积分费用查询
+        holdtoscore_apply,//存货转积分申请
+        holdtoscore_query,//存货转积分申请查询
+        personal_all_address_query,//全部地区查询
+        personal_delivery_address_query,//个人收货地址查询
+        personal_delivery_address_op,//个人收货地址新增、修改、删除
     }
 }

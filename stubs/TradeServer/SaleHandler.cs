@@ -58,8 +58,9 @@ namespace TradeServer
         public const string Resale = "resale";                    // RS: 0 applied, 1 cancelled
         public const string Delivery = "delivery";                // DS: 0 applied, 1 confirmed, 2 revoked
         public const string Transfer = "transfer";                // STA: 0 unconfirmed, 1 confirmed, 2 revoked
-        public const string SpecAssign = "spec_assign";           // 0 ordered
-        public const string Ration = "ration";                    // 0 applied
+        public const string SpecAssign = "spec_assign";           // 0 ordered, 1 confirmed (goods added to the holding)
+        public const string Ration = "ration";                    // 0 applied, 1 agreed
+        public const string HoldtoScore = "holdtoscore";          // 1 applied (the hold detail stays frozen)
         public const string Condition = "condition";              // 0 waiting, 1 withdrawn
 
         public long ID { get; set; }
@@ -108,6 +109,41 @@ namespace TradeServer
         }
     }
 
+    /// <summary>An area of the personal delivery addresses: a province (no parent), a city or a county.</summary>
+    public class Area
+    {
+        public string ID { get; set; }
+
+        public string ParentID { get; set; }
+
+        public string Name { get; set; }
+    }
+
+    /// <summary>A personal delivery address (个人收货地址) of a user.</summary>
+    public class PersonalAddress
+    {
+        public long ID { get; set; }
+
+        public string User { get; set; }
+
+        public string Person { get; set; }
+
+        public string Phone { get; set; }
+
+        public string ProvinceID { get; set; }
+
+        public string CityID { get; set; }
+
+        public string CountryID { get; set; }
+
+        /// <summary>The area names as the client joins them ("省 市 县区").</summary>
+        public string CityName { get; set; }
+
+        public string Detail { get; set; }
+
+        public bool IsDefault { get; set; }
+    }
+
     public class Warehouse
     {
         public string ID { get; set; }
@@ -142,6 +178,12 @@ namespace TradeServer
         public const long ErrNoApplication = -307100000014;
         public const long ErrBadState = -307100000015;
         public const long ErrQtyExceeded = -307100000016;
+        public const long ErrNoAddress = -307100000017;
+        public const long ErrAddress = -307100000018;
+
+        /// <summary>RETCODE of personal_delivery_address_op when an address is added or updated (the client checks them).</summary>
+        public const long AddressCreated = 307110000002;
+        public const long AddressUpdated = 307110000003;
 
         private static readonly Dictionary<long, string> Messages = new Dictionary<long, string>
         {
@@ -160,12 +202,16 @@ namespace TradeServer
             { ErrPendingQty, "摘单数量超过挂单剩余数量" },
             { ErrNoApplication, "申请记录不存在" },
             { ErrBadState, "申请记录当前状态不能进行此操作" },
-            { ErrQtyExceeded, "申请数量超过可申请数量" }
+            { ErrQtyExceeded, "申请数量超过可申请数量" },
+            { ErrNoAddress, "收货地址不存在" },
+            { ErrAddress, "收货地址信息不完整" }
         };
 
         #endregion
 
         private long nextApplicationNo = 30001;
+
+        private long nextAddressID = 1;
 
         public SaleHandler(Server server, XElement data)
             : base(server)
@@ -174,6 +220,8 @@ namespace TradeServer
             Plans = new List<SalePlan>();
             Applications = new List<SaleApplication>();
             Warehouses = new List<Warehouse>();
+            Areas = new List<Area>();
+            Addresses = new List<PersonalAddress>();
             Privileged = new HashSet<string>();
             MembershipFee = 0;
             Load(data);
@@ -196,6 +244,12 @@ namespace TradeServer
         public List<SaleApplication> Applications { get; private set; }
 
         public List<Warehouse> Warehouses { get; private set; }
+
+        /// <summary>Provinces, cities and counties of the personal delivery addresses.</summary>
+        public List<Area> Areas { get; private set; }
+
+        /// <summary>Every user's personal delivery addresses.</summary>
+        public List<PersonalAddress> Addresses { get; private set; }
 
         /// <summary>Users who opened the pick privilege (open_privilege).</summary>
         public HashSet<string> Privileged { get; private set; }
@@ -245,6 +299,44 @@ namespace TradeServer
             {
                 Privileged.Add((string)p.Attribute("User"));
             }
+            foreach (XElement a in data.Elements("Area"))
+            {
+                Areas.Add(new Area { ID = (string)a.Attribute("ID"), ParentID = (string)a.Attribute("Parent"), Name = (string)a.Attribute("Name") });
+            }
+            foreach (XElement a in data.Elements("PersonalAddress"))
+            {
+                PersonalAddress address = new PersonalAddress
+                {
+                    ID = nextAddressID++,
+                    User = (string)a.Attribute("User"),
+                    Person = (string)a.Attribute("Person"),
+                    Phone = (string)a.Attribute("Phone"),
+                    ProvinceID = (string)a.Attribute("Province"),
+                    CityID = (string)a.Attribute("City"),
+                    CountryID = (string)a.Attribute("Country"),
+                    Detail = (string)a.Attribute("Detail"),
+                    IsDefault = (bool?)a.Attribute("Default") ?? false
+                };
+                address.CityName = string.Join(" ", new[] { address.ProvinceID, address.CityID, address.CountryID }.Select(id => AreaOf(id).Name));
+                Addresses.Add(address);
+            }
+            foreach (XElement r in data.Elements("Ration"))
+            {
+                string commodity = (string)r.Attribute("Commodity");
+                SaleApplication a = new SaleApplication
+                {
+                    ID = nextApplicationNo++,
+                    Kind = SaleApplication.Ration,
+                    User = (string)r.Attribute("User"),
+                    CommodityID = commodity,
+                    Quantity = (long?)r.Attribute("Qty") ?? 0,
+                    Price = (decimal?)r.Attribute("Price") ?? Market.LastPrice(commodity),
+                    Time = State.Now.AddDays(-((int?)r.Attribute("DaysAgo") ?? 0)),
+                    Updated = State.Now
+                };
+                a.Fields["RT"] = (string)r.Attribute("Type") ?? "3";
+                Applications.Add(a);
+            }
         }
 
         #endregion
@@ -278,6 +370,9 @@ namespace TradeServer
             Protocols["sale_detail_query"] = SaleDetailQuery;
             Protocols["issue_temp_oraryor_ration"] = RationApply;
             Protocols["issue_temp_oraryor_ration_query"] = RationQuery;
+            Protocols["holdtoscore_fee_query"] = HoldtoScoreFeeQuery;
+            Protocols["holdtoscore_apply"] = HoldtoScoreApply;
+            Protocols["holdtoscore_query"] = HoldtoScoreQuery;
 
             // 行情 [SaleDelivery]
             Protocols["commodity_hisprice_query"] = HisPriceQuery;
@@ -308,6 +403,8 @@ namespace TradeServer
             Protocols["issue_specassign_order"] = SpecAssignOrder;
             Protocols["issue_specassign_order_query"] = SpecAssignOrderQuery;
             Protocols["issue_specassign_trade_query"] = r => Reply.Ok().Add();
+            Protocols["issue_specassign_confirm_query"] = SpecAssignConfirmQuery;
+            Protocols["issue_specassign_confirm"] = SpecAssignConfirm;
 
             // 转售 [SalePurchase]
             Protocols["issue_commodity_query"] = IssueCommodityQuery;
@@ -336,6 +433,11 @@ namespace TradeServer
             Protocols["issueget_labelled"] = Labelled;
             Protocols["issueget_selectnum"] = SelectNum;
             Protocols["submit_num"] = SubmitNum;
+
+            // 个人收货地址 [SaleDelivery]
+            Protocols["personal_all_address_query"] = r => Reply.Ok().Set("TC", Areas.Count).Add(Areas.Select(a => Reply.Rec("AID", a.ID, "APID", a.ParentID ?? "null", "AN", a.Name)));
+            Protocols["personal_delivery_address_query"] = PersonalAddressQuery;
+            Protocols["personal_delivery_address_op"] = PersonalAddressOp;
 
             // 转让 [SaleDelivery]
             Protocols["issue_enable_transfer_query"] = r => Reply.Ok().Add(Market.HoldingsOf(r.User).Where(h => h.Available > 0).Select(h => Reply.Rec("COI", h.CommodityID, "TQ", h.Available)));
@@ -1074,11 +1176,29 @@ namespace TradeServer
                 "TT", t.Time)));
         }
 
+        /// <summary>issue_temp_oraryor_ration: with TD (the ration's date) and RT agrees to that open ration; without TD applies for one.</summary>
         private Reply RationApply(Request r)
         {
             if (Market.CommodityOf(r["COI"]) == null)
             {
                 return Error(ErrUnknownCommodity);
+            }
+            if (!string.IsNullOrEmpty(r["TD"]))
+            {
+                SaleApplication ration = ApplicationsOf(r.User, SaleApplication.Ration).FirstOrDefault(a =>
+                    a.CommodityID == r["COI"] && Day(a.Time) == r["TD"] && a.Field("RT") == (r["RT"] ?? string.Empty));
+                if (ration == null)
+                {
+                    return Error(ErrNoApplication);
+                }
+                if (ration.Status != 0)
+                {
+                    return Error(ErrBadState);
+                }
+                ration.Status = 1;
+                ration.Updated = State.Now;
+                Market.Touch();
+                return Reply.Ok();
             }
             NewApplication(r, SaleApplication.Ration, r["COI"], 0, Market.LastPrice(r["COI"]), 0);
             return Reply.Ok();
@@ -1086,17 +1206,20 @@ namespace TradeServer
 
         private Reply RationQuery(Request r)
         {
-            string commodity = r["COI"];
+            // COI "0" (what the client sends) or none: every commodity
+            string commodity = r["COI"] == "0" ? null : r["COI"];
             List<SaleApplication> rows = ApplicationsOf(r.User, SaleApplication.Ration).Where(a => string.IsNullOrEmpty(commodity) || a.CommodityID == commodity).ToList();
             return Reply.Ok().Set("TC", rows.Count).Add(rows.Select(a => Reply.Rec(
                 "COI", a.CommodityID,
                 "COIN", NameOf(a.CommodityID),
                 "P", a.Price,
-                "RN", a.ID,
-                "ARQ", a.Quantity,
-                "RF", 0,
-                "MT", a.Time,
-                "IC", a.Status)));
+                "RN", a.Quantity,
+                "ARQ", a.Status == 1 ? a.Quantity : 0,
+                "RF", Market.Money(a.Price * a.Quantity),
+                "MT", a.Updated,
+                "IC", a.Status,
+                "TD", Day(a.Time),
+                "RT", a.Field("RT"))));
         }
 
         #endregion
@@ -1294,6 +1417,51 @@ namespace TradeServer
             }));
         }
 
+        /// <summary>issue_specassign_confirm_query: the user's specified-assignment orders with their allotment state (ST, SS: 1 when confirmed).</summary>
+        private Reply SpecAssignConfirmQuery(Request r)
+        {
+            List<SaleApplication> rows = ApplicationsOf(r.User, SaleApplication.SpecAssign).ToList();
+            return Reply.Ok().Set("TC", rows.Count).Add(rows.Select(a =>
+            {
+                SalePlan plan = Plans.FirstOrDefault(p => p.ID == a.PlanID);
+                return Reply.Rec(
+                    "UI", a.ID,
+                    "SPI", a.PlanID,
+                    "COI", a.CommodityID,
+                    "SD", plan == null ? string.Empty : Day(plan.Start),
+                    "ED", plan == null ? string.Empty : Day(plan.End),
+                    "AP", Market.Money(a.Price * a.Quantity),
+                    "AQ", a.Quantity,
+                    "ST", a.Status,
+                    "SS", a.Status);
+            }));
+        }
+
+        /// <summary>issue_specassign_confirm: confirms the order UI: pays the goods and adds them to the holding.</summary>
+        private Reply SpecAssignConfirm(Request r)
+        {
+            SaleApplication a = FindApplication(r, "UI", SaleApplication.SpecAssign);
+            if (a == null)
+            {
+                return Error(ErrNoApplication);
+            }
+            if (a.Status != 0)
+            {
+                return Error(ErrBadState);
+            }
+            decimal amount = Market.Money(a.Price * a.Quantity);
+            if (Market.AccountOf(a.User).Usable < amount)
+            {
+                return Error(ErrNoFunds);
+            }
+            Market.AddFlow(a.User, "货款", -amount, a.ID, a.CommodityID);
+            Market.AddHolding(a.User, a.CommodityID, a.Quantity, a.Price, State.Now, 0);
+            a.Status = 1;
+            a.Updated = State.Now;
+            Market.Touch();
+            return Reply.Ok();
+        }
+
         private Reply IssueCommodityQuery(Request r)
         {
             return Reply.Ok().Add(Plans.Where(p => p.Kind == SalePlan.Issue).Select(p => Reply.Rec(
@@ -1379,6 +1547,159 @@ namespace TradeServer
                 "F", 0,
                 "RT", a.Time,
                 "RS", a.Status)));
+        }
+
+        #endregion
+
+        #region hold to score (存货转积分)
+
+        /// <summary>The user's hold detail HN that still holds goods, or null.</summary>
+        private HoldDetail OpenHoldDetail(Request r)
+        {
+            long holdNo = r.Long("HN", -1);
+            return Market.HoldDetailsOf(r.User).FirstOrDefault(d => d.HoldNo == holdNo && d.Quantity > 0);
+        }
+
+        /// <summary>What of a hold detail can turn into points: its goods not frozen by orders or applications.</summary>
+        private long ScoreQty(HoldDetail detail)
+        {
+            return Math.Min(detail.Quantity, Available(detail.User, detail.CommodityID));
+        }
+
+        /// <summary>holdtoscore_fee_query: insurance, storage and trustee fees of turning hold detail HN into points.</summary>
+        private Reply HoldtoScoreFeeQuery(Request r)
+        {
+            HoldDetail detail = OpenHoldDetail(r);
+            if (detail == null)
+            {
+                return Error(ErrNoHolding);
+            }
+            decimal[] fees = UnitFees(detail.CommodityID, ScoreQty(detail), false);
+            return Reply.Ok().Set("FIF", fees[1]).Set("FSF", fees[2]).Set("FTF", fees[3]).Set("DU", string.Empty);
+        }
+
+        /// <summary>holdtoscore_apply: applies to turn hold detail HN into points; its goods stay frozen while the application is open.</summary>
+        private Reply HoldtoScoreApply(Request r)
+        {
+            HoldDetail detail = OpenHoldDetail(r);
+            if (detail == null)
+            {
+                return Error(ErrNoHolding);
+            }
+            if (ApplicationsOf(r.User, SaleApplication.HoldtoScore).Any(a => a.Field("HN") == r["HN"] && a.Status == 1))
+            {
+                return Error(ErrBadState);
+            }
+            long qty = ScoreQty(detail);
+            if (!Market.FreezeHolding(r.User, detail.CommodityID, qty, false))
+            {
+                return Error(ErrNoHolding);
+            }
+            SaleApplication application = NewApplication(r, SaleApplication.HoldtoScore, detail.CommodityID, qty, Market.LastPrice(detail.CommodityID), 1);
+            application.FrozenQty = qty;
+            application.Fees = UnitFees(detail.CommodityID, qty, false);
+            return Reply.Ok();
+        }
+
+        /// <summary>holdtoscore_query: the user's hold-to-score applications; the reference points are the goods' value at the last price.</summary>
+        private Reply HoldtoScoreQuery(Request r)
+        {
+            List<SaleApplication> rows = ApplicationsOf(r.User, SaleApplication.HoldtoScore).ToList();
+            return Reply.Ok().Set("TC", rows.Count).Add(rows.Select(a => Reply.Rec(
+                "AI", a.ID,
+                "HN", a.Field("HN"),
+                "COI", a.CommodityID,
+                "CP", Market.Money(a.Price * a.Quantity),
+                "AP", 0,
+                "STA", a.Status,
+                "HQ", a.Quantity,
+                "FSF", a.Fees[2],
+                "FIF", a.Fees[1],
+                "FTF", a.Fees[3],
+                "NT", string.Empty,
+                "AT", a.Time,
+                "ADT", string.Empty)));
+        }
+
+        #endregion
+
+        #region personal delivery addresses
+
+        private Area AreaOf(string id)
+        {
+            return Areas.FirstOrDefault(a => a.ID == id) ?? new Area { ID = id, Name = string.Empty };
+        }
+
+        /// <summary>personal_delivery_address_query: the user's addresses, the default first.</summary>
+        private Reply PersonalAddressQuery(Request r)
+        {
+            List<PersonalAddress> list = Addresses.Where(a => a.User == r.User).OrderByDescending(a => a.IsDefault).ThenBy(a => a.ID).ToList();
+            return Reply.Ok().Set("TC", list.Count).Add(list.Select(a => Reply.Rec(
+                "RID", a.ID, "DP", a.Person, "TEL", a.Phone, "PID", a.ProvinceID, "CID", a.CityID, "COID", a.CountryID,
+                "CN", a.CityName, "DA", a.Detail, "IDF", a.IsDefault ? "1" : "0")));
+        }
+
+        /// <summary>
+        /// personal_delivery_address_op OT: C adds, U updates, D deletes address RID (DP TEL PID CID COID CN DA IDF).
+        /// A county must lie in the city and the city in the province; the user's first address, or one with IDF 1, becomes the default.
+        /// </summary>
+        private Reply PersonalAddressOp(Request r)
+        {
+            string op = r["OT"];
+            PersonalAddress address = null;
+            if (op == "U" || op == "D")
+            {
+                long id = r.Long("RID", -1);
+                address = Addresses.FirstOrDefault(a => a.ID == id && a.User == r.User);
+                if (address == null)
+                {
+                    return Error(ErrNoAddress);
+                }
+            }
+            if (op == "D")
+            {
+                if (address.IsDefault)
+                {
+                    return Error(ErrBadState);
+                }
+                Addresses.Remove(address);
+                return Reply.Ok();
+            }
+            if (op != "C" && op != "U")
+            {
+                return Error(ErrBadState);
+            }
+            Area province = Areas.FirstOrDefault(a => a.ID == r["PID"] && a.ParentID == null);
+            Area city = Areas.FirstOrDefault(a => a.ID == r["CID"] && a.ParentID == r["PID"]);
+            Area country = Areas.FirstOrDefault(a => a.ID == r["COID"] && a.ParentID == r["CID"]);
+            if (province == null || city == null || country == null || string.IsNullOrEmpty(r["DP"]) || string.IsNullOrEmpty(r["TEL"]) || string.IsNullOrEmpty(r["DA"]))
+            {
+                return Error(ErrAddress);
+            }
+            if (address == null)
+            {
+                address = new PersonalAddress { ID = nextAddressID++, User = r.User };
+                Addresses.Add(address);
+            }
+            address.Person = r["DP"];
+            address.Phone = r["TEL"];
+            address.ProvinceID = province.ID;
+            address.CityID = city.ID;
+            address.CountryID = country.ID;
+            address.CityName = r["CN"] ?? string.Empty;
+            address.Detail = r["DA"];
+            if (r["IDF"] == "1" || !Addresses.Any(a => a.User == r.User && a.IsDefault && a != address))
+            {
+                foreach (PersonalAddress other in Addresses.Where(a => a.User == r.User))
+                {
+                    other.IsDefault = other == address;
+                }
+            }
+            else
+            {
+                address.IsDefault = false;
+            }
+            return Reply.Ok().Set("RETCODE", op == "C" ? AddressCreated : AddressUpdated);
         }
 
         #endregion

@@ -308,7 +308,7 @@ namespace Client.Tests
                 {
                     long count = Sale.Market.Resting("S0004", 2).Sum(o => o.Balance);
                     Assert.True(Pump(() => Card(form, "S0004").SellCount == count.ToString(), 8000), "refreshed");
-                    Assert.Equal(561.25m.ToString("n"), Card(form, "S0004").SellHighPrice);
+                    Assert.Equal(Sale.Market.Resting("S0004", 2).Max(o => o.Price).ToString("n"), Card(form, "S0004").SellHighPrice);
                 }
                 finally
                 {

@@ -16,6 +16,9 @@ namespace SaleService.VO {
         private double price;
         private long quantity;
         private string pendingNO = string.Empty;
+        private string holdNO = string.Empty;
+        private string labelID = string.Empty;
+        private Int16 closeMode;
         private string TI;
         public OrderConditionVO() {
         }
@@ -73,6 +76,36 @@ namespace SaleService.VO {
             // If this is set, the server uses the listed price and ignores Price.
             get { return pendingNO; }
             set { pendingNO = value; }
+        }
+        #endregion
+
+        #region  HoldNO
+        /// <summary>
+        /// 持仓明细号（持仓明细卖出时指定卖出的持仓）
+        /// </summary>
+        public string HoldNO {
+            get { return holdNO; }
+            set { holdNO = value; }
+        }
+        #endregion
+
+        #region  LabelID
+        /// <summary>
+        /// 商品标签
+        /// </summary>
+        public string LabelID {
+            get { return labelID; }
+            set { labelID = value; }
+        }
+        #endregion
+
+        #region  CloseMode
+        /// <summary>
+        /// 平仓方式
+        /// </summary>
+        public Int16 CloseMode {
+            get { return closeMode; }
+            set { closeMode = value; }
         }
         #endregion
 

@@ -626,6 +626,28 @@ namespace SaleTradeView.Handle
         }
 
         /// <summary>
+        /// 存货转积分申请查询（holdtoscore_query），结果交给 "HoldtoscoreQuery" 页面
+        /// </summary>
+        public override void HoldtoScoreQueryService()
+        {
+            new SaleService.Service.SaleTradeService.HoldtoScoreQueryService().QueryHoldtoScoreByAsync(o => FillOrderWindow("HoldtoscoreQuery", o));
+        }
+
+        /// <summary>
+        /// 定向配货确认查询（issue_specassign_confirm_query），结果交给业务办理的 "SalePecAssignConfirmQuery" 页面
+        /// </summary>
+        public override void SaleSpecAssignConfirmQuery()
+        {
+            new SaleService.Service.SaleOperateService.SaleSpecassignConfirmQueryService().QuerySaleSpecassignConfirmByAsync(o =>
+            {
+                if (mainForm.dataOperatorQueryWindows.ContainsKey("SalePecAssignConfirmQuery"))
+                {
+                    mainForm.synchronizationContest.Send(new SendOrPostCallback(mainForm.dataOperatorQueryWindows["SalePecAssignConfirmQuery"].FillData), o);
+                }
+            });
+        }
+
+        /// <summary>
         /// 这些页面不在交易树中，只在已登记时填充
         /// </summary>
         private void FillOrderWindow(string key, object o)

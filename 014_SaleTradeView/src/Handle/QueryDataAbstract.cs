@@ -194,5 +194,11 @@ namespace SaleTradeView.Handle
 
         public virtual void ResaleRecordQuery()
         { }
+
+        public virtual void HoldtoScoreQueryService()
+        { }
+
+        public virtual void SaleSpecAssignConfirmQuery()
+        { }
     }
 }

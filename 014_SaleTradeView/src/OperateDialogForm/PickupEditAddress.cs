@@ -10,7 +10,6 @@ using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO;
 using SaleService.Service.SaleTradeService;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO;
 using SaleService.VO.SaleOperateVO;
-using UtiLib;
 using System.Threading;
 using SYSCommon;
 using SYSCommon.VO.CommonVO;

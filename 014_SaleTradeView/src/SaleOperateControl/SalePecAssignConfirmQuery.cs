@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
-using CommunicateInterface.Gnnt.VO.XmlVO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
 using SaleService;

@@ -1,20 +1,14 @@
-using MyCommon;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
-using SaleProtocol.Zenvovel.Handle;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;
-using SaleProtocol.Zenvovel.VO.UserCommonInfo;
 using SaleService;
-using SaleTradeView.Zenvovel.ExceptionMessag;
 using SaleTradeView.Handle;
 using SaleTradeView.Library;
-using SaleTradeView.Library.LanguageChange;
 using SYSCommon.Library;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Trade;
 
 namespace SaleTradeView.SaleTradeControl
 {

@@ -15,10 +15,10 @@ using SaleTradeView.VO;
 using SaleTradeView.Library;
 using SaleTradeView.Handle;
 using System.Collections.Generic;
-using SaleService.VO.SaleTradeVO;
+using SaleService.VO.SaleOperateVO;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;
-using SaleService.Service.SaleTradeService;
+using SaleService.Service.SaleOperateService;
 using UtilCommon;
 
 namespace SaleTradeView.SaleTradeControl
@@ -145,7 +145,7 @@ namespace SaleTradeView.SaleTradeControl
         /// <param name="o">数据集合</param>
         internal override void FillData(object o)
         {
-            List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO.SaleTemporaryorRationQueryResultCollectionVO> orderInfoList = (List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO.SaleTemporaryorRationQueryResultCollectionVO>)o;
+            List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO.SaleTemporaryorRationQueryResultCollectionVO> orderInfoList = (List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO.SaleTemporaryorRationQueryResultCollectionVO>)o;
 
             // "1=1" lets each optional condition be appended with "and" whether or not another
             // came before it.
@@ -187,7 +187,7 @@ namespace SaleTradeView.SaleTradeControl
         /// <param name="OrderInfoList">配售查询结果信息集合</param>
         /// <param name="dictTradeColumnInfo">列头信息字典对象</param>
         /// <returns>DataSet</returns>
-        private DataSet GetTradeDataSet(List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO.SaleTemporaryorRationQueryResultCollectionVO> OrderInfoList, Dictionary<string, ColItemInfo> dictTradeColumnInfo)
+        private DataSet GetTradeDataSet(List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO.SaleTemporaryorRationQueryResultCollectionVO> OrderInfoList, Dictionary<string, ColItemInfo> dictTradeColumnInfo)
         {
             DataSet ds = new DataSet();
             try
@@ -202,7 +202,7 @@ namespace SaleTradeView.SaleTradeControl
                     return ds;
                 }
                 DataRow newRow;
-                SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO.SaleTemporaryorRationQueryResultCollectionVO tempSaleTemporaryorRationQueryResultCollectionVO;
+                SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO.SaleTemporaryorRationQueryResultCollectionVO tempSaleTemporaryorRationQueryResultCollectionVO;
                 for (int i = 0; i < OrderInfoList.Count; i++)
                 {
                     tempSaleTemporaryorRationQueryResultCollectionVO = OrderInfoList[i];
@@ -377,7 +377,7 @@ namespace SaleTradeView.SaleTradeControl
         /// <param name="o">返回结果对象</param>
         private void FillSaleTemporaryorRation(object o)
         {
-            SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO.SaleTemporaryorRationResponseVO resultVO = o as SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO.SaleTemporaryorRationResponseVO;
+            SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO.SaleTemporaryorRationResponseVO resultVO = o as SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO.SaleTemporaryorRationResponseVO;
 
             // A missing response or missing Result is reported as a network timeout.
             if (resultVO == null || resultVO.Result == null)

@@ -11,12 +11,31 @@ namespace SaleTradeView.DialogForm
     {
         private SaleHQ.MainForm mainForm;
 
+        /// <summary>
+        /// 开通会员回调回到界面线程所用的同步上下文
+        /// </summary>
+        private SynchronizationContext synchronizationContext;
+
         public UserPrivilegeBoxs(SaleHQ.MainForm mainForm)
         {
             InitializeComponent();
             this.mainForm = mainForm;
+            this.synchronizationContext = mainForm.synchronizationContext;
 
             // Must run after InitializeComponent, which creates the buttons and label.
+            this.SetStyle();
+            this.SetTextInfo();
+        }
+
+        /// <summary>
+        /// 由行情窗口以外的窗口（如供销交易台 SaleTrade 的转售申请）打开：回调经创建本窗口的界面线程的同步上下文返回
+        /// </summary>
+        /// <param name="owner">打开本窗口的窗口</param>
+        public UserPrivilegeBoxs(Form owner)
+        {
+            InitializeComponent();
+            this.synchronizationContext = SynchronizationContext.Current;
+
             this.SetStyle();
             this.SetTextInfo();
         }
@@ -76,7 +95,7 @@ namespace SaleTradeView.DialogForm
                 // Send is synchronous, so the worker thread waits until OpenPrivilege and its
                 // message boxes finish on the UI thread. Any exception thrown there comes back
                 // through Send and is logged here.
-                this.mainForm.synchronizationContext.Send(sendOrPostCallback, o);
+                this.synchronizationContext.Send(sendOrPostCallback, o);
             }
             catch (Exception ex)
             {

@@ -68,6 +68,102 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
         }
         #endregion
 
+        private string DT = string.Empty;
+        #region DT
+        /// <summary>
+        /// 提货方式（0 自提，1 配送）
+        /// </summary>
+        public string DeliveryType
+        {
+            get { return DT; }
+            set { DT = value; }
+        }
+        #endregion
+
+        private string SUI = string.Empty;
+        #region SUI
+        /// <summary>
+        /// 供货方ID
+        /// </summary>
+        public string SupplyID
+        {
+            get { return SUI; }
+            set { SUI = value; }
+        }
+        #endregion
+
+        private string ADI1 = string.Empty;
+        #region ADI1
+        /// <summary>
+        /// 配送地址1（县区ID），无为 -1
+        /// </summary>
+        public string AddressID1
+        {
+            get { return ADI1; }
+            set { ADI1 = value; }
+        }
+        #endregion
+
+        private string DQ1 = string.Empty;
+        #region DQ1
+        /// <summary>
+        /// 配送地址1的提货数量，无为 -1
+        /// </summary>
+        public string DeliveryAmount1
+        {
+            get { return DQ1; }
+            set { DQ1 = value; }
+        }
+        #endregion
+
+        private string ADI2 = string.Empty;
+        #region ADI2
+        /// <summary>
+        /// 配送地址2（县区ID），无为 -1
+        /// </summary>
+        public string AddressID2
+        {
+            get { return ADI2; }
+            set { ADI2 = value; }
+        }
+        #endregion
+
+        private string DQ2 = string.Empty;
+        #region DQ2
+        /// <summary>
+        /// 配送地址2的提货数量，无为 -1
+        /// </summary>
+        public string DeliveryAmount2
+        {
+            get { return DQ2; }
+            set { DQ2 = value; }
+        }
+        #endregion
+
+        private string ADI3 = string.Empty;
+        #region ADI3
+        /// <summary>
+        /// 配送地址3（县区ID），无为 -1
+        /// </summary>
+        public string AddressID3
+        {
+            get { return ADI3; }
+            set { ADI3 = value; }
+        }
+        #endregion
+
+        private string DQ3 = string.Empty;
+        #region DQ3
+        /// <summary>
+        /// 配送地址3的提货数量，无为 -1
+        /// </summary>
+        public string DeliveryAmount3
+        {
+            get { return DQ3; }
+            set { DQ3 = value; }
+        }
+        #endregion
+
         private string SI = string.Empty;
         #region SI
         /// <summary>
@@ -98,14 +194,21 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
         public override string ToString()
         {
             StringBuilder builder = new StringBuilder();
-            // The tag order is U, COI, WI, DQ, DD, SI. It differs from the delivery apply request
-            // only by having no V tag.
+            // The tag order is U, COI, WI, DQ, DD, DT, SUI, ADI1, DQ1, ADI2, DQ2, ADI3, DQ3, SI.
             builder.Append("##########" + this.protocolName + "##########\r\n");
             builder.Append("<U>" + U + "</U>");
             builder.Append("<COI>" + COI + "</COI>");
             builder.Append("<WI>" + WI + "</WI>");
             builder.Append("<DQ>" + DQ + "</DQ>");
             builder.Append("<DD>" + DD + "</DD>");
+            builder.Append("<DT>" + DT + "</DT>");
+            builder.Append("<SUI>" + SUI + "</SUI>");
+            builder.Append("<ADI1>" + ADI1 + "</ADI1>");
+            builder.Append("<DQ1>" + DQ1 + "</DQ1>");
+            builder.Append("<ADI2>" + ADI2 + "</ADI2>");
+            builder.Append("<DQ2>" + DQ2 + "</DQ2>");
+            builder.Append("<ADI3>" + ADI3 + "</ADI3>");
+            builder.Append("<DQ3>" + DQ3 + "</DQ3>");
             builder.Append("<SI>" + SI + "</SI>");
             return builder.ToString();
         }

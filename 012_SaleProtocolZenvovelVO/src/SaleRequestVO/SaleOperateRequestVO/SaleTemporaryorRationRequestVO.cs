@@ -17,6 +17,8 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
         /// </summary>
         private string U = String.Empty;
         private string COI = string.Empty;
+        private string TD = string.Empty;
+        private string RT = string.Empty;
         private string SI = string.Empty;
 
         /// <summary>
@@ -44,6 +46,24 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
         {
             set { COI = value; }
             get { return COI; }
+        }
+
+        /// <summary>
+        /// 配售日期
+        /// </summary>
+        public string TradeDate
+        {
+            set { TD = value; }
+            get { return TD; }
+        }
+
+        /// <summary>
+        /// 配售类型（3 静态，其他 动态）
+        /// </summary>
+        public string RationType
+        {
+            set { RT = value; }
+            get { return RT; }
         }
 
         /// <summary>
@@ -88,11 +108,12 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             StringBuilder sb = new StringBuilder();
 
 
-            // Writes the header line, then the fields in order: U, COI, SI. This layout matches
-            // the query request exactly, so only the header tells the two apart.
+            // Writes the header line, then the fields in order: U, COI, TD, RT, SI.
             sb.Append("##########" + this.protocolName + "##########\r\n");
             sb.Append("<U>" + this.U + "</U>");
             sb.Append("<COI>" + this.COI + "</COI>");
+            sb.Append("<TD>" + this.TD + "</TD>");
+            sb.Append("<RT>" + this.RT + "</RT>");
             sb.Append("<SI>" + this.SI + "</SI>");
             return sb.ToString();
         }

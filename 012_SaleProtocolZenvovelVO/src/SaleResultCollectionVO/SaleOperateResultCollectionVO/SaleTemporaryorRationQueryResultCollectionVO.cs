@@ -75,6 +75,22 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultColle
             get { return IC; }
         }
 
+        /// <summary>
+        /// 配售日期
+        /// </summary>
+        public String TradeDate
+        {
+            get { return TD; }
+        }
+
+        /// <summary>
+        /// 配售类型（3 静态，其他 动态）
+        /// </summary>
+        public String RationType
+        {
+            get { return RT; }
+        }
+
 
         /// <summary>
         /// All fields start as empty strings, so an unfilled row gives empty text for the string
@@ -88,5 +104,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultColle
         private String RF = String.Empty;
         private String MT = String.Empty;
         private String IC = String.Empty;
+        private String TD = String.Empty;
+        private String RT = String.Empty;
     }
 }

@@ -40,6 +40,20 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultColle
 			// Available delivery quantity, parsed from Q on every read.
 			get{return ConvertType.StrToLong(Q);}
 		}
+		/// <summary>
+		/// 供货方ID
+		/// </summary>
+		public string SupplyID
+		{
+			get{return SUI;}
+		}
+		/// <summary>
+		/// 仓库地址
+		/// </summary>
+		public string WarehouseAddress
+		{
+			get{return WHA;}
+		}
 		public override string ToString()
 		{
 			StringBuilder result = new StringBuilder();
@@ -47,6 +61,8 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultColle
 			result.Append("<WHI>"+this.WHI+"</WHI>");
 			result.Append("<WHN>"+this.WHN+"</WHN>");
 			result.Append("<Q>"+this.Q+"</Q>");
+			result.Append("<SUI>"+this.SUI+"</SUI>");
+			result.Append("<WHA>"+this.WHA+"</WHA>");
 			return result.ToString();
 		}
 
@@ -59,6 +75,10 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultColle
 		private string WHN = string.Empty;
 		/// <summary>交割数量</summary>
 		private string Q = string.Empty;
+		/// <summary>供货方ID</summary>
+		private string SUI = string.Empty;
+		/// <summary>仓库地址</summary>
+		private string WHA = string.Empty;
 		#endregion
 	}
 }

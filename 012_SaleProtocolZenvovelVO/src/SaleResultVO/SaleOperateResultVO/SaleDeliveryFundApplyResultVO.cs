@@ -15,6 +15,8 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
         private string FSF = string.Empty;
         /// <summary>冻结委托费。</summary>
         private string FTF = string.Empty;
+        /// <summary>冻结配送费用。</summary>
+        private string FPF = string.Empty;
         #endregion
         #region 属性
         /// <summary>
@@ -47,9 +49,16 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
         {
             get { return FTF; }
         }
+        /// <summary>
+        /// 冻结配送费用。
+        /// </summary>
+        public string FrozenPersentFee
+        {
+            get { return FPF; }
+        }
         #endregion
         /// <summary>
-        /// Prints FDF, FIF, FSF and FTF in declaration order.
+        /// Prints FDF, FIF, FSF, FTF and FPF in declaration order.
         /// </summary>
         public override string ToString()
         {
@@ -60,6 +69,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
             stringBuilder.Append("<FIF>" + FIF + "</FIF>");
             stringBuilder.Append("<FSF>" + FSF + "</FSF>");
             stringBuilder.Append("<FTF>" + FTF + "</FTF>");
+            stringBuilder.Append("<FPF>" + FPF + "</FPF>");
             return stringBuilder.ToString();
         }
     }

@@ -147,5 +147,75 @@ namespace SaleService.Service.SaleOperateService
         }
 
         #endregion
+
+        #region 按请求包调用交收申请
+
+        /// <summary>
+        /// 调用交收申请（异步调用）：界面已填好请求包（提货方式、配送地址等），这里补上用户和会话
+        /// </summary>
+        /// <param name="request">调用交收申请请求包</param>
+        /// <param name="callback">回调方法</param>
+        public void SaleDeliveryApplyByAsync(SaleDeliveryApplyRequestVO request, WaitCallback callback)
+        {
+            if (request == null || callback == null)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error("异步调用交收申请出错，参数为null");
+                return;
+            }
+
+            WaitCallStateVO callStateVo = new WaitCallStateVO();
+            callStateVo.RequestCondition = request;
+            callStateVo.CallBack = callback;
+
+            ThreadPool.QueueUserWorkItem(new WaitCallback(this.SaleDeliveryApplyRequestState), callStateVo);
+        }
+
+        private void SaleDeliveryApplyRequestState(object o)
+        {
+            try
+            {
+                WaitCallStateVO tempCallStateVo = (WaitCallStateVO)o;
+                SaleDeliveryApplyRequestVO request = (SaleDeliveryApplyRequestVO)tempCallStateVo.RequestCondition;
+                SaleDeliveryApplyResponseVO responseVo = this.SaleDeliveryApplyInfo(request);
+                tempCallStateVo.CallBack(responseVo);
+            }
+            catch (Exception ex)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error(ex.Message.ToString());
+            }
+        }
+
+        /// <summary>
+        /// 按请求包调用交收申请
+        /// </summary>
+        /// <param name="request">调用交收申请请求包</param>
+        /// <returns>调用交收申请返回包SaleDeliveryApplyResponseVO</returns>
+        private SaleDeliveryApplyResponseVO SaleDeliveryApplyInfo(SaleDeliveryApplyRequestVO request)
+        {
+            UserInfoVO userInfoVo = CommonMemoryData.GetInstance().GetCurUserInfo();
+            if (userInfoVo == null)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error("交收申请出错，用户信息为空");
+                return null;
+            }
+
+            request.UserID = userInfoVo.UserID;
+            request.SessionID = userInfoVo.UserLogoedInfo.SessionID.ToString();
+
+            SaleDeliveryApplyResponseVO responseVo = (SaleDeliveryApplyResponseVO)SaleMemoryData.GetInstance().SaleCommunicates["SaleDelivery"].GetRepsonseVOByRequestVO(request);
+            if (responseVo == null)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error("交收申请出错，返回包为空");
+            }
+            else if (responseVo.Result.RetCode < 0)
+            {
+                SaleMemoryData.GetInstance().SetRetMessage("SaleDelivery", responseVo.Result);
+                SaleMemoryData.GetInstance().SaleLogger.Error(string.Format("交收申请出错：{0}({1})", responseVo.Result.RetMessage, responseVo.Result.RetCode.ToString()));
+            }
+
+            return responseVo;
+        }
+
+        #endregion
     }
 }

@@ -140,5 +140,75 @@ namespace SaleService.Service.SaleOperateService
         }
 
         #endregion
+
+        #region 按请求包查询交收资金
+
+        /// <summary>
+        /// 查询交收资金（异步调用）：界面已填好请求包（提货方式、配送地址等），这里补上用户和会话
+        /// </summary>
+        /// <param name="request">查询交收资金请求包</param>
+        /// <param name="callback">回调方法</param>
+        public void SaleDeliveryFundApplyByAsync(SaleDeliveryFundApplyRequestVO request, WaitCallback callback)
+        {
+            if (request == null || callback == null)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error("异步查询交收资金出错，参数为null");
+                return;
+            }
+
+            WaitCallStateVO callStateVo = new WaitCallStateVO();
+            callStateVo.RequestCondition = request;
+            callStateVo.CallBack = callback;
+
+            ThreadPool.QueueUserWorkItem(new WaitCallback(this.SaleDeliveryFundApplyRequestState), callStateVo);
+        }
+
+        private void SaleDeliveryFundApplyRequestState(object o)
+        {
+            try
+            {
+                WaitCallStateVO tempCallStateVo = (WaitCallStateVO)o;
+                SaleDeliveryFundApplyRequestVO request = (SaleDeliveryFundApplyRequestVO)tempCallStateVo.RequestCondition;
+                SaleDeliveryFundApplyResponseVO responseVo = this.SaleDeliveryFundApplyInfo(request);
+                tempCallStateVo.CallBack(responseVo);
+            }
+            catch (Exception ex)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error(ex.Message.ToString());
+            }
+        }
+
+        /// <summary>
+        /// 按请求包查询交收资金
+        /// </summary>
+        /// <param name="request">查询交收资金请求包</param>
+        /// <returns>查询交收资金返回包SaleDeliveryFundApplyResponseVO</returns>
+        private SaleDeliveryFundApplyResponseVO SaleDeliveryFundApplyInfo(SaleDeliveryFundApplyRequestVO request)
+        {
+            UserInfoVO userInfoVo = CommonMemoryData.GetInstance().GetCurUserInfo();
+            if (userInfoVo == null)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error("交收资金查询出错，用户信息为空");
+                return null;
+            }
+
+            request.UserID = userInfoVo.UserID;
+            request.SessionID = userInfoVo.UserLogoedInfo.SessionID.ToString();
+
+            SaleDeliveryFundApplyResponseVO responseVo = (SaleDeliveryFundApplyResponseVO)SaleMemoryData.GetInstance().SaleCommunicates["SaleDelivery"].GetRepsonseVOByRequestVO(request);
+            if (responseVo == null)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error("交收资金查询出错，返回包为空");
+            }
+            else if (responseVo.Result.RetCode < 0)
+            {
+                SaleMemoryData.GetInstance().SetRetMessage("SaleDelivery", responseVo.Result);
+                SaleMemoryData.GetInstance().SaleLogger.Error(string.Format("交收资金查询出错：{0}({1})", responseVo.Result.RetMessage, responseVo.Result.RetCode.ToString()));
+            }
+
+            return responseVo;
+        }
+
+        #endregion
     }
 }

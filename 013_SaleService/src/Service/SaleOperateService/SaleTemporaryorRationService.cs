@@ -104,6 +104,9 @@ namespace SaleService.Service.SaleOperateService
             saleTemporaryorRationRequestVO.UserID = userInfoVO.UserID;
             //商品Id
             saleTemporaryorRationRequestVO.CommodityID = condition.CommodiytID;
+            //配售日期、配售类型
+            saleTemporaryorRationRequestVO.TradeDate = condition.TradeDate;
+            saleTemporaryorRationRequestVO.RationType = condition.RationType;
             saleTemporaryorRationRequestVO.SessionID = userInfoVO.UserLogoedInfo.SessionID.ToString();
             //发送查询请求包
             SaleTemporaryorRationResponseVO responseVO = (SaleTemporaryorRationResponseVO)SaleMemoryData.GetInstance().SaleCommunicates["SaleTrader"].GetRepsonseVOByRequestVO(saleTemporaryorRationRequestVO);

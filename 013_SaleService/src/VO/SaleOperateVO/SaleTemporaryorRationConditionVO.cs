@@ -9,6 +9,8 @@ namespace SaleService.VO.SaleOperateVO
         /// Starts as an empty string, so an unset commodity ID goes out as "" rather than null.
         /// </summary>
         private string COI = string.Empty;//<!--商品ID-->
+        private string TD = string.Empty;//<!--配售日期-->
+        private string RT = string.Empty;//<!--配售类型-->
 
         /// <summary>
         /// 商品ID
@@ -17,6 +19,24 @@ namespace SaleService.VO.SaleOperateVO
         {
             get { return COI; }
             set { COI = value; }
+        }
+
+        /// <summary>
+        /// 配售日期
+        /// </summary>
+        public string TradeDate
+        {
+            get { return TD; }
+            set { TD = value; }
+        }
+
+        /// <summary>
+        /// 配售类型（3 静态，其他 动态）
+        /// </summary>
+        public string RationType
+        {
+            get { return RT; }
+            set { RT = value; }
         }
     }
 }

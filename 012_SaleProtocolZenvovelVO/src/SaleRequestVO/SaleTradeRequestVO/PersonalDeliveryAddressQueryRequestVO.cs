@@ -1,0 +1,75 @@
+using System;
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO;
+using UtilCommon;
+
+namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
+{
+    /// <summary>
+    /// 个人收货地址查询请求VO
+    /// </summary>
+    public class PersonalDeliveryAddressQueryRequestVO : RequestVO
+    {
+        private string U = String.Empty;
+        private string SI = String.Empty;
+
+        /// <summary>
+        /// 用户ID
+        /// </summary>
+        public string UserID
+        {
+            set { U = value; }
+            get { return U; }
+        }
+
+        /// <summary>
+        /// SessionID
+        /// </summary>
+        public long SessionID
+        {
+            set { SI = value.ToString(); }
+            get { return SI.StrToLong(); }
+        }
+
+        /// <summary>
+        /// 获得相应的返回VO
+        /// </summary>
+        /// <returns>返回VO</returns>
+        public override ResponseVO GetResponseVO()
+        {
+            return new PersonalDeliveryAddressQueryResponseVO();
+        }
+
+        /// <summary>
+        /// 判断URL是否为合法的URL
+        /// </summary>
+        /// <returns>返回结果</returns>
+        public override bool IsSafeCommunicateUrl()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// 根据具体请求VO名称获得其对应的协议名称
+        /// </summary>
+        protected override void SetProtocolName()
+        {
+            protocolName = EProtocolName.personal_delivery_address_query.ToString();
+        }
+
+        /// <summary>
+        /// 重写ToString()方法
+        /// </summary>
+        /// <returns>返回数据</returns>
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+
+            sb.Append("##########" + this.protocolName + "##########\r\n");
+            sb.Append("<U>" + this.U + "</U>");
+            sb.Append("<SI>" + this.SI + "</SI>");
+            return sb.ToString();
+        }
+    }
+}
