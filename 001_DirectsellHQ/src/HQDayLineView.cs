@@ -347,11 +347,7 @@ namespace DirectsellHQ
             foreach (HQDataVO item in hqDataTotalList)
             {
                 //截取月份
-                if (DateTime.Compare(item.Date, hqDataTotalList[0].Date.AddMonths(month)) >= 0)
-                {
-                    break;
-                }
-                else
+                if (DateTime.Compare(item.Date, hqDataTotalList[hqDataTotalList.Count - 1].Date.AddMonths(-month)) > 0)
                 {
                     hqDataListNow.Add(item);
                 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
-using System.Text;
 using System.Xml.Linq;
 
 namespace TradeServer
@@ -134,7 +133,7 @@ namespace TradeServer
     /// and fund flows per user), locked holdings, warehouse bills received by delivery, delivery orders and
     /// delivery matches.
     /// </summary>
-    public class DirectsellHandler : ModuleHandler
+    public class DirectsellHandler : MarketHandler
     {
         #region error codes (015_SYSCommon/ErrorCode.xml, 直销)
 
@@ -180,9 +179,8 @@ namespace TradeServer
         private XElement seed;
 
         public DirectsellHandler(Server server, XElement data)
-            : base(server)
+            : base(server, Messages)
         {
-            Market = new Market(() => State.Now);
             DeliveryOrders = new List<DeliveryOrder>();
             Matches = new List<DeliveryMatch>();
             Locked = new Dictionary<string, long>();
@@ -198,9 +196,6 @@ namespace TradeServer
         }
 
         #region state
-
-        /// <summary>Orders, trades, holdings, hold details, accounts and fund flows of the direct-sell market.</summary>
-        public Market Market { get; private set; }
 
         public List<DeliveryOrder> DeliveryOrders { get; private set; }
 
@@ -265,15 +260,7 @@ namespace TradeServer
         {
             seed = data ?? new XElement("Directsell");
             Market.Load(data);
-            foreach (XElement w in seed.Elements("Warehouse"))
-            {
-                Warehouses.Add(new Warehouse
-                {
-                    ID = (string)w.Attribute("ID"),
-                    Name = (string)w.Attribute("Name"),
-                    Commodities = ((string)w.Attribute("Commodities") ?? string.Empty).Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList()
-                });
-            }
+            Warehouses.AddRange(seed.Elements("Warehouse").Select(Warehouse.Load));
             foreach (XElement b in seed.Elements("Bill"))
             {
                 string key = (string)b.Attribute("User") + "|" + (string)b.Attribute("Commodity");
@@ -308,13 +295,13 @@ namespace TradeServer
             Protocols["firm_sum_info"] = FirmSumInfo;
             Protocols["commodity_query"] = CommodityQuery;
             Protocols["commodity_data_query"] = CommodityDataQuery;
-            Protocols["directfirm_commodity_query"] = r => Reply.Ok().Set("TC", Market.Commodities.Count).Add(Market.Commodities.Select(c => Reply.Rec("COI", c.ID)));
+            Protocols["directfirm_commodity_query"] = CommodityIDs;
             Protocols["market_info_query"] = r => Reply.Ok().Set("PLCT", (string)seed.Attribute("PLCountType") ?? "1");
             Protocols["query_buyorsell_quantity"] = BuySellQuantityQuery;
-            Protocols["lock_hold_record"] = LockHold;
-            Protocols["unlock_hold_record"] = UnlockHold;
+            Protocols["lock_hold_record"] = r => LockHold(r, true);
+            Protocols["unlock_hold_record"] = r => LockHold(r, false);
             Protocols["pending_order_query"] = PendingOrderQuery;
-            Protocols["commodity_hisprice_query"] = HisPriceQuery;
+            Protocols["commodity_hisprice_query"] = r => HisPriceQuery(r, "yyyyMMdd");
             Protocols["commodity_bid_query"] = CommodityBidQuery;
 
             // 交收 [DirectsellDelivery]
@@ -335,12 +322,7 @@ namespace TradeServer
 
         #region helpers
 
-        public static Reply Error(long code)
-        {
-            return Reply.Error(code, Messages[code]);
-        }
-
-        public static long ErrorCodeOf(MarketError error)
+        protected override long ErrorCodeOf(MarketError error)
         {
             switch (error)
             {
@@ -365,76 +347,6 @@ namespace TradeServer
             return status == OrderStatus.Withdrawn || status == OrderStatus.PartlyWithdrawn ? 5 : status;
         }
 
-        /// <summary>A decimal field; a comma decimal separator (the client writes doubles in its culture) is read too.</summary>
-        private static decimal Num(Request r, string tag)
-        {
-            string text = (r[tag] ?? string.Empty).Trim();
-            if (text.IndexOf('.') < 0)
-            {
-                text = text.Replace(',', '.');
-            }
-            decimal v;
-            return decimal.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out v) ? v : 0;
-        }
-
-        private static string Day(DateTime d)
-        {
-            return d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
-        }
-
-        public string NameOf(string commodityID)
-        {
-            Commodity c = Market.CommodityOf(commodityID);
-            return c == null ? string.Empty : c.Name;
-        }
-
-        private DateTime Today
-        {
-            get { return State.Now.Date; }
-        }
-
-        private long Available(string user, string commodityID)
-        {
-            Holding h = Market.HoldingOf(user, commodityID, false);
-            return h == null ? 0 : h.Available;
-        }
-
-        private long MaxBuyQty(string user, string commodityID, decimal price)
-        {
-            if (price <= 0 || Market.CommodityOf(commodityID) == null)
-            {
-                return 0;
-            }
-            return (long)Math.Floor(Market.AccountOf(user).Usable / (price * (1 + Market.FeeRateOf(commodityID))));
-        }
-
-        /// <summary>Runs a comma list of order numbers through withdraw; EON answers "ON:code" per order (0 withdrawn).</summary>
-        private static Reply WithdrawList(Request r, Func<long, long> withdraw)
-        {
-            List<string> results = new List<string>();
-            long firstError = 0;
-            bool any = false;
-            foreach (string text in (r["ON"] ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                long orderNo;
-                long code = long.TryParse(text.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out orderNo) ? withdraw(orderNo) : ErrNoOrder;
-                results.Add(text.Trim() + ":" + code);
-                if (code == 0)
-                {
-                    any = true;
-                }
-                else if (firstError == 0)
-                {
-                    firstError = code;
-                }
-            }
-            if (results.Count == 0)
-            {
-                return Error(ErrNoOrder).Set("EON", string.Empty);
-            }
-            return (any ? Reply.Ok() : Error(firstError)).Set("EON", string.Join(",", results));
-        }
-
         #endregion
 
         #region orders
@@ -445,49 +357,13 @@ namespace TradeServer
         /// </summary>
         private Reply Order(Request r)
         {
-            Stopwatch watch = Stopwatch.StartNew();
-            Order order;
-            MarketError error = Market.Place(r.User, r["COI"], (int)r.Long("BS"), Num(r, "OP"), r.Long("OQ"), (int)r.Long("OPT", 1), (int)r.Long("OC", 1), r.Long("PN"), out order);
-            if (error != MarketError.None)
-            {
-                return Error(ErrorCodeOf(error));
-            }
-            foreach (string tag in new[] { "CM", "ST", "SP", "SH", "BT", "TI" })
-            {
-                if (r[tag] != null)
-                {
-                    order.Tags[tag] = r[tag];
-                }
-            }
-            return Reply.Ok()
-                .Set("ON", order.OrderNo)
-                .Set("OT", order.Time)
-                .Set("TR", (long)(watch.Elapsed.TotalMilliseconds * 1000));
-        }
-
-        /// <summary>order_wd: withdraws the orders of the comma list ON.</summary>
-        private Reply OrderWithdraw(Request r)
-        {
-            return WithdrawList(r, orderNo =>
-            {
-                MarketError error = Market.Withdraw(r.User, orderNo);
-                return error == MarketError.None ? 0 : ErrorCodeOf(error);
-            });
-        }
-
-        private string Tag(Order o, string tag, string defaultValue)
-        {
-            string v;
-            return o.Tags.TryGetValue(tag, out v) ? v : defaultValue;
+            return PlaceOrder(r, r.Long("PN"), "CM", "ST", "SP", "SH", "BT", "TI");
         }
 
         /// <summary>my_order_query: the user's orders changed since UT (today's, or still resting) → R:TC, UT.</summary>
         private Reply MyOrderQuery(Request r)
         {
-            long since = r.Long("UT", -1);
-            DateTime today = Today;
-            List<Order> orders = Market.Orders.Where(o => o.User == r.User && o.Seq > since && (o.Time.Date == today || o.IsResting)).OrderBy(o => o.OrderNo).ToList();
-            return Reply.Ok().Set("TC", orders.Count).Set("UT", Market.Seq).Add(orders.Select(o => Reply.Rec(
+            return OrderChanges(r, o => Reply.Rec(
                 "ON", o.OrderNo,
                 "OPT", o.OrderType,
                 "COI", o.CommodityID,
@@ -495,17 +371,17 @@ namespace TradeServer
                 "OS", StatusCode(o.Status),
                 "BS", o.BuySell,
                 "OC", o.TransactionType,
-                "CM", Tag(o, "CM", "0"),
-                "ST", Tag(o, "ST", "0"),
-                "SP", Tag(o, "SP", "0"),
-                "SH", Tag(o, "SH", string.Empty),
+                "CM", o.Tag("CM", "0"),
+                "ST", o.Tag("ST", "0"),
+                "SP", o.Tag("SP", "0"),
+                "SH", o.Tag("SH", string.Empty),
                 "OP", o.Price,
                 "OQ", o.Quantity,
                 "FF", o.FrozenFunds,
                 "BAL", o.Balance,
                 "CF", 0,
-                "BT", Tag(o, "BT", "0"),
-                "WDT", o.WithdrawTime)));
+                "BT", o.Tag("BT", "0"),
+                "WDT", o.WithdrawTime));
         }
 
         /// <summary>The hold detail a trade opened for the user (0 when none).</summary>
@@ -516,7 +392,7 @@ namespace TradeServer
         }
 
         /// <summary>A trade_query record; OB/OO name the resting (pending) side.</summary>
-        public XElement TradeRec(string user, Trade t)
+        public override XElement TradeRec(string user, Trade t)
         {
             Order own = t.OrderOf(user);
             int side = t.SideOf(user);
@@ -545,33 +421,15 @@ namespace TradeServer
                 "OO", maker.OrderNo);
         }
 
-        /// <summary>trade_query: today's trades of the user after LTI, at most RECCNT (when positive), newest first.</summary>
-        private Reply TradeQuery(Request r)
-        {
-            long last = r.Long("LTI");
-            long count = r.Long("RECCNT", -1);
-            DateTime today = Today;
-            IEnumerable<Trade> trades = Market.TradesOf(r.User).Where(t => t.TradeNo > last && t.Time.Date == today).OrderBy(t => t.TradeNo);
-            if (count > 0)
-            {
-                trades = trades.Take((int)count);
-            }
-            List<Trade> list = trades.Reverse().ToList();
-            return Reply.Ok().Set("TC", list.Count).Set("REW", 1).Add(list.Select(t => TradeRec(r.User, t)));
-        }
-
         /// <summary>trade_sum_query: today's trades per commodity: bought (OQ OF OP), sold (CQ CF CP) and the sellers' gain.</summary>
         private Reply TradeSumQuery(Request r)
         {
-            DateTime today = Today;
-            return Reply.Ok().Add(Market.TradesOf(r.User).Where(t => t.Time.Date == today).GroupBy(t => t.CommodityID).Select(g =>
+            return TradeSums(r, (commodityID, buys, sells) =>
             {
-                List<Trade> buys = g.Where(t => t.SideOf(r.User) == 1).ToList();
-                List<Trade> sells = g.Where(t => t.SideOf(r.User) == 2).ToList();
                 long bq = buys.Sum(t => t.Quantity);
                 long sq = sells.Sum(t => t.Quantity);
                 return Reply.Rec(
-                    "COI", g.Key,
+                    "COI", commodityID,
                     "OQ", bq,
                     "OF", buys.Sum(t => t.BuyFee),
                     "OP", bq == 0 ? 0m : Math.Round(buys.Sum(t => t.Amount) / bq, 2),
@@ -580,16 +438,13 @@ namespace TradeServer
                     "CP", sq == 0 ? 0m : Math.Round(sells.Sum(t => t.Amount) / sq, 2),
                     "CPL", sells.Sum(t => t.SellClosePL),
                     "CAT", 0);
-            }));
+            });
         }
 
         /// <summary>hold_query: the user's holdings (COI when given) changed since UT; BS is always 1 (held goods).</summary>
         private Reply HoldQuery(Request r)
         {
-            long since = r.Long("UT", -1);
-            string commodity = r["COI"];
-            List<Holding> rows = Market.HoldingsOf(r.User).Where(h => h.Seq > since && (string.IsNullOrEmpty(commodity) || h.CommodityID == commodity)).ToList();
-            return Reply.Ok().Set("TC", rows.Count).Set("UT", Market.Seq).Add(rows.Select(h =>
+            return HoldingChanges(r, h =>
             {
                 decimal pl = Market.Money((Market.LastPrice(h.CommodityID) - h.AveragePrice) * h.Quantity);
                 return Reply.Rec(
@@ -605,16 +460,13 @@ namespace TradeServer
                     "HPL", pl,
                     "NPL", pl,
                     "LHQ", LockedQty(h.User, h.CommodityID));
-            }));
+            });
         }
 
         /// <summary>holddetail_query: the user's hold details (COI when given) changed since UT, sold ones with HQ 0.</summary>
         private Reply HoldDetailQuery(Request r)
         {
-            long since = r.Long("UT", -1);
-            string commodity = r["COI"];
-            List<HoldDetail> rows = Market.HoldDetailsOf(r.User).Where(d => d.Seq > since && (string.IsNullOrEmpty(commodity) || d.CommodityID == commodity)).ToList();
-            return Reply.Ok().Set("TC", rows.Count).Set("UT", Market.Seq).Add(rows.Select(d => Reply.Rec(
+            return HoldDetailChanges(r, d => Reply.Rec(
                 "HN", d.HoldNo,
                 "TN", d.TradeNo,
                 "COI", d.CommodityID,
@@ -626,26 +478,7 @@ namespace TradeServer
                 "HF", Market.Money(d.Price * d.Quantity),
                 "HM", 0,
                 "RD", d.Quantity,
-                "HT", d.Time)));
-        }
-
-        /// <summary>firm_sum_info: UF usable, DF transferable, AF total (balance + market value), HPL.</summary>
-        private Reply FirmSumInfo(Request r)
-        {
-            Account account = Market.AccountOf(r.User);
-            decimal mv = Market.MarketValue(r.User);
-            return Reply.Ok()
-                .Set("UF", Market.Money(account.Usable))
-                .Set("DF", Market.Money(account.Usable))
-                .Set("AF", Market.Money(account.Balance + mv))
-                .Set("HPL", Market.HoldProfitLoss(r.User));
-        }
-
-        /// <summary>The user's balance before the given day (0 when nothing happened before).</summary>
-        public decimal BalanceBefore(string user, DateTime day)
-        {
-            FundFlow last = Market.FundFlowsOf(user).Where(f => f.Time < day).OrderBy(f => f.Time).ThenBy(f => f.FlowNo).LastOrDefault();
-            return last == null ? 0 : last.BalanceAfter;
+                "HT", d.Time));
         }
 
         /// <summary>firm_info: balances, today's flows by kind, frozen funds and today's gains.</summary>
@@ -655,7 +488,7 @@ namespace TradeServer
             DateTime today = Today;
             List<FundFlow> flows = Market.FundFlowsOf(r.User).Where(f => f.Time.Date == today).ToList();
             Func<string, decimal> sum = kind => flows.Where(f => f.Kind == kind).Sum(f => f.Amount);
-            decimal initial = BalanceBefore(r.User, today);
+            decimal initial = Market.BalanceBefore(r.User, today);
             decimal mv = Market.MarketValue(r.User);
             decimal closePL = Market.TradesOf(r.User).Where(t => t.Time.Date == today && t.SideOf(r.User) == 2).Sum(t => t.SellClosePL)
                 + MatchesOf(r.User).Where(m => m.Time.Date == today && m.SideOf(r.User) == 2).Sum(m => m.SellPL);
@@ -691,14 +524,11 @@ namespace TradeServer
                 .Set("SF", 0);
         }
 
-        /// <summary>query_buyorsell_quantity: most the user can buy at P with usable funds, or sell from the holding.</summary>
-        private Reply BuySellQuantityQuery(Request r)
-        {
-            return Reply.Ok().Set("Q", r.Long("BS") == 2 ? Available(r.User, r["COI"]) : MaxBuyQty(r.User, r["COI"], Num(r, "P")));
-        }
-
-        /// <summary>lock_hold_record: locks QTY of the available holding for conversion to spot (shown as LHQ).</summary>
-        private Reply LockHold(Request r)
+        /// <summary>
+        /// lock_hold_record: locks QTY of the available holding for conversion to spot (shown as LHQ);
+        /// unlock_hold_record: releases QTY of what lock_hold_record locked.
+        /// </summary>
+        private Reply LockHold(Request r, bool locking)
         {
             string commodity = r["COI"];
             if (Market.CommodityOf(commodity) == null)
@@ -710,33 +540,22 @@ namespace TradeServer
             {
                 return Error(ErrBadOrder);
             }
-            if (!Market.FreezeHolding(r.User, commodity, qty, false))
+            if (locking)
             {
-                return Error(ErrNoHolding);
+                if (!Market.FreezeHolding(r.User, commodity, qty, false))
+                {
+                    return Error(ErrNoHolding);
+                }
             }
-            Locked[r.User + "|" + commodity] = LockedQty(r.User, commodity) + qty;
-            return Reply.Ok();
-        }
-
-        /// <summary>unlock_hold_record: releases QTY of what lock_hold_record locked.</summary>
-        private Reply UnlockHold(Request r)
-        {
-            string commodity = r["COI"];
-            if (Market.CommodityOf(commodity) == null)
+            else
             {
-                return Error(ErrUnknownCommodity);
+                if (qty > LockedQty(r.User, commodity))
+                {
+                    return Error(ErrUnlockExceeded);
+                }
+                Market.ReleaseHolding(r.User, commodity, qty, false);
             }
-            long qty = r.Long("QTY");
-            if (qty <= 0)
-            {
-                return Error(ErrBadOrder);
-            }
-            if (qty > LockedQty(r.User, commodity))
-            {
-                return Error(ErrUnlockExceeded);
-            }
-            Market.ReleaseHolding(r.User, commodity, qty, false);
-            Locked[r.User + "|" + commodity] = LockedQty(r.User, commodity) - qty;
+            Locked[r.User + "|" + commodity] = LockedQty(r.User, commodity) + (locking ? qty : -qty);
             return Reply.Ok();
         }
 
@@ -744,27 +563,11 @@ namespace TradeServer
 
         #region commodities and quotes
 
-        private IEnumerable<Commodity> Selected(Request r)
-        {
-            string id = r["COI"];
-            return Market.Commodities.Where(c => string.IsNullOrEmpty(id) || c.ID == id);
-        }
-
         /// <summary>commodity_query: the commodities (COI when given) with their trading and delivery terms.</summary>
         private Reply CommodityQuery(Request r)
         {
-            List<Commodity> list = Selected(r).ToList();
-            return Reply.Ok().Set("TC", list.Count).Add(list.Select(c => Reply.Rec(
-                "COI", c.ID,
-                "CON", c.Name,
-                "LTD", c.Attr("LastTradeDay", Day(Today.AddYears(1))),
-                "CS", c.Status,
-                "CTS", c.Attr("Unit"),
-                "MPM", c.Attr("PriceTick", "0.01"),
-                "MQM", c.MinQty,
-                "SPU", c.PriceUp,
-                "SPD", c.PriceDown,
-                "PRC", c.PrevClose,
+            return CommodityQuery(r, c => new object[]
+            {
                 "MAQ", c.Attr("MaxHoldQty", "0"),
                 "MIQ", c.Attr("MinHoldQty", "0"),
                 "TP", c.Attr("TradeMode", "1"),
@@ -799,7 +602,8 @@ namespace TradeServer
                 "IN", 0,
                 "MINP", c.Attr("MinPremium", "0"),
                 "MAXP", c.Attr("MaxPremium", "0"),
-                "SF", c.Attr("StorageFee", "0"))));
+                "SF", c.Attr("StorageFee", "0")
+            });
         }
 
         /// <summary>commodity_data_query: today's high/low/last, change, volume, trade count, average and five book levels.</summary>
@@ -812,17 +616,6 @@ namespace TradeServer
                 List<Trade> day = Market.Trades.Where(t => t.CommodityID == c.ID && t.Time.Date == today).ToList();
                 decimal last = Market.LastPrice(c.ID);
                 long volume = day.Sum(t => t.Quantity);
-                List<IGrouping<decimal, Order>> buys = Market.Resting(c.ID, 1).GroupBy(o => o.Price).Take(5).ToList();
-                List<IGrouping<decimal, Order>> sells = Market.Resting(c.ID, 2).GroupBy(o => o.Price).Take(5).ToList();
-                List<XElement> levels = new List<XElement>();
-                for (int i = 0; i < 5; i++)
-                {
-                    levels.Add(Reply.Element("BS",
-                        "BP", i < buys.Count ? buys[i].Key : 0m,
-                        "BQ", i < buys.Count ? buys[i].Sum(o => o.Balance) : 0,
-                        "SP", i < sells.Count ? sells[i].Key : 0m,
-                        "SQ", i < sells.Count ? sells[i].Sum(o => o.Balance) : 0));
-                }
                 return Reply.Rec(
                     "COI", c.ID,
                     "HIGH", day.Count > 0 ? day.Max(t => t.Price) : 0m,
@@ -833,108 +626,25 @@ namespace TradeServer
                     "RC", day.Count,
                     "YCP", c.PrevClose,
                     "AVP", volume == 0 ? 0m : Math.Round(day.Sum(t => t.Amount) / volume, 2),
-                    "BSL", levels);
+                    "BSL", BookLevels(c.ID));
             }));
         }
 
-        /// <summary>
-        /// commodity_bid_query: one card per commodity on sale, from its resting orders (SLP/SHP/SQ sells,
-        /// BLP/BHP/BQ buys). C is the number of commodities on sale; RP is set when the client's C differs.
-        /// </summary>
+        /// <summary>commodity_bid_query: one card per commodity on sale (see Cards): SLP/SHP/SQ sells, BLP/BHP/BQ buys.</summary>
         private Reply CommodityBidQuery(Request r)
         {
-            List<Commodity> onSale = Market.Commodities.Where(c => c.Status == 0).ToList();
-            string count = onSale.Count.ToString(CultureInfo.InvariantCulture);
-            return Reply.Ok()
-                .Set("C", count)
-                .Set("RP", r["C"] == count ? string.Empty : "1")
-                .Add(onSale.Select(c =>
-                {
-                    List<Order> sells = Market.Resting(c.ID, 2);
-                    List<Order> buys = Market.Resting(c.ID, 1);
-                    decimal lowSell = sells.Count > 0 ? sells.Min(o => o.Price) : 0m;
-                    decimal highBuy = buys.Count > 0 ? buys.Max(o => o.Price) : 0m;
-                    return Reply.Rec(
-                        "COI", c.ID,
-                        "CON", c.Name,
-                        "SLP", lowSell,
-                        "SHP", sells.Count > 0 ? sells.Max(o => o.Price) : 0m,
-                        "SQ", sells.Sum(o => o.Balance),
-                        "BLP", buys.Count > 0 ? buys.Min(o => o.Price) : 0m,
-                        "BHP", highBuy,
-                        "BQ", buys.Sum(o => o.Balance),
-                        "MQ", c.MinQty,
-                        "BHPC", buys.Where(o => o.Price == highBuy).Sum(o => o.Balance),
-                        "SLPC", sells.Where(o => o.Price == lowSell).Sum(o => o.Balance));
-                }));
-        }
-
-        /// <summary>
-        /// pending_order_query: rows SN..EN (from 1) of the resting orders of one commodity and side, best price
-        /// first, as the JSON array DA of {ON, OP, OQ, SQ, BI, OT}. ST is the side's change marker: when the
-        /// client sends the current one back, IC is 0 and nothing else is sent.
-        /// </summary>
-        private Reply PendingOrderQuery(Request r)
-        {
-            string commodityID = r["COI"] ?? string.Empty;
-            int buySell = (int)r.Long("BS");
-            Commodity commodity = Market.CommodityOf(commodityID);
-            if (commodity == null)
-            {
-                return Error(ErrUnknownCommodity);
-            }
-            string version = Market.BookVersion(commodityID, buySell).ToString(CultureInfo.InvariantCulture);
-            List<Order> resting = Market.Resting(commodityID, buySell);
-            Reply reply = Reply.Ok()
-                .Set("ST", version)
-                .Set("COI", commodityID)
-                .Set("BS", buySell)
-                .Set("CON", commodity.Name)
-                .Set("SN", r["SN"])
-                .Set("EN", r["EN"])
-                .Set("T", resting.Count);
-            if (r["ST"] == version)
-            {
-                return reply.Set("IC", 0);
-            }
-            long start = Math.Max(1, r.Long("SN", 1));
-            long end = r.Long("EN", resting.Count);
-            StringBuilder json = new StringBuilder("[");
-            foreach (Order o in resting.Skip((int)(start - 1)).Take((int)Math.Max(0, end - start + 1)))
-            {
-                if (json.Length > 1)
-                {
-                    json.Append(',');
-                }
-                json.AppendFormat(CultureInfo.InvariantCulture, "{{\"ON\":{0},\"OP\":{1},\"OQ\":{2},\"SQ\":{3},\"BI\":\"{4}\",\"OT\":\"{5}\"}}",
-                    o.OrderNo, o.Price, o.Quantity, o.Balance, (o.User ?? string.Empty).Replace("\\", "\\\\").Replace("\"", "\\\""), Reply.Text(o.Time));
-            }
-            json.Append(']');
-            return reply.Set("IC", 1).Set("DA", json.ToString());
-        }
-
-        /// <summary>
-        /// commodity_hisprice_query: day lines (D yyyyMMdd, P close, Q quantity) of a commodity from its trades,
-        /// oldest first. BF 1 takes the CNT days up to SD (or up to today), otherwise the CNT days from SD.
-        /// </summary>
-        private Reply HisPriceQuery(Request r)
-        {
-            string commodityID = r["COI"] ?? string.Empty;
-            List<DayLine> lines = Market.DayLines(commodityID);
-            DateTime? from = r.Date("SD");
-            long count = r.Long("CNT", 0);
-            IEnumerable<DayLine> chosen;
-            if (r["BF"] == "1" || from == null)
-            {
-                List<DayLine> upTo = lines.Where(l => from == null || l.Date <= from.Value.Date).ToList();
-                chosen = count > 0 ? upTo.Skip(Math.Max(0, upTo.Count - (int)count)) : upTo;
-            }
-            else
-            {
-                IEnumerable<DayLine> after = lines.Where(l => l.Date >= from.Value.Date);
-                chosen = count > 0 ? after.Take((int)count) : after;
-            }
-            return Reply.Ok().Set("COI", commodityID).Add(chosen.Select(l => Reply.Rec("D", l.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture), "P", l.Close, "Q", l.Quantity)));
+            return Cards(r, (c, card) => Reply.Rec(
+                "COI", c.ID,
+                "CON", c.Name,
+                "SLP", card.LowSell,
+                "SHP", card.HighSell,
+                "SQ", card.SellQty,
+                "BLP", card.LowBuy,
+                "BHP", card.HighBuy,
+                "BQ", card.BuyQty,
+                "MQ", c.MinQty,
+                "BHPC", card.HighBuyQty,
+                "SLPC", card.LowSellQty));
         }
 
         #endregion
@@ -1129,10 +839,7 @@ namespace TradeServer
                     Release(order);
                 }
             }
-            return Reply.Ok()
-                .Set("ON", order.OrderNo)
-                .Set("OT", order.Time)
-                .Set("TR", (long)(watch.Elapsed.TotalMilliseconds * 1000));
+            return Placed(order.OrderNo, order.Time, watch);
         }
 
         /// <summary>delist_order: takes AQTY of listing OND (摘牌) at the listing's price → ON, OT, TR.</summary>
@@ -1161,10 +868,7 @@ namespace TradeServer
                 return Error(error);
             }
             Deliver(buySell == 1 ? order : listing, buySell == 1 ? listing : order, listing.Price, qty);
-            return Reply.Ok()
-                .Set("ON", order.OrderNo)
-                .Set("OT", order.Time)
-                .Set("TR", (long)(watch.Elapsed.TotalMilliseconds * 1000));
+            return Placed(order.OrderNo, order.Time, watch);
         }
 
         /// <summary>dlvr_wd: withdraws the user's open delivery orders of the comma list ON (EON "ON:code").</summary>

@@ -150,6 +150,13 @@ namespace TradeServer
         {
             get { return Quantity - Balance; }
         }
+
+        /// <summary>A kept request field (see Tags), or the default when it was not sent.</summary>
+        public string Tag(string tag, string defaultValue)
+        {
+            string v;
+            return Tags.TryGetValue(tag, out v) ? v : defaultValue;
+        }
     }
 
     /// <summary>One match between a buy and a sell order; the price is the resting order's.</summary>
@@ -387,6 +394,13 @@ namespace TradeServer
             return Commodities.FirstOrDefault(c => c.ID == id);
         }
 
+        /// <summary>The commodity's name; empty for an unknown commodity.</summary>
+        public string NameOf(string commodityID)
+        {
+            Commodity c = CommodityOf(commodityID);
+            return c == null ? string.Empty : c.Name;
+        }
+
         /// <summary>The user's account; a user seen for the first time gets an empty one.</summary>
         public Account AccountOf(string user)
         {
@@ -510,6 +524,13 @@ namespace TradeServer
         public decimal HoldProfitLoss(string user)
         {
             return Money(HoldingsOf(user).Sum(h => (LastPrice(h.CommodityID) - h.AveragePrice) * h.Quantity));
+        }
+
+        /// <summary>The user's balance before the given time (0 when nothing happened before).</summary>
+        public decimal BalanceBefore(string user, DateTime time)
+        {
+            FundFlow last = FundFlowsOf(user).Where(f => f.Time < time).OrderBy(f => f.Time).ThenBy(f => f.FlowNo).LastOrDefault();
+            return last == null ? 0 : last.BalanceAfter;
         }
 
         public static decimal Money(decimal value)

@@ -210,11 +210,6 @@ namespace TradeServer
             return Reply.Ok().Set("TC", 0).Add();
         }
 
-        private static string Day(DateTime d)
-        {
-            return d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
-        }
-
         private static DateTime? RowDay(XElement row)
         {
             DateTime d;
@@ -268,12 +263,6 @@ namespace TradeServer
             return reply.Page(list, r);
         }
 
-        private static string NameOf(Market market, string commodityID)
-        {
-            Commodity c = market.CommodityOf(commodityID);
-            return c == null ? string.Empty : c.Name;
-        }
-
         /// <summary>The days of the user's fund flows and trades in a market, and today, oldest first.</summary>
         private List<DateTime> ActiveDays(Market market, string user)
         {
@@ -281,13 +270,6 @@ namespace TradeServer
                 .Concat(market.TradesOf(user).Select(t => t.Time.Date))
                 .Concat(new[] { State.Now.Date })
                 .Distinct().OrderBy(d => d).ToList();
-        }
-
-        /// <summary>The user's balance in a market before the given time (0 when nothing happened before).</summary>
-        private static decimal BalanceBefore(Market market, string user, DateTime time)
-        {
-            FundFlow last = market.FundFlowsOf(user).Where(f => f.Time < time).OrderBy(f => f.Time).ThenBy(f => f.FlowNo).LastOrDefault();
-            return last == null ? 0 : last.BalanceAfter;
         }
 
         #endregion
@@ -307,7 +289,7 @@ namespace TradeServer
                 "TD", Day(o.Time),
                 "ON", o.OrderNo,
                 "COI", o.CommodityID,
-                "CON", NameOf(m, o.CommodityID),
+                "CON", m.NameOf(o.CommodityID),
                 "BS", o.BuySell,
                 "OP", o.Price,
                 "OQ", o.Quantity,
@@ -331,7 +313,7 @@ namespace TradeServer
                     "TD", Day(t.Time),
                     "TN", t.TradeNo,
                     "COI", t.CommodityID,
-                    "CON", NameOf(m, t.CommodityID),
+                    "CON", m.NameOf(t.CommodityID),
                     "TI", t.Time,
                     "BS", side,
                     "TP", t.Price,
@@ -359,7 +341,7 @@ namespace TradeServer
             return m.HoldingsOf(user).Where(h => h.Quantity > 0).OrderBy(h => h.CommodityID).Select(h => Reply.Rec(
                 "TD", today,
                 "COI", h.CommodityID,
-                "CON", NameOf(m, h.CommodityID),
+                "CON", m.NameOf(h.CommodityID),
                 "HQ", h.Quantity,
                 "HF", Market.Money(h.Cost),
                 "HAP", Math.Round(h.AveragePrice, 2),
@@ -376,7 +358,7 @@ namespace TradeServer
                 "TD", today,
                 "HID", d.HoldNo,
                 "COI", d.CommodityID,
-                "CON", NameOf(m, d.CommodityID),
+                "CON", m.NameOf(d.CommodityID),
                 "PRC", d.Price,
                 "OQ", d.OpenQty,
                 "HQ", d.Quantity,
@@ -420,14 +402,9 @@ namespace TradeServer
             });
         }
 
-        private SalePlan PlanOf(SaleApplication a)
-        {
-            return Server.Sale.Plans.FirstOrDefault(p => p.ID == a.PlanID);
-        }
-
         private string WarehouseName(string id)
         {
-            Warehouse w = Server.Sale.Warehouses.FirstOrDefault(x => x.ID == id);
+            Warehouse w = Server.Sale.WarehouseOf(id);
             return w == null ? string.Empty : w.Name;
         }
 
@@ -448,7 +425,7 @@ namespace TradeServer
                     "TD", Day(a.Time),
                     "DAI", a.ID,
                     "COI", a.CommodityID,
-                    "CON", NameOf(m, a.CommodityID),
+                    "CON", m.NameOf(a.CommodityID),
                     "WHI", a.WarehouseID,
                     "WHN", WarehouseName(a.WarehouseID),
                     "DQ", a.Quantity,
@@ -477,7 +454,7 @@ namespace TradeServer
                     "TD", Day(a.Time),
                     "TAID", a.ID,
                     "COI", a.CommodityID,
-                    "CON", NameOf(m, a.CommodityID),
+                    "CON", m.NameOf(a.CommodityID),
                     "TQ", a.Quantity,
                     "AQTY", a.Quantity,
                     "UN", c == null ? string.Empty : c.Attr("Unit"),
@@ -498,15 +475,14 @@ namespace TradeServer
             Market m = SaleMarket;
             return ApplicationsOf(user, kind).Select(a =>
             {
-                SalePlan plan = PlanOf(a);
                 decimal payment = Market.Money(a.Price * a.Quantity);
                 return Reply.Rec(
                     "TD", Day(a.Time),
                     "AI", a.ID,
                     "COI", a.CommodityID,
-                    "CON", NameOf(m, a.CommodityID),
-                    "SD", plan == null ? string.Empty : Day(plan.Start),
-                    "ED", plan == null ? string.Empty : Day(plan.End),
+                    "CON", m.NameOf(a.CommodityID),
+                    "SD", Server.Sale.PlanStart(a),
+                    "ED", Server.Sale.PlanEnd(a),
                     "OS", a.Status,
                     "AS", a.Status,
                     "AP", a.Price,
@@ -526,15 +502,14 @@ namespace TradeServer
             Market m = SaleMarket;
             return ApplicationsOf(user, SaleApplication.SpecAssign).Select(a =>
             {
-                SalePlan plan = PlanOf(a);
                 return Reply.Rec(
                     "TD", Day(a.Time),
                     "AID", a.ID,
                     "SAI", a.PlanID,
                     "COI", a.CommodityID,
-                    "CON", NameOf(m, a.CommodityID),
-                    "SD", plan == null ? string.Empty : Day(plan.Start),
-                    "ED", plan == null ? string.Empty : Day(plan.End),
+                    "CON", m.NameOf(a.CommodityID),
+                    "SD", Server.Sale.PlanStart(a),
+                    "ED", Server.Sale.PlanEnd(a),
                     "IP", a.Price,
                     "AQ", a.Quantity,
                     "CT", a.Time,
@@ -550,7 +525,7 @@ namespace TradeServer
             return ApplicationsOf(user, SaleApplication.Resale).Select(a => Reply.Rec(
                 "TD", Day(a.Time),
                 "COI", a.CommodityID,
-                "CON", NameOf(m, a.CommodityID),
+                "CON", m.NameOf(a.CommodityID),
                 "RP", a.Price,
                 "RQ", a.Quantity,
                 "TQ", 0,
@@ -576,7 +551,6 @@ namespace TradeServer
             Market m = DirectsellMarket;
             return m.Orders.Where(o => o.User == user).OrderBy(o => o.Time).ThenBy(o => o.OrderNo).Select(o =>
             {
-                Func<string, string, string> tag = (t, d) => { string v; return o.Tags.TryGetValue(t, out v) ? v : d; };
                 bool withdrawn = o.Status == OrderStatus.Withdrawn || o.Status == OrderStatus.PartlyWithdrawn;
                 return Reply.Rec(
                     "TD", Day(o.Time),
@@ -585,17 +559,17 @@ namespace TradeServer
                     "OS", DirectsellHandler.StatusCode(o.Status),
                     "BS", o.BuySell,
                     "OC", o.TransactionType,
-                    "CM", tag("CM", "0"),
-                    "ST", tag("ST", "0"),
-                    "SP", tag("SP", "0"),
-                    "SH", tag("SH", string.Empty),
+                    "CM", o.Tag("CM", "0"),
+                    "ST", o.Tag("ST", "0"),
+                    "SP", o.Tag("SP", "0"),
+                    "SH", o.Tag("SH", string.Empty),
                     "COI", o.CommodityID,
-                    "CON", NameOf(m, o.CommodityID),
+                    "CON", m.NameOf(o.CommodityID),
                     "OP", o.Price,
                     "OQ", o.Quantity,
                     "TQ", o.Traded,
                     "CF", 0,
-                    "BT", tag("BT", "0"),
+                    "BT", o.Tag("BT", "0"),
                     "WDTY", withdrawn ? "1" : string.Empty,
                     "WDT", o.WithdrawTime);
             });
@@ -670,13 +644,13 @@ namespace TradeServer
             {
                 List<FundFlow> flows = m.FundFlowsOf(user).Where(f => f.Time.Date == day).ToList();
                 Func<string, decimal> sum = kind => flows.Where(f => f.Kind == kind).Sum(f => f.Amount);
-                decimal closing = BalanceBefore(m, user, day.AddDays(1));
+                decimal closing = m.BalanceBefore(user, day.AddDays(1));
                 bool isToday = day == today;
                 decimal sellPL = m.TradesOf(user).Where(t => t.Time.Date == day && t.SideOf(user) == 2).Sum(t => t.SellClosePL);
                 decimal deliveryPL = d.MatchesOf(user).Where(x => x.Time.Date == day && x.SideOf(user) == 2).Sum(x => x.SellPL);
                 return Reply.Rec(
                     "TD", Day(day),
-                    "IF", BalanceBefore(m, user, day),
+                    "IF", m.BalanceBefore(user, day),
                     "TI", sum("入金"),
                     "TO", -sum("出金"),
                     "RM", 0,
@@ -791,8 +765,8 @@ namespace TradeServer
         private XElement PoolElement(string name, FundPool pool, string user, DateTime? from, DateTime? to)
         {
             Market m = MarketOf(pool);
-            decimal opening = from == null ? 0 : BalanceBefore(m, user, from.Value);
-            decimal closing = to == null ? m.AccountOf(user).Balance : BalanceBefore(m, user, to.Value);
+            decimal opening = from == null ? 0 : m.BalanceBefore(user, from.Value);
+            decimal closing = to == null ? m.AccountOf(user).Balance : m.BalanceBefore(user, to.Value);
             XElement element = Reply.Element(name, "FPI", pool.ID, "IF", opening, "CF", closing);
             foreach (IGrouping<string, FundFlow> g in m.FundFlowsOf(user).Where(f => (from == null || f.Time >= from.Value) && (to == null || f.Time < to.Value)).GroupBy(f => f.Kind).OrderBy(g => KindCode(g.Key)))
             {

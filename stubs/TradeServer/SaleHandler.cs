@@ -1,10 +1,8 @@
 // Stand-in trading server (not part of the client): the Sale module's protocols.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
-using System.Text;
 using System.Xml.Linq;
 
 namespace TradeServer
@@ -151,6 +149,17 @@ namespace TradeServer
         public string Name { get; set; }
 
         public List<string> Commodities { get; set; }
+
+        /// <summary>A seeded &lt;Warehouse ID Name Commodities/&gt; (Commodities a comma list).</summary>
+        public static Warehouse Load(XElement w)
+        {
+            return new Warehouse
+            {
+                ID = (string)w.Attribute("ID"),
+                Name = (string)w.Attribute("Name"),
+                Commodities = ((string)w.Attribute("Commodities") ?? string.Empty).Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList()
+            };
+        }
     }
 
     /// <summary>
@@ -158,7 +167,7 @@ namespace TradeServer
     /// the market (orders, trades, holdings, hold details, funds and fund flows per user), plans, applications,
     /// warehouses and privileges.
     /// </summary>
-    public class SaleHandler : ModuleHandler
+    public class SaleHandler : MarketHandler
     {
         #region error codes (015_SYSCommon/ErrorCode.xml, 销售)
 
@@ -214,9 +223,8 @@ namespace TradeServer
         private long nextAddressID = 1;
 
         public SaleHandler(Server server, XElement data)
-            : base(server)
+            : base(server, Messages)
         {
-            Market = new Market(() => State.Now);
             Plans = new List<SalePlan>();
             Applications = new List<SaleApplication>();
             Warehouses = new List<Warehouse>();
@@ -234,9 +242,6 @@ namespace TradeServer
         }
 
         #region state
-
-        /// <summary>Orders, trades, holdings, hold details, accounts and fund flows of the sale market.</summary>
-        public Market Market { get; private set; }
 
         public List<SalePlan> Plans { get; private set; }
 
@@ -270,15 +275,7 @@ namespace TradeServer
             Market.Load(data);
             MembershipFee = (decimal?)data.Attribute("MembershipFee") ?? 0;
             DateTime today = State.Now.Date;
-            foreach (XElement w in data.Elements("Warehouse"))
-            {
-                Warehouses.Add(new Warehouse
-                {
-                    ID = (string)w.Attribute("ID"),
-                    Name = (string)w.Attribute("Name"),
-                    Commodities = ((string)w.Attribute("Commodities") ?? string.Empty).Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList()
-                });
-            }
+            Warehouses.AddRange(data.Elements("Warehouse").Select(Warehouse.Load));
             foreach (XElement p in data.Elements("Plan"))
             {
                 Plans.Add(new SalePlan
@@ -351,9 +348,9 @@ namespace TradeServer
             Protocols["hold_query"] = HoldQuery;
             Protocols["holddetail_query"] = HoldDetailQuery;
             Protocols["firm_info"] = FirmInfo;
-            Protocols["firm_sum_info"] = FirmSumInfo;
+            Protocols["firm_sum_info"] = r => FirmSumInfo(r).Set("MV", Market.MarketValue(r.User));
             Protocols["commodity_query"] = CommodityQuery;
-            Protocols["commodity_query_initial"] = CommodityQueryInitial;
+            Protocols["commodity_query_initial"] = CommodityIDs;
             Protocols["commodity_data_query"] = CommodityDataQuery;
             Protocols["trade_sum_query"] = TradeSumQuery;
             Protocols["query_buyorsell_quantity"] = BuySellQuantityQuery;
@@ -375,7 +372,7 @@ namespace TradeServer
             Protocols["holdtoscore_query"] = HoldtoScoreQuery;
 
             // 行情 [SaleDelivery]
-            Protocols["commodity_hisprice_query"] = HisPriceQuery;
+            Protocols["commodity_hisprice_query"] = r => HisPriceQuery(r, "yyyy-MM-dd");
 
             // 权限 [SalePurchase]
             Protocols["open_privilege"] = OpenPrivilege;
@@ -450,12 +447,7 @@ namespace TradeServer
 
         #region helpers
 
-        public static Reply Error(long code)
-        {
-            return Reply.Error(code, Messages[code]);
-        }
-
-        public static long ErrorCodeOf(MarketError error)
+        protected override long ErrorCodeOf(MarketError error)
         {
             switch (error)
             {
@@ -474,53 +466,10 @@ namespace TradeServer
             }
         }
 
-        /// <summary>A decimal field; a comma decimal separator (the client writes doubles in its culture) is read too.</summary>
-        private static decimal Num(Request r, string tag)
-        {
-            string text = (r[tag] ?? string.Empty).Trim();
-            if (text.IndexOf('.') < 0)
-            {
-                text = text.Replace(',', '.');
-            }
-            decimal v;
-            return decimal.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out v) ? v : 0;
-        }
-
-        private static string Day(DateTime d)
-        {
-            return d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
-        }
-
-        private string NameOf(string commodityID)
-        {
-            Commodity c = Market.CommodityOf(commodityID);
-            return c == null ? string.Empty : c.Name;
-        }
-
-        private DateTime Today
-        {
-            get { return State.Now.Date; }
-        }
-
         /// <summary>Buy 1 + 现货 1 = 1, buy + 仓单 2 = 2, sell + 现货 = 3, sell + 仓单 = 4, as the client combines them.</summary>
         private static int TransactionCode(int buySell, int transactionType)
         {
             return buySell == 1 ? (transactionType == 2 ? 2 : 1) : (transactionType == 2 ? 4 : 3);
-        }
-
-        private long Available(string user, string commodityID)
-        {
-            Holding h = Market.HoldingOf(user, commodityID, false);
-            return h == null ? 0 : h.Available;
-        }
-
-        private long MaxBuyQty(string user, string commodityID, decimal price)
-        {
-            if (price <= 0 || Market.CommodityOf(commodityID) == null)
-            {
-                return 0;
-            }
-            return (long)Math.Floor(Market.AccountOf(user).Usable / (price * (1 + Market.FeeRateOf(commodityID))));
         }
 
         private SaleApplication NewApplication(Request r, string kind, string commodityID, long qty, decimal price, int status)
@@ -572,7 +521,7 @@ namespace TradeServer
             a.Updated = State.Now;
             if (a.PlanID != null)
             {
-                SalePlan plan = Plans.FirstOrDefault(p => p.ID == a.PlanID);
+                SalePlan plan = PlanOf(a);
                 if (plan != null && (kind == SaleApplication.TrustPurchase || kind == SaleApplication.IssueApply))
                 {
                     plan.Taken -= a.Quantity;
@@ -643,7 +592,7 @@ namespace TradeServer
             };
         }
 
-        private Warehouse WarehouseOf(string id)
+        public Warehouse WarehouseOf(string id)
         {
             return Warehouses.FirstOrDefault(w => w.ID == id);
         }
@@ -655,64 +604,18 @@ namespace TradeServer
         /// <summary>order: places an order (with PN: takes that resting order, which needs the privilege) → ON, OT, TR.</summary>
         private Reply Order(Request r)
         {
-            Stopwatch watch = Stopwatch.StartNew();
             long pendingNo = r.Long("PN");
             if (pendingNo > 0 && !Privileged.Contains(r.User))
             {
                 return Error(ErrNoPrivilege);
             }
-            Order order;
-            MarketError error = Market.Place(r.User, r["COI"], (int)r.Long("BS"), Num(r, "OP"), r.Long("OQ"), (int)r.Long("OPT", 1), (int)r.Long("OC", 1), pendingNo, out order);
-            if (error != MarketError.None)
-            {
-                return Error(ErrorCodeOf(error));
-            }
-            if (r["TI"] != null)
-            {
-                order.Tags["TI"] = r["TI"];
-            }
-            return Reply.Ok()
-                .Set("ON", order.OrderNo)
-                .Set("OT", order.Time)
-                .Set("TR", (long)(watch.Elapsed.TotalMilliseconds * 1000));
-        }
-
-        /// <summary>order_wd: ON is a comma list; EON answers "ON:code" per order (0 withdrawn); RETCODE is the error when none could be withdrawn.</summary>
-        private Reply OrderWithdraw(Request r)
-        {
-            List<string> results = new List<string>();
-            long firstError = 0;
-            bool any = false;
-            foreach (string text in (r["ON"] ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                long orderNo;
-                MarketError error = long.TryParse(text.Trim(), out orderNo) ? Market.Withdraw(r.User, orderNo) : MarketError.NoOrder;
-                long code = error == MarketError.None ? 0 : ErrorCodeOf(error);
-                results.Add(text.Trim() + ":" + code);
-                if (code == 0)
-                {
-                    any = true;
-                }
-                else if (firstError == 0)
-                {
-                    firstError = code;
-                }
-            }
-            Reply reply = any || firstError == 0 ? Reply.Ok() : Error(firstError);
-            if (results.Count == 0)
-            {
-                reply = Error(ErrNoOrder);
-            }
-            return reply.Set("EON", string.Join(",", results));
+            return PlaceOrder(r, pendingNo, "TI");
         }
 
         /// <summary>my_order_query: the user's orders changed since UT (today's, or still resting) → R:TC, UT.</summary>
         private Reply MyOrderQuery(Request r)
         {
-            long since = r.Long("UT", -1);
-            DateTime today = Today;
-            List<Order> orders = Market.Orders.Where(o => o.User == r.User && o.Seq > since && (o.Time.Date == today || o.IsResting)).OrderBy(o => o.OrderNo).ToList();
-            return Reply.Ok().Set("TC", orders.Count).Set("UT", Market.Seq).Add(orders.Select(o => Reply.Rec(
+            return OrderChanges(r, o => Reply.Rec(
                 "OPT", o.OrderType,
                 "COI", o.CommodityID,
                 "OP", o.Price,
@@ -723,25 +626,10 @@ namespace TradeServer
                 "OS", o.Status,
                 "BS", o.BuySell,
                 "BAL", o.Balance,
-                "WDT", o.WithdrawTime)));
+                "WDT", o.WithdrawTime));
         }
 
-        /// <summary>trade_query: today's trades of the user after LTI, at most RECCNT (when positive), newest first.</summary>
-        private Reply TradeQuery(Request r)
-        {
-            long last = r.Long("LTI");
-            long count = r.Long("RECCNT", -1);
-            DateTime today = Today;
-            IEnumerable<Trade> trades = Market.TradesOf(r.User).Where(t => t.TradeNo > last && t.Time.Date == today).OrderBy(t => t.TradeNo);
-            if (count > 0)
-            {
-                trades = trades.Take((int)count);
-            }
-            List<Trade> list = trades.Reverse().ToList();
-            return Reply.Ok().Set("TC", list.Count).Set("REW", 1).Add(list.Select(t => TradeRec(r.User, t)));
-        }
-
-        private XElement TradeRec(string user, Trade t)
+        public override XElement TradeRec(string user, Trade t)
         {
             Order own = t.OrderOf(user);
             Order other = t.CounterOrderOf(user);
@@ -777,10 +665,7 @@ namespace TradeServer
         /// <summary>hold_query: the user's holdings (COI when given) changed since UT, closed ones with HQ 0.</summary>
         private Reply HoldQuery(Request r)
         {
-            long since = r.Long("UT", -1);
-            string commodity = r["COI"];
-            List<Holding> rows = Market.HoldingsOf(r.User).Where(h => h.Seq > since && (string.IsNullOrEmpty(commodity) || h.CommodityID == commodity)).ToList();
-            return Reply.Ok().Set("TC", rows.Count).Set("UT", Market.Seq).Add(rows.Select(h =>
+            return HoldingChanges(r, h =>
             {
                 decimal last = Market.LastPrice(h.CommodityID);
                 return Reply.Rec(
@@ -794,16 +679,13 @@ namespace TradeServer
                     "HF", Market.Money(h.Cost),
                     "HPL", Market.Money((last - h.AveragePrice) * h.Quantity),
                     "MV", Market.Money(last * h.Quantity));
-            }));
+            });
         }
 
         /// <summary>holddetail_query: the user's hold details (COI when given) changed since UT, sold ones with HQ 0.</summary>
         private Reply HoldDetailQuery(Request r)
         {
-            long since = r.Long("UT", -1);
-            string commodity = r["COI"];
-            List<HoldDetail> rows = Market.HoldDetailsOf(r.User).Where(d => d.Seq > since && (string.IsNullOrEmpty(commodity) || d.CommodityID == commodity)).ToList();
-            return Reply.Ok().Set("TC", rows.Count).Set("UT", Market.Seq).Add(rows.Select(d =>
+            return HoldDetailChanges(r, d =>
             {
                 Trade opened = d.TradeNo == 0 ? null : Market.Trades.FirstOrDefault(t => t.TradeNo == d.TradeNo);
                 return Reply.Rec(
@@ -816,20 +698,7 @@ namespace TradeServer
                     "HF", Market.Money(d.Price * d.Quantity),
                     "HT", d.Time,
                     "SUI", opened == null ? string.Empty : opened.SellOrder.User);
-            }));
-        }
-
-        /// <summary>firm_sum_info: UF usable, DF transferable, AF total (balance + market value), HPL, MV.</summary>
-        private Reply FirmSumInfo(Request r)
-        {
-            Account account = Market.AccountOf(r.User);
-            decimal mv = Market.MarketValue(r.User);
-            return Reply.Ok()
-                .Set("UF", Market.Money(account.Usable))
-                .Set("DF", Market.Money(account.Usable))
-                .Set("AF", Market.Money(account.Balance + mv))
-                .Set("HPL", Market.HoldProfitLoss(r.User))
-                .Set("MV", mv);
+            });
         }
 
         /// <summary>firm_info: frozen funds and today's trade amounts and fees.</summary>
@@ -865,29 +734,17 @@ namespace TradeServer
         /// <summary>trade_sum_query: today's trades of the user per commodity.</summary>
         private Reply TradeSumQuery(Request r)
         {
-            DateTime today = Today;
-            return Reply.Ok().Add(Market.TradesOf(r.User).Where(t => t.Time.Date == today).GroupBy(t => t.CommodityID).Select(g =>
-            {
-                List<Trade> buys = g.Where(t => t.SideOf(r.User) == 1).ToList();
-                List<Trade> sells = g.Where(t => t.SideOf(r.User) == 2).ToList();
-                return Reply.Rec(
-                    "COI", g.Key,
-                    "BQ", buys.Sum(t => t.Quantity),
-                    "BF", buys.Sum(t => t.BuyFee),
-                    "BUA", Market.Money(buys.Sum(t => t.Amount)),
-                    "SQ", sells.Sum(t => t.Quantity),
-                    "SF", sells.Sum(t => t.SellFee),
-                    "SEA", Market.Money(sells.Sum(t => t.Amount)),
-                    "WF", 0,
-                    "IF", 0,
-                    "TF", 0);
-            }));
-        }
-
-        /// <summary>query_buyorsell_quantity: most the user can buy at P with usable funds, or sell from the holding.</summary>
-        private Reply BuySellQuantityQuery(Request r)
-        {
-            return Reply.Ok().Set("Q", r.Long("BS") == 2 ? Available(r.User, r["COI"]) : MaxBuyQty(r.User, r["COI"], Num(r, "P")));
+            return TradeSums(r, (commodityID, buys, sells) => Reply.Rec(
+                "COI", commodityID,
+                "BQ", buys.Sum(t => t.Quantity),
+                "BF", buys.Sum(t => t.BuyFee),
+                "BUA", Market.Money(buys.Sum(t => t.Amount)),
+                "SQ", sells.Sum(t => t.Quantity),
+                "SF", sells.Sum(t => t.SellFee),
+                "SEA", Market.Money(sells.Sum(t => t.Amount)),
+                "WF", 0,
+                "IF", 0,
+                "TF", 0));
         }
 
         /// <summary>conditionorder: keeps a conditional order (it never triggers) for conditionorder_query and conditionorder_wd.</summary>
@@ -941,36 +798,16 @@ namespace TradeServer
 
         #region commodities and quotes
 
-        private IEnumerable<Commodity> Selected(Request r)
-        {
-            string id = r["COI"];
-            return Market.Commodities.Where(c => string.IsNullOrEmpty(id) || c.ID == id);
-        }
-
         /// <summary>commodity_query: the commodities (COI when given).</summary>
         private Reply CommodityQuery(Request r)
         {
-            List<Commodity> list = Selected(r).ToList();
-            return Reply.Ok().Set("TC", list.Count).Add(list.Select(c => Reply.Rec(
-                "COI", c.ID,
-                "CON", c.Name,
-                "LTD", c.Attr("LastTradeDay", Day(Today.AddYears(1))),
-                "CS", c.Status,
-                "CTS", c.Attr("Unit"),
-                "MPM", c.Attr("PriceTick", "0.01"),
-                "MQM", c.MinQty,
-                "SPU", c.PriceUp,
-                "SPD", c.PriceDown,
-                "PRC", c.PrevClose,
+            return CommodityQuery(r, c => new object[]
+            {
                 "OMOQ", c.Attr("MaxHoldQty", "0"),
                 "UT", Day(Today),
                 "CQ", c.Attr("ConversionQty", "1"),
-                "IL", c.Attr("IsLabelled", "2"))));
-        }
-
-        private Reply CommodityQueryInitial(Request r)
-        {
-            return Reply.Ok().Set("TC", Market.Commodities.Count).Add(Market.Commodities.Select(c => Reply.Rec("COI", c.ID)));
+                "IL", c.Attr("IsLabelled", "2")
+            });
         }
 
         /// <summary>commodity_data_query: today's high/low, last, change and five book levels (BSL/BS: BP BQ SP SQ).</summary>
@@ -982,17 +819,6 @@ namespace TradeServer
             {
                 List<Trade> day = Market.Trades.Where(t => t.CommodityID == c.ID && t.Time.Date == today).ToList();
                 decimal last = Market.LastPrice(c.ID);
-                List<IGrouping<decimal, Order>> buys = Market.Resting(c.ID, 1).GroupBy(o => o.Price).Take(5).ToList();
-                List<IGrouping<decimal, Order>> sells = Market.Resting(c.ID, 2).GroupBy(o => o.Price).Take(5).ToList();
-                List<XElement> levels = new List<XElement>();
-                for (int i = 0; i < 5; i++)
-                {
-                    levels.Add(Reply.Element("BS",
-                        "BP", i < buys.Count ? buys[i].Key : 0m,
-                        "BQ", i < buys.Count ? buys[i].Sum(o => o.Balance) : 0,
-                        "SP", i < sells.Count ? sells[i].Key : 0m,
-                        "SQ", i < sells.Count ? sells[i].Sum(o => o.Balance) : 0));
-                }
                 return Reply.Rec(
                     "COI", c.ID,
                     "CON", c.Name,
@@ -1000,113 +826,25 @@ namespace TradeServer
                     "LOW", day.Count > 0 ? day.Min(t => t.Price) : 0m,
                     "LAST", last,
                     "CHA", last - c.PrevClose,
-                    "BSL", levels);
+                    "BSL", BookLevels(c.ID));
             }));
         }
 
-        /// <summary>
-        /// sell_commodity_query: one card per commodity on sale, from its resting orders. C is the number of
-        /// commodities on sale; RP is set when the client's C differs, so it rebuilds its cards.
-        /// </summary>
+        /// <summary>sell_commodity_query: one card per commodity on sale (see Cards).</summary>
         private Reply SellCommodityQuery(Request r)
         {
-            List<Commodity> onSale = Market.Commodities.Where(c => c.Status == 0).ToList();
-            string count = onSale.Count.ToString(CultureInfo.InvariantCulture);
-            return Reply.Ok()
-                .Set("C", count)
-                .Set("RP", r["C"] == count ? string.Empty : "1")
-                .Add(onSale.Select(c =>
-                {
-                    List<Order> sells = Market.Resting(c.ID, 2);
-                    List<Order> buys = Market.Resting(c.ID, 1);
-                    decimal lowSell = sells.Count > 0 ? sells.Min(o => o.Price) : 0m;
-                    decimal highBuy = buys.Count > 0 ? buys.Max(o => o.Price) : 0m;
-                    return Reply.Rec(
-                        "MQ", c.MinQty,
-                        "COI", c.ID,
-                        "CON", c.Name,
-                        "LP", lowSell,
-                        "HP", sells.Count > 0 ? sells.Max(o => o.Price) : 0m,
-                        "Q", sells.Sum(o => o.Balance),
-                        "BLP", buys.Count > 0 ? buys.Min(o => o.Price) : 0m,
-                        "BHP", highBuy,
-                        "BQ", buys.Sum(o => o.Balance),
-                        "BHPC", buys.Where(o => o.Price == highBuy).Sum(o => o.Balance),
-                        "SLPC", sells.Where(o => o.Price == lowSell).Sum(o => o.Balance));
-                }));
-        }
-
-        /// <summary>
-        /// my_pending_order_query: rows SN..EN (from 1) of the resting orders of one commodity and side, best
-        /// price first, as the JSON array DA of {ON, OP, OQ, SQ, BI, OT}. ST is the side's change marker: when the
-        /// client sends the current one back, IC is 0 and nothing else is sent.
-        /// </summary>
-        private Reply PendingOrderQuery(Request r)
-        {
-            string commodityID = r["COI"] ?? string.Empty;
-            int buySell = (int)r.Long("BS");
-            Commodity commodity = Market.CommodityOf(commodityID);
-            if (commodity == null)
-            {
-                return Error(ErrUnknownCommodity);
-            }
-            string version = Market.BookVersion(commodityID, buySell).ToString(CultureInfo.InvariantCulture);
-            List<Order> resting = Market.Resting(commodityID, buySell);
-            Reply reply = Reply.Ok()
-                .Set("ST", version)
-                .Set("COI", commodityID)
-                .Set("BS", buySell)
-                .Set("CON", commodity.Name)
-                .Set("SN", r["SN"])
-                .Set("EN", r["EN"])
-                .Set("T", resting.Count);
-            if (r["ST"] == version)
-            {
-                return reply.Set("IC", 0);
-            }
-            long start = Math.Max(1, r.Long("SN", 1));
-            long end = r.Long("EN", resting.Count);
-            StringBuilder json = new StringBuilder("[");
-            foreach (Order o in resting.Skip((int)(start - 1)).Take((int)Math.Max(0, end - start + 1)))
-            {
-                if (json.Length > 1)
-                {
-                    json.Append(',');
-                }
-                json.AppendFormat(CultureInfo.InvariantCulture, "{{\"ON\":{0},\"OP\":{1},\"OQ\":{2},\"SQ\":{3},\"BI\":\"{4}\",\"OT\":\"{5}\"}}",
-                    o.OrderNo, o.Price, o.Quantity, o.Balance, JsonText(o.User), Reply.Text(o.Time));
-            }
-            json.Append(']');
-            return reply.Set("IC", 1).Set("DA", json.ToString());
-        }
-
-        private static string JsonText(string s)
-        {
-            return (s ?? string.Empty).Replace("\\", "\\\\").Replace("\"", "\\\"");
-        }
-
-        /// <summary>
-        /// commodity_hisprice_query: day lines (D date, P close, Q quantity) of a commodity from its trades, oldest
-        /// first. BF 1 takes the CNT days up to SD (or up to today), otherwise the CNT days from SD.
-        /// </summary>
-        private Reply HisPriceQuery(Request r)
-        {
-            string commodityID = r["COI"] ?? string.Empty;
-            List<DayLine> lines = Market.DayLines(commodityID);
-            DateTime? from = r.Date("SD");
-            long count = r.Long("CNT", 0);
-            IEnumerable<DayLine> chosen;
-            if (r["BF"] == "1" || from == null)
-            {
-                List<DayLine> upTo = lines.Where(l => from == null || l.Date <= from.Value.Date).ToList();
-                chosen = count > 0 ? upTo.Skip(Math.Max(0, upTo.Count - (int)count)) : upTo;
-            }
-            else
-            {
-                IEnumerable<DayLine> after = lines.Where(l => l.Date >= from.Value.Date);
-                chosen = count > 0 ? after.Take((int)count) : after;
-            }
-            return Reply.Ok().Set("COI", commodityID).Add(chosen.Select(l => Reply.Rec("D", Day(l.Date), "P", l.Close, "Q", l.Quantity)));
+            return Cards(r, (c, card) => Reply.Rec(
+                "MQ", c.MinQty,
+                "COI", c.ID,
+                "CON", c.Name,
+                "LP", card.LowSell,
+                "HP", card.HighSell,
+                "Q", card.SellQty,
+                "BLP", card.LowBuy,
+                "BHP", card.HighBuy,
+                "BQ", card.BuyQty,
+                "BHPC", card.HighBuyQty,
+                "SLPC", card.LowSellQty));
         }
 
         #endregion
@@ -1148,22 +886,20 @@ namespace TradeServer
         /// <summary>sale_query: the user's holdings as sale statistics.</summary>
         private Reply SaleQuery(Request r)
         {
-            List<Holding> rows = Market.HoldingsOf(r.User).ToList();
-            return Reply.Ok().Set("TC", rows.Count).Set("UT", Market.Seq).Add(rows.Select(h => Reply.Rec(
+            return Changes(Market.HoldingsOf(r.User), h => Reply.Rec(
                 "COI", h.CommodityID,
                 "CON", NameOf(h.CommodityID),
                 "APR", Math.Round(h.AveragePrice, 2),
                 "TQ", h.Quantity,
                 "FQ", h.OrderFrozen + h.OtherFrozen + h.DeliveryFrozen,
                 "HF", Market.Money(h.Cost),
-                "TPL", Market.Money((Market.LastPrice(h.CommodityID) - h.AveragePrice) * h.Quantity))));
+                "TPL", Market.Money((Market.LastPrice(h.CommodityID) - h.AveragePrice) * h.Quantity)));
         }
 
         /// <summary>sale_detail_query: the user's trades.</summary>
         private Reply SaleDetailQuery(Request r)
         {
-            List<Trade> trades = Market.TradesOf(r.User).OrderByDescending(t => t.TradeNo).ToList();
-            return Reply.Ok().Set("TC", trades.Count).Set("UT", Market.Seq).Add(trades.Select(t => Reply.Rec(
+            return Changes(Market.TradesOf(r.User).OrderByDescending(t => t.TradeNo), t => Reply.Rec(
                 "COI", t.CommodityID,
                 "CON", NameOf(t.CommodityID),
                 "SHT", t.Time,
@@ -1173,7 +909,7 @@ namespace TradeServer
                 "DP", 0,
                 "TM", Market.Money(t.Amount),
                 "F", t.FeeOf(r.User),
-                "TT", t.Time)));
+                "TT", t.Time));
         }
 
         /// <summary>issue_temp_oraryor_ration: with TD (the ration's date) and RT agrees to that open ration; without TD applies for one.</summary>
@@ -1225,6 +961,26 @@ namespace TradeServer
         #endregion
 
         #region plans: consignment (trust), issue (resale), specified assignment
+
+        /// <summary>The plan an application was made under, or null.</summary>
+        private SalePlan PlanOf(SaleApplication a)
+        {
+            return Plans.FirstOrDefault(p => p.ID == a.PlanID);
+        }
+
+        /// <summary>The first day of the plan an application was made under; empty without one.</summary>
+        public string PlanStart(SaleApplication a)
+        {
+            SalePlan plan = PlanOf(a);
+            return plan == null ? string.Empty : Day(plan.Start);
+        }
+
+        /// <summary>The last day of the plan an application was made under; empty without one.</summary>
+        public string PlanEnd(SaleApplication a)
+        {
+            SalePlan plan = PlanOf(a);
+            return plan == null ? string.Empty : Day(plan.End);
+        }
 
         private SalePlan PlanOf(Request r, string idTag, string kind)
         {
@@ -1320,15 +1076,14 @@ namespace TradeServer
         {
             return Reply.Ok().Add(ApplicationsOf(r.User, SaleApplication.TrustApply).Select(a =>
             {
-                SalePlan plan = Plans.FirstOrDefault(p => p.ID == a.PlanID);
                 Warehouse w = WarehouseOf(a.WarehouseID);
                 return Reply.Rec(
                     "AI", a.ID,
                     "COI", a.CommodityID,
                     "AQ", a.Quantity,
                     "TQ", 0,
-                    "TSD", plan == null ? string.Empty : Day(plan.Start),
-                    "TED", plan == null ? string.Empty : Day(plan.End),
+                    "TSD", PlanStart(a),
+                    "TED", PlanEnd(a),
                     "TF", 0,
                     "ODF", 0,
                     "AS", a.Status,
@@ -1363,14 +1118,13 @@ namespace TradeServer
         {
             return Reply.Ok().Add(ApplicationsOf(r.User, SaleApplication.TrustPurchase).Select(a =>
             {
-                SalePlan plan = Plans.FirstOrDefault(p => p.ID == a.PlanID);
                 decimal payment = Market.Money(a.Price * a.Quantity);
                 return Reply.Rec(
                     "PI", a.ID,
                     "COI", a.CommodityID,
                     "CON", NameOf(a.CommodityID),
-                    "SD", plan == null ? string.Empty : Day(plan.Start),
-                    "ED", plan == null ? string.Empty : Day(plan.End),
+                    "SD", PlanStart(a),
+                    "ED", PlanEnd(a),
                     "OS", a.Status,
                     "OP", a.Price,
                     "OQ", a.Quantity,
@@ -1401,14 +1155,13 @@ namespace TradeServer
         {
             return Reply.Ok().Add(ApplicationsOf(r.User, SaleApplication.SpecAssign).Select(a =>
             {
-                SalePlan plan = Plans.FirstOrDefault(p => p.ID == a.PlanID);
                 return Reply.Rec(
                     "AI", a.ID,
                     "SAI", a.PlanID,
                     "COI", a.CommodityID,
                     "CON", NameOf(a.CommodityID),
-                    "SD", plan == null ? string.Empty : Day(plan.Start),
-                    "ED", plan == null ? string.Empty : Day(plan.End),
+                    "SD", PlanStart(a),
+                    "ED", PlanEnd(a),
                     "IP", a.Price,
                     "AQ", a.Quantity,
                     "CT", a.Time,
@@ -1423,13 +1176,12 @@ namespace TradeServer
             List<SaleApplication> rows = ApplicationsOf(r.User, SaleApplication.SpecAssign).ToList();
             return Reply.Ok().Set("TC", rows.Count).Add(rows.Select(a =>
             {
-                SalePlan plan = Plans.FirstOrDefault(p => p.ID == a.PlanID);
                 return Reply.Rec(
                     "UI", a.ID,
                     "SPI", a.PlanID,
                     "COI", a.CommodityID,
-                    "SD", plan == null ? string.Empty : Day(plan.Start),
-                    "ED", plan == null ? string.Empty : Day(plan.End),
+                    "SD", PlanStart(a),
+                    "ED", PlanEnd(a),
                     "AP", Market.Money(a.Price * a.Quantity),
                     "AQ", a.Quantity,
                     "ST", a.Status,
@@ -1484,15 +1236,14 @@ namespace TradeServer
         {
             return Reply.Ok().Add(ApplicationsOf(r.User, SaleApplication.IssueApply).Select(a =>
             {
-                SalePlan plan = Plans.FirstOrDefault(p => p.ID == a.PlanID);
                 decimal payment = Market.Money(a.Price * a.Quantity);
                 return Reply.Rec(
                     "AI", a.ID,
                     "IPI", a.PlanID,
                     "COI", a.CommodityID,
                     "CN", NameOf(a.CommodityID),
-                    "SD", plan == null ? string.Empty : Day(plan.Start),
-                    "ED", plan == null ? string.Empty : Day(plan.End),
+                    "SD", PlanStart(a),
+                    "ED", PlanEnd(a),
                     "STA", a.Status,
                     "AP", a.Price,
                     "AQ", a.Quantity,

@@ -222,6 +222,12 @@ namespace TradeServer
             get { return Server.State; }
         }
 
+        /// <summary>A day as the protocols write it, yyyy-MM-dd.</summary>
+        protected static string Day(DateTime d)
+        {
+            return d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+        }
+
         /// <summary>The communicate keys (URL paths) this module serves.</summary>
         public abstract IEnumerable<string> Keys { get; }
 
@@ -242,7 +248,7 @@ namespace TradeServer
             State.SysTimeNumber++;
             return Reply.Ok()
                 .Set("CUT", now.ToString("HH:mm:ss", CultureInfo.InvariantCulture))
-                .Set("CUD", now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture))
+                .Set("CUD", Day(now))
                 .Set("TD", State.TradeDay)
                 .Set("NUM", State.SysTimeNumber);
         }

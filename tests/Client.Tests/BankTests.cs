@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using BankProtocol.Zenvovel.VO.BankInfoVO;
 using BankProtocol.Zenvovel.VO.BankResponseVO;
@@ -16,6 +13,7 @@ using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using SYSCommon;
 using TradeServer;
 using Xunit;
+using static Client.Tests.UiThread;
 using Timer = System.Windows.Forms.Timer;
 
 namespace Client.Tests
@@ -39,78 +37,14 @@ namespace Client.Tests
         private static void WithBankForm(Action<BankForm> body)
         {
             var communicates = TestClient.Communicates;
-            // BankForm reads its files at BaseDirectory + "BANKModule\...": under the start the program folder
-            // ends with '/', under the test host it does not.
-            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
-            if (!setup.ApplicationBase.EndsWith("/"))
+            BaseDirectoryEndsWithSlash();
+            WithWindows(() =>
             {
-                setup.ApplicationBase += "/";
-            }
-            Exception error = null;
-            Thread thread = new Thread(() =>
-            {
-                List<Form> before = Application.OpenForms.Cast<Form>().ToList();
-                bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
-                try
-                {
-                    // Mono's WindowsFormsSynchronizationContext sends to the first thread that made a control in
-                    // the process; the modules capture the context on this thread, so they get one for it.
-                    WindowsFormsSynchronizationContext.AutoInstall = false;
-                    Control marshal = new Control();
-                    marshal.CreateControl();
-                    SynchronizationContext.SetSynchronizationContext(new ThreadContext(marshal));
-                    BankForm form = new BankForm();
-                    form.Show();
-                    Assert.True(Pump(() => SubForms(form).ContainsKey("fundflowQueryForm") && SubForms(form).ContainsKey("transferFundForm")), "modules built");
-                    body(form);
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                finally
-                {
-                    WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
-                }
-                foreach (Form open in Application.OpenForms.Cast<Form>().Except(before).ToList())
-                {
-                    open.Close();
-                    open.Dispose();
-                }
+                BankForm form = new BankForm();
+                form.Show();
+                Assert.True(Pump(() => SubForms(form).ContainsKey("fundflowQueryForm") && SubForms(form).ContainsKey("transferFundForm")), "modules built");
+                body(form);
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null)
-            {
-                throw new Exception("UI thread failed", error);
-            }
-        }
-
-        /// <summary>Sends and posts to the thread that made the given control.</summary>
-        private class ThreadContext : SynchronizationContext
-        {
-            private readonly Control control;
-
-            public ThreadContext(Control control)
-            {
-                this.control = control;
-            }
-
-            public override void Send(SendOrPostCallback d, object state)
-            {
-                control.Invoke(d, state);
-            }
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                control.BeginInvoke(d, state);
-            }
-
-            public override SynchronizationContext CreateCopy()
-            {
-                return this;
-            }
         }
 
         /// <summary>
@@ -141,35 +75,6 @@ namespace Client.Tests
             {
                 timer.Dispose();
             }
-        }
-
-        /// <summary>Runs the message loop until the condition holds or the time is up.</summary>
-        private static bool Pump(Func<bool> done, int milliseconds = 15000)
-        {
-            Stopwatch wait = Stopwatch.StartNew();
-            while (wait.ElapsedMilliseconds < milliseconds)
-            {
-                Application.DoEvents();
-                if (done())
-                {
-                    return true;
-                }
-                Thread.Sleep(20);
-            }
-            return false;
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                {
-                    return (T)field.GetValue(owner);
-                }
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
         }
 
         private static T Find<T>(Control owner, string name) where T : Control

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.MyListBox;
@@ -16,32 +15,6 @@ namespace Client.Tests
     /// </summary>
     public class OwnDrawControlTests
     {
-        /// <summary>
-        /// Runs the body on its own STA thread, as a window's thread, and rethrows what it throws.
-        /// </summary>
-        private static void OnUiThread(Action body)
-        {
-            Exception error = null;
-            Thread thread = new Thread(() =>
-            {
-                try
-                {
-                    body();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null)
-            {
-                throw new Exception("UI thread failed", error);
-            }
-        }
-
         private static void Click(System.Windows.Forms.Control owner, string name)
         {
             ((Button)owner.Controls.Find(name, true)[0]).PerformClick();
@@ -50,7 +23,7 @@ namespace Client.Tests
         [Fact]
         public void OwnDrawControl_PageButtonsMovePageIndexWithinPageCountAndCallSearch()
         {
-            OnUiThread(() =>
+            UiThread.Run(() =>
             {
                 using (Form form = new Form())
                 {
@@ -83,7 +56,7 @@ namespace Client.Tests
         [Fact]
         public void OwnDrawControl_PageLeavesPagingToTheCallersDelegateAndSearchesPageOneOnANewPageSize()
         {
-            OnUiThread(() =>
+            UiThread.Run(() =>
             {
                 using (Form form = new Form())
                 {
@@ -112,7 +85,7 @@ namespace Client.Tests
         [Fact]
         public void OwnDrawControl_ScrollingPanelsCanBeAddedToAShownForm()
         {
-            OnUiThread(() =>
+            UiThread.Run(() =>
             {
                 using (Form form = new Form { ClientSize = new Size(400, 300) })
                 {
@@ -141,7 +114,7 @@ namespace Client.Tests
         [Fact]
         public void OwnDrawControl_MessageBoxReturnsTheButtonPressedAndCancelForTheCloseBox()
         {
-            OnUiThread(() =>
+            UiThread.Run(() =>
             {
                 DialogResult yes = ShowAndAnswer(MessageBoxButtons.YesNo, box => Click(box, "btnYes"));
                 DialogResult closed = ShowAndAnswer(MessageBoxButtons.OKCancel, box =>

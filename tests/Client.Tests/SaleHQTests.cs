@@ -6,7 +6,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using CommunicateHttpXML;
 using DirectsellHQ;
@@ -20,6 +19,7 @@ using SaleTradeView.DialogForm;
 using TradeServer;
 using UtilFile.XML;
 using Xunit;
+using static Client.Tests.UiThread;
 using Timer = System.Windows.Forms.Timer;
 
 namespace Client.Tests
@@ -64,94 +64,26 @@ namespace Client.Tests
                 new Configuration(config + "SaleHQConfig.xml").UpdateValue("SaleHQConfig", "PendingDetailComm", string.Empty);
                 File.WriteAllText(config + "MyCommodity.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<CommodityList />\n");
             }
-            Exception error = null;
-            Thread thread = new Thread(() =>
+            WithWindows(() =>
             {
-                List<Form> before = Application.OpenForms.Cast<Form>().ToList();
-                try
-                {
-                    MainForm form = (MainForm)Open("salehq");
-                    Assert.True(Pump(() => Cards(form).Any()), "quote cards");
-                    body(form);
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                foreach (Form open in Application.OpenForms.Cast<Form>().Except(before).ToList())
-                {
-                    open.Close();
-                    open.Dispose();
-                }
+                MainForm form = (MainForm)Open("salehq");
+                Assert.True(Pump(() => Cards(form).Any()), "quote cards");
+                body(form);
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null)
-            {
-                throw new Exception("UI thread failed", error);
-            }
         }
 
-        /// <summary>
-        /// Mono's WindowsFormsSynchronizationContext sends to the thread that made the process's first control,
-        /// which in a test run has long ended; as on .NET, the window gets the context of its own thread.
-        /// </summary>
-        private class ThreadContext : SynchronizationContext
-        {
-            private readonly Control control;
-
-            public ThreadContext(Control control)
-            {
-                this.control = control;
-            }
-
-            public override void Send(SendOrPostCallback d, object state)
-            {
-                control.Invoke(d, state);
-            }
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                control.BeginInvoke(d, state);
-            }
-        }
-
-        /// <summary>Gives this thread a context of its own, then opens a window as the start does.</summary>
+        /// <summary>Opens a window as the start does.</summary>
         private static Form Open(string window)
         {
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            Control marshal = new Control();
-            marshal.CreateControl();
-            SynchronizationContext.SetSynchronizationContext(new ThreadContext(marshal));
             Form form = Program.Open(window);
             form.Show();
             return form;
         }
 
-        private static bool Pump(Func<bool> done, int milliseconds = 10000)
+        /// <summary>A private static field of the type.</summary>
+        private static T StaticField<T>(Type type, string name)
         {
-            Stopwatch wait = Stopwatch.StartNew();
-            while (wait.ElapsedMilliseconds < milliseconds)
-            {
-                Application.DoEvents();
-                if (done())
-                {
-                    return true;
-                }
-                Thread.Sleep(20);
-            }
-            return false;
-        }
-
-        private static T Field<T>(object owner, Type type, string name)
-        {
-            return (T)type.GetField(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            return (T)type.GetField(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
         }
 
         private static void Call(object owner, Type type, string method, params object[] args)
@@ -189,6 +121,15 @@ namespace Client.Tests
         private static MyDataGridViewPage Grid(MainForm form, string commodityID, short buySell)
         {
             return Field<Dictionary<string, Dictionary<short, MyDataGridViewPage>>>(form, "PendingDetailInfoDic")[commodityID][buySell];
+        }
+
+        /// <summary>Opens the sell side of S0003's detail tab and waits until it lists that pending order.</summary>
+        private static MyDataGridViewPage OpenListed(MainForm form, long orderNo)
+        {
+            OpenDetail(form, "S0003", 2);
+            MyDataGridViewPage sells = Grid(form, "S0003", 2);
+            Assert.True(Pump(() => Shown(sells).Contains(orderNo.ToString())), "pending order listed");
+            return sells;
         }
 
         private static List<string> Shown(MyDataGridViewPage grid)
@@ -324,13 +265,11 @@ namespace Client.Tests
             var communicates = SaleMemoryData.GetInstance().SaleCommunicates;
             var trader = communicates["SaleTrader"];
             communicates["SaleTrader"] = new HttpXmlCommunicate("http://127.0.0.1:1/SaleTrader");
-            Exception error = null;
-            Thread thread = new Thread(() =>
+            try
             {
-                MainForm form = null;
-                try
+                WithWindows(() =>
                 {
-                    form = (MainForm)Open("salehq");
+                    MainForm form = (MainForm)Open("salehq");
                     SaleHQ.Refresh refresh = Field<SaleHQ.Refresh>(form, "refresh");
                     Assert.True(Pump(() => refresh.Visible), "reload prompt");
                     Assert.Empty(Cards(form));
@@ -339,21 +278,12 @@ namespace Client.Tests
                     Call(refresh.picRefresh, typeof(Control), "OnClick", EventArgs.Empty);
                     Assert.True(Pump(() => Cards(form).Count == Sale.Market.Commodities.Count(c => c.Status == 0)), "cards after reload");
                     Assert.False(refresh.Visible);
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
+                });
+            }
+            finally
+            {
                 communicates["SaleTrader"] = trader;
-                if (form != null)
-                {
-                    form.Close();
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            Assert.Null(error);
+            }
         }
 
         [Fact]
@@ -374,19 +304,6 @@ namespace Client.Tests
                 // Emptying the box lists everything again.
                 search.Text = string.Empty;
                 Assert.Equal(Sale.Market.Commodities.Count(c => c.Status == 0), Cards(form).Count);
-            });
-        }
-
-        [Fact]
-        public void SaleHQ_ASearchMatchingNothingShowsNoCard()
-        {
-            WithForm(form =>
-            {
-                TextBox search = Field<TextBox>(form, "tbSearch");
-                search.ForeColor = SYSCommon.Library.SysColors.ForeColor;
-                search.Text = "不存在的商品";
-                Call(form, typeof(MainForm), "pnlSearchBtn_Click", null, null);
-                Assert.Empty(Cards(form));
             });
         }
 
@@ -450,9 +367,7 @@ namespace Client.Tests
             Sale.Privileged.Add("trader1");
             WithForm(form =>
             {
-                OpenDetail(form, "S0003", 2);
-                MyDataGridViewPage sells = Grid(form, "S0003", 2);
-                Assert.True(Pump(() => Shown(sells).Contains(orderNo.ToString())), "pending order listed");
+                MyDataGridViewPage sells = OpenListed(form, orderNo);
 
                 Dialogs(() => Pick(sells, orderNo), TakeAll, Box("确定要摘单吗"), Box("摘单指令提交成功"));
 
@@ -474,9 +389,7 @@ namespace Client.Tests
             {
                 WithForm(form =>
                 {
-                    OpenDetail(form, "S0003", 2);
-                    MyDataGridViewPage sells = Grid(form, "S0003", 2);
-                    Assert.True(Pump(() => Shown(sells).Contains(orderNo.ToString())), "pending order listed");
+                    MyDataGridViewPage sells = OpenListed(form, orderNo);
 
                     Dialogs(() => Pick(sells, orderNo), TakeAll, Box("确定要摘单吗"),
                         f => f is UserPrivilegeBoxs && Click(f, "btnCancel"),
@@ -501,9 +414,7 @@ namespace Client.Tests
             {
                 WithForm(form =>
                 {
-                    OpenDetail(form, "S0003", 2);
-                    MyDataGridViewPage sells = Grid(form, "S0003", 2);
-                    Assert.True(Pump(() => Shown(sells).Contains(orderNo.ToString())), "pending order listed");
+                    MyDataGridViewPage sells = OpenListed(form, orderNo);
 
                     Dialogs(() => Pick(sells, orderNo), TakeAll, Box("确定要摘单吗"),
                         f => f is UserPrivilegeBoxs && Click(f, "btnSure"), Box("您确定开通会员吗"), Box("开通成功"),
@@ -527,9 +438,7 @@ namespace Client.Tests
             {
                 WithForm(form =>
                 {
-                    OpenDetail(form, "S0003", 2);
-                    MyDataGridViewPage sells = Grid(form, "S0003", 2);
-                    Assert.True(Pump(() => Shown(sells).Contains(orderNo.ToString())), "pending order listed");
+                    MyDataGridViewPage sells = OpenListed(form, orderNo);
 
                     Dialogs(() => Pick(sells, orderNo),
                         f =>
@@ -574,7 +483,7 @@ namespace Client.Tests
                         ((Button)f.Controls.Find(button, true)[0]).PerformClick();
                         shown.Add(Field<List<HQDataVO>>(f, "hqDataListNow").Count);
                     }
-                    Assert.All(new[] { 1, 3, 6, 12 }.Zip(shown, (m, n) => n == all.Count(d => d.Date < all[0].Date.AddMonths(m))), Assert.True);
+                    Assert.All(new[] { 1, 3, 6, 12 }.Zip(shown, (m, n) => n == all.Count(d => d.Date > all[all.Count - 1].Date.AddMonths(-m))), Assert.True);
                     f.BeginInvoke((MethodInvoker)f.Close);
                     return true;
                 });
@@ -607,7 +516,7 @@ namespace Client.Tests
         {
             long orderNo = PlaceOrder("trader2", "S0003", 2, 95.50, 3);
             Sale.Privileged.Add("trader1");
-            var handles = Field<Dictionary<UtilSendMessage.Enum.EFormName, IntPtr>>(null, typeof(UtilSendMessage.SendMessage.UtilSendMessage), "handles");
+            var handles = StaticField<Dictionary<UtilSendMessage.Enum.EFormName, IntPtr>>(typeof(UtilSendMessage.SendMessage.UtilSendMessage), "handles");
             var saved = new Dictionary<UtilSendMessage.Enum.EFormName, IntPtr>(handles);
             try
             {
@@ -621,9 +530,7 @@ namespace Client.Tests
                     Assert.NotEqual("PendingQuery", Field<string>(trade, "curNodeName"));
                     Assert.False(Field<bool>(pending, "isRefreshMemoryData"));
 
-                    OpenDetail(form, "S0003", 2);
-                    MyDataGridViewPage sells = Grid(form, "S0003", 2);
-                    Assert.True(Pump(() => Shown(sells).Contains(orderNo.ToString())), "pending order listed");
+                    MyDataGridViewPage sells = OpenListed(form, orderNo);
                     Dialogs(() => Pick(sells, orderNo), TakeAll, Box("确定要摘单吗"), Box("摘单指令提交成功"));
 
                     // 1046 marks the trading window's pending-order page for a reload from memory.

@@ -16,6 +16,7 @@ using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO;
 using SaleTradeView;
 using TradeServer;
 using Xunit;
+using static Client.Tests.UiThread;
 
 namespace Client.Tests
 {
@@ -71,12 +72,7 @@ namespace Client.Tests
                 {
                     thread = new Thread(() =>
                     {
-                        // Mono's WindowsFormsSynchronizationContext sends to the first UI thread of the process; the
-                        // window captures the context of this thread instead.
-                        WindowsFormsSynchronizationContext.AutoInstall = false;
-                        marshal = new Control();
-                        marshal.CreateControl();
-                        SynchronizationContext.SetSynchronizationContext(new ThreadContext(marshal));
+                        marshal = InstallContext();
                         Form = new SaleTrade();
                         Form.Show();
                         System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -204,53 +200,9 @@ namespace Client.Tests
             }
         }
 
-        /// <summary>Sends and posts to the thread that made the given control.</summary>
-        internal sealed class ThreadContext : SynchronizationContext
-        {
-            private readonly Control control;
-
-            public ThreadContext(Control control)
-            {
-                this.control = control;
-            }
-
-            public override void Send(SendOrPostCallback d, object state)
-            {
-                control.Invoke(d, state);
-            }
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                control.BeginInvoke(d, state);
-            }
-
-            public override SynchronizationContext CreateCopy()
-            {
-                return this;
-            }
-        }
-
         private static Market Market
         {
             get { return TestServer.Instance.Sale.Market; }
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (field != null)
-                {
-                    return (T)field.GetValue(target);
-                }
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
-        }
-
-        private static void Call(object target, string name, params object[] args)
-        {
-            target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
         private static void SetSaleSet(string name, object value)

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -14,6 +13,7 @@ using UserMessageView;
 using UtilSendMessage.Enum;
 using UtilSendMessage.SendMessage;
 using Xunit;
+using static Client.Tests.UiThread;
 using Timer = System.Windows.Forms.Timer;
 
 namespace Client.Tests
@@ -36,96 +36,14 @@ namespace Client.Tests
         private static void WithForm(Action<UserMessageForm> body)
         {
             var communicates = TestClient.Communicates;
-            // The window reads its files at BaseDirectory + "UserMessageModule/...": under the start the
-            // program folder ends with '/', under the test host it does not.
-            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
-            if (!setup.ApplicationBase.EndsWith("/"))
+            BaseDirectoryEndsWithSlash();
+            WithWindows(() =>
             {
-                setup.ApplicationBase += "/";
-            }
-            Exception error = null;
-            Thread thread = new Thread(() =>
-            {
-                List<Form> before = Application.OpenForms.Cast<Form>().ToList();
-                bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
-                Control marshal = new Control();
-                try
-                {
-                    // Mono's WindowsFormsSynchronizationContext sends to the first thread that made a
-                    // control in the process, which is gone once another test's thread has ended; so
-                    // the window, which captures the context in its constructor, gets one for this thread.
-                    WindowsFormsSynchronizationContext.AutoInstall = false;
-                    marshal.CreateControl();
-                    SynchronizationContext.SetSynchronizationContext(new ThreadContext(marshal));
-                    UserMessageForm form = new UserMessageForm();
-                    form.Show();
-                    Assert.True(Pump(() => Grid(form).DataSource != null), "first query");
-                    body(form);
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                finally
-                {
-                    WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
-                }
-                foreach (Form open in Application.OpenForms.Cast<Form>().Except(before).ToList())
-                {
-                    open.Close();
-                    open.Dispose();
-                }
-                marshal.Dispose();
+                UserMessageForm form = new UserMessageForm();
+                form.Show();
+                Assert.True(Pump(() => Grid(form).DataSource != null), "first query");
+                body(form);
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null)
-            {
-                throw new Exception("UI thread failed", error);
-            }
-        }
-
-        /// <summary>Sends and posts to the thread that made the given control.</summary>
-        private class ThreadContext : SynchronizationContext
-        {
-            private readonly Control control;
-
-            public ThreadContext(Control control)
-            {
-                this.control = control;
-            }
-
-            public override void Send(SendOrPostCallback d, object state)
-            {
-                control.Invoke(d, state);
-            }
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                control.BeginInvoke(d, state);
-            }
-
-            public override SynchronizationContext CreateCopy()
-            {
-                return this;
-            }
-        }
-
-        /// <summary>Runs the message loop until the condition holds or the time is up.</summary>
-        private static bool Pump(Func<bool> done, int milliseconds = 10000)
-        {
-            Stopwatch wait = Stopwatch.StartNew();
-            while (wait.ElapsedMilliseconds < milliseconds)
-            {
-                Application.DoEvents();
-                if (done())
-                {
-                    return true;
-                }
-                Thread.Sleep(20);
-            }
-            return false;
         }
 
         /// <summary>
@@ -156,19 +74,6 @@ namespace Client.Tests
             open();
             timer.Stop();
             Assert.True(handled, typeof(T).Name + " was not handled");
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                {
-                    return (T)field.GetValue(owner);
-                }
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
         }
 
         private static OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage Grid(UserMessageForm form)

@@ -799,31 +799,6 @@ namespace SYSCommon.Library
 
         #region 其他界面颜色
         /// <summary>
-        /// 树形菜单背景颜色
-        /// </summary>
-        public static Color TreeViewBackColor = Color.FromArgb(80, 80, 80);
-
-        /// <summary>
-        /// 选项卡选中标题字体颜色
-        /// </summary>
-        public static Color TabHeaderSelectedForeColor = Color.FromArgb(255, 255, 255);
-
-        /// <summary>
-        /// 选项卡标题分隔线颜色
-        /// </summary>
-        public static Color TabTitleSplitColor = Color.FromArgb(51, 51, 51);
-
-        /// <summary>
-        /// 工具栏背景颜色
-        /// </summary>
-        public static Color ToolBarBackColor = Color.FromArgb(71, 71, 71);
-
-        /// <summary>
-        /// 工具栏鼠标移过背景颜色
-        /// </summary>
-        public static Color ToolBarMouseMoveBackColor = Color.FromArgb(66, 112, 169);
-
-        /// <summary>
         /// 提示标签字体颜色
         /// </summary>
         public static Color ReconnectLabelForeColor = Color.FromArgb(252, 104, 104);

@@ -206,25 +206,10 @@ namespace OwnDrawControl.Zenvovel.Control.MyTreeView
             }
         }
         /// <summary>
-        /// Setting applies the style to the scrollbar at once; reading gives the scrollbar's
-        /// current settings.
+        /// Write-only; the style is applied to the scrollbar at once.
         /// </summary>
         public MyScrollVStyle ScrollVStyle
         {
-            get
-            {
-                MyScrollVStyle vStyle = new MyScrollVStyle();
-                vStyle.IsLeftRightBtnShow = this.scrollV.isLeftRightBtnShow;
-                vStyle.ScrollBarBackImage = this.scrollV.ScrollBarBackImage;
-                vStyle.ScrollBarBackImageOver = this.scrollV.ScrollBarBackImageOver;
-                vStyle.ScrollBackImage = this.scrollV.ScrollBackImage;
-                vStyle.ScrollBackColor = this.scrollV.ScrollBackColor;
-                vStyle.ScrollBarBackColor = this.scrollV.ScrollBarBackColor;
-                vStyle.ScrollBarBackColorOver = this.scrollV.ScrollBarBackColorOver;
-                vStyle.OtherColor = this.scrollV.OtherColor;
-                vStyle.ScrollWidth = this.scrollV.ScrollShowWidth;
-                return vStyle;
-            }
             set
             {
                 SetScrollVStyle(value);
