@@ -14,7 +14,7 @@ using SaleService.VO.HTTP;
 using SaleService.Enum;
 using SaleProtocol.Zenvovel.VO.SaleResponseCollectionVO.SaleTradeResponseCollectionVO;
 using CommunicateInterface;
-using CommunicateInterface.Gnnt.VO.XmlVO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SaleTradeView.DataSet;
 using SaleTradeView.SaleTradeControl;
 using SaleTradeView.Library;
