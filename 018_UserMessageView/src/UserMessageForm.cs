@@ -1181,7 +1181,8 @@ namespace UserMessageView
         #region 挂售
 
         /// <summary>
-        /// Same layout as the issue handler, with extra OPB, OPO and OT fields. The output goes to
+        /// Same layout as the issue handler, with extra OPB, OPO and OT fields and, before CON, the
+        /// WHAF, WHCF, WHEF and CF fields the trading window reads. The output goes to
         /// strTradeMessageSale.
         /// </summary>
         private void HandleSaleTradeMessage(MessageCollectionVO message, List<ZenvovelComponent.Model.MessageVO> messageInfoList)
@@ -1206,7 +1207,7 @@ namespace UserMessageView
                             MessageDetail = message.MessageContext
                         });
 
-                        tradeMessageString.Append(string.Format("TN,{0};ON,{1};OPB,{2};OPO,{3};OT,{4};TI,{5};TY,{6};COI,{7};TP,{8};TQ,{9};OP,{10};CPL,{11};CAT,{12};TF,{13};ACF,{14};TT,{15};WF,{16};IF,{17};TRF,{18};TPM,{19};CON,{20}",
+                        tradeMessageString.Append(string.Format("TN,{0};ON,{1};OPB,{2};OPO,{3};OT,{4};TI,{5};TY,{6};COI,{7};TP,{8};TQ,{9};OP,{10};CPL,{11};CAT,{12};TF,{13};ACF,{14};TT,{15};WF,{16};IF,{17};TRF,{18};TPM,{19};WHAF,{20};WHCF,{21};WHEF,{22};CF,{23};CON,{24}",
                                                                saleTradeMessageVOList[i].TN,
                                                                saleTradeMessageVOList[i].ON,
                                                                saleTradeMessageVOList[i].OPB,
@@ -1227,6 +1228,10 @@ namespace UserMessageView
                                                                saleTradeMessageVOList[i].IF,
                                                                saleTradeMessageVOList[i].TRF,
                                                                saleTradeMessageVOList[i].TPM,
+                                                               saleTradeMessageVOList[i].WHAF,
+                                                               saleTradeMessageVOList[i].WHCF,
+                                                               saleTradeMessageVOList[i].WHEF,
+                                                               saleTradeMessageVOList[i].CF,
                                                                saleTradeMessageVOList[i].CON));
                         tradeMessageString.Append("|");
                     }

@@ -372,6 +372,11 @@ namespace TradeServer
 
         public decimal DefaultFeeRate { get; set; }
 
+        /// <summary>Raised for each trade made (seeding included) and each order withdrawn.</summary>
+        public event Action<Trade> Traded;
+
+        public event Action<Order> Withdrawn;
+
         public DateTime Now
         {
             get { return clock(); }
@@ -808,6 +813,10 @@ namespace TradeServer
             Release(order);
             order.Seq = Touch();
             BookChanged(order);
+            if (Withdrawn != null)
+            {
+                Withdrawn(order);
+            }
             return MarketError.None;
         }
 
@@ -889,6 +898,10 @@ namespace TradeServer
             if (!lastTrades.TryGetValue(trade.CommodityID, out last) || last.Time <= trade.Time)
             {
                 lastTrades[trade.CommodityID] = trade;
+            }
+            if (Traded != null)
+            {
+                Traded(trade);
             }
             return trade;
         }

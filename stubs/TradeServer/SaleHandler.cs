@@ -234,6 +234,9 @@ namespace TradeServer
             MembershipFee = 0;
             Load(data);
             Register();
+            // Trades and withdrawals from now on (not the seeded ones) are reported through the user messages.
+            Market.Traded += Report;
+            Market.Withdrawn += Report;
         }
 
         public override IEnumerable<string> Keys
@@ -660,6 +663,34 @@ namespace TradeServer
                 "WHCF", 0,
                 "WHEF", 0,
                 "CF", 0);
+        }
+
+        /// <summary>
+        /// A 30701 trade report to the buyer and to the seller: the side's trade_query record with the counterpart
+        /// as OPB and OPO and the commodity's name CON.
+        /// </summary>
+        private void Report(Trade t)
+        {
+            Commodity c = Market.CommodityOf(t.CommodityID);
+            foreach (string user in new[] { t.BuyOrder.User, t.SellOrder.User })
+            {
+                XElement rec = TradeRec(user, t);
+                rec.Element("PI").Name = "OPB";
+                rec.Element("PON").Name = "OPO";
+                rec.Element("TST").Remove();
+                rec.Add(new XElement("CON", c.Name));
+                Server.UserMessage.Queue(user, 30701, "挂售成交回报", string.Format(CultureInfo.InvariantCulture, "您的{0}{1}委托（委托号 {2}）已成交，成交数量 {3} {4}，成交价格 {5}。",
+                    c.Name, t.SideOf(user) == 1 ? "买入" : "卖出", t.OrderOf(user).OrderNo, t.Quantity, c.Attr("Unit"), t.Price), rec);
+            }
+        }
+
+        /// <summary>A 30702 withdrawal report to the order's owner: OQ its quantity, OT its side, WR the quantity withdrawn.</summary>
+        private void Report(Order o)
+        {
+            Commodity c = Market.CommodityOf(o.CommodityID);
+            Server.UserMessage.Queue(o.User, 30702, "挂售撤单回报", string.Format(CultureInfo.InvariantCulture, "您的{0}{1}挂单（委托号 {2}）已撤单，撤单数量 {3} {4}。",
+                c.Name, o.BuySell == 1 ? "买入" : "卖出", o.OrderNo, o.Balance, c.Attr("Unit")),
+                Reply.Rec("ON", o.OrderNo, "OQ", o.Quantity, "OT", o.BuySell, "WR", o.Balance, "WT", o.WithdrawTime));
         }
 
         /// <summary>hold_query: the user's holdings (COI when given) changed since UT, closed ones with HQ 0.</summary>

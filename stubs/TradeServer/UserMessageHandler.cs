@@ -1,6 +1,7 @@
 // Stand-in trading server (not part of the client): the UserMessage module's protocols.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Xml.Linq;
@@ -57,9 +58,12 @@ namespace TradeServer
     /// UserMessage protocols, answered from this module's in-memory state seeded from the data file's &lt;UserMessage&gt; section:
     /// broadcast_query (by type BTY, 0 every type, and date range ST..ET, newest first, page PN of PS, TC the total),
     /// broadcast_detail_query (one broadcast by BI) and message_query (the user's undelivered messages, each sent once).
+    /// Other modules queue their reports here (Queue).
     /// </summary>
     public class UserMessageHandler : ModuleHandler
     {
+        private int number;
+
         public UserMessageHandler(Server server, XElement data)
             : base(server)
         {
@@ -80,7 +84,6 @@ namespace TradeServer
                         Address = (string)b.Attribute("Address") ?? string.Empty
                     });
                 }
-                int number = 0;
                 foreach (XElement m in data.Elements("Message"))
                 {
                     Messages.Add(new UserMessage
@@ -110,6 +113,32 @@ namespace TradeServer
         public List<Broadcast> Broadcasts { get; private set; }
 
         public List<UserMessage> Messages { get; private set; }
+
+        /// <summary>Queues a type-4 message to a user, its JSON the array of one object of the record's fields (numbers bare).</summary>
+        public void Queue(string user, int subType, string title, string content, XElement rec)
+        {
+            string json = "[{" + string.Join(",", rec.Elements().Select(e =>
+            {
+                decimal n;
+                string value = decimal.TryParse(e.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out n) && n.ToString(CultureInfo.InvariantCulture) == e.Value ? e.Value
+                    : "\"" + e.Value.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
+                return "\"" + e.Name.LocalName + "\":" + value;
+            })) + "}]";
+            lock (Messages)
+            {
+                Messages.Add(new UserMessage
+                {
+                    User = user,
+                    Type = 4,
+                    SubType = subType,
+                    SystemID = "M" + (++number).ToString("D4"),
+                    Title = title,
+                    Content = content,
+                    Json = json,
+                    Time = State.Now
+                });
+            }
+        }
 
         /// <summary>A seed time given as DaysAgo/MinutesAgo before the server's start.</summary>
         private static DateTime Ago(DateTime now, XElement e)

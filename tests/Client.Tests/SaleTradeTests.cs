@@ -73,7 +73,7 @@ namespace Client.Tests
                     thread = new Thread(() =>
                     {
                         marshal = InstallContext();
-                        Form = new SaleTrade();
+                        Form = (SaleTrade)global::Client.Program.Open("saletrade");
                         Form.Show();
                         System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
                         answer.Tick += (s, e) => Answer();
@@ -403,6 +403,42 @@ namespace Client.Tests
             }), "the revoked page shows the withdrawn order from memory");
             Assert.Equal("已撤单", row["Status"]);
             Assert.Equal("销售", row["BuySellText"]);
+        }
+
+        [Fact]
+        public void SaleTrade_TheMessagesWindowForwardsTradeAndWithdrawalReportsToThePages()
+        {
+            BaseDirectoryEndsWithSlash();
+            List<Form> before = W.Ui(() => Application.OpenForms.Cast<Form>().ToList());
+            W.Ui(() => global::Client.Program.Open("message").Show());
+            try
+            {
+                Order buy = PlaceFromPanel("S0004", 1, "511.21", "1");
+                Take(buy, 1);
+                long tradeNo = Market.Trades.ToList().Last(t => t.BuyOrder == buy).TradeNo;
+                Assert.True(W.Wait(() =>
+                {
+                    object trades = SaleService.SaleMemoryData.GetInstance().GetUserDataInfo().HtDataInfo["TradeData"];
+                    return ((List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO.TradeDetailResultCollectionVO>)trades)
+                        .Any(d => d.TradeNo == tradeNo && d.OrderNo == buy.OrderNo && d.TradePrice == 511.21);
+                }), "the trade report is recorded");
+
+                Order withdrawn = PlaceFromPanel("S0004", 1, "511.22", "1");
+                var orderQuery = W.Page("OrderQuery");
+                W.QueryRow("OrderQuery", r => Convert.ToInt64(r["OrderNo"]) == withdrawn.OrderNo && (string)r["Status"] == "未成交");
+                W.Ui(() =>
+                {
+                    DataGridView grid = Field<DataGridView>(orderQuery, "dgvOrder");
+                    int index = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["OrderNo"].Value) == withdrawn.OrderNo.ToString()).Index;
+                    Call(orderQuery, "dgvOrder_CellMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(1, index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+                });
+                // The page is not asked to query: the withdrawal report refreshes it.
+                Assert.True(W.Wait(() => W.Rows(orderQuery).Any(r => Convert.ToInt64(r["OrderNo"]) == withdrawn.OrderNo && (string)r["Status"] == "已撤单")), "the withdrawal report refreshes the order page");
+            }
+            finally
+            {
+                W.Ui(() => Application.OpenForms.Cast<Form>().Except(before).ToList().ForEach(f => f.Close()));
+            }
         }
 
         [Fact]

@@ -2,7 +2,8 @@ namespace UserMessageView.VO
 {
     /// <summary>
     /// Sale trade. It has the same fields as IssueTradeMessageVO plus the counterpart fields OPB,
-    /// OPO and OT. OT is a short here, but a string account in QuoteTradeMessageVO.
+    /// OPO and OT and the withheld taxes and commission WHAF, WHCF, WHEF and CF. OT is a short
+    /// here, but a string account in QuoteTradeMessageVO.
     /// </summary>
     public class SaleTradeMessageVO
     {
@@ -90,5 +91,21 @@ namespace UserMessageView.VO
         ///  成交冻结手续费
         /// </summary>
         public double TPM { get; set; }
+        /// <summary>
+        /// 代扣增值税
+        /// </summary>
+        public double WHAF { get; set; }
+        /// <summary>
+        /// 代扣城建税
+        /// </summary>
+        public double WHCF { get; set; }
+        /// <summary>
+        /// 代扣教育费附加
+        /// </summary>
+        public double WHEF { get; set; }
+        /// <summary>
+        /// 佣金
+        /// </summary>
+        public double CF { get; set; }
     }
 }
