@@ -11,7 +11,7 @@ using SYSCommon.VO.CommonVO;
 namespace Client
 {
     /// <summary>
-    /// 启动准备：工作目录、界面缩放、颜色、错误码、当前用户，以及各模块的通讯对象
+    /// 启动准备：工作目录、界面缩放、颜色、错误码、当前用户，各模块的通讯对象，以及会员费和未开通的交易权限
     /// </summary>
     public static class Startup
     {
@@ -59,8 +59,33 @@ namespace Client
                 communicates[key] = new HttpXmlCommunicate(serverAddress + key);
             }
             RegisterServiceCommunicates(communicates, userID);
+            QueryUserPrivileges();
             common.CommonLogger.Info(string.Format("用户 {0} 使用服务器 {1}", userID, serverAddress));
             return communicates;
+        }
+
+        /// <summary>
+        /// 查询一次会员权限：会员提示（UserPrivilegeBoxs）所示的会员费，以及应答标为未开通（0）的交易权限名称
+        /// </summary>
+        private static void QueryUserPrivileges()
+        {
+            SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO.UserPrivilegeQueryResponseVO response = new SaleService.Service.SaleTradeService.UserPrivilegeQueryService().UserPrivilegeQueryBySync();
+            if (response == null || response.Result == null)
+            {
+                return;
+            }
+            CommonMemoryData common = CommonMemoryData.GetInstance();
+            common.MembershipFee = response.Result.MembershipFeeAmount;
+            common.UserPrivilegeList.Clear();
+            string[] held = { response.Result.PurchasePermission, response.Result.BuyPingPermission, response.Result.SellingPermission, response.Result.SellingFlatPermissions };
+            string[] names = { "商品求购交易", "商品认购交易", "商品配售交易", "商品转售交易" };
+            for (int i = 0; i < held.Length; i++)
+            {
+                if (held[i] == "0")
+                {
+                    common.UserPrivilegeList.Add(names[i]);
+                }
+            }
         }
 
         /// <summary>

@@ -362,6 +362,7 @@ namespace SaleTradeView
             this.btnRefresh.TabIndex = 10;
             this.btnRefresh.Text = "刷 新";
             this.btnRefresh.UseVisualStyleBackColor = true;
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
             // 
             // lbcyszValue
             // 

@@ -96,7 +96,7 @@ namespace SYSCommon
         public SysConfigInfoVO SysConfigInfo { get; set; }
 
         /// <summary>
-        /// 用户已开通的权限名称
+        /// 用户尚未开通、加入会员即可参与的交易权限名称
         /// </summary>
         public List<string> UserPrivilegeList { get; set; }
 

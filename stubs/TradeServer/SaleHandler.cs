@@ -734,14 +734,16 @@ namespace TradeServer
         /// <summary>trade_sum_query: today's trades of the user per commodity.</summary>
         private Reply TradeSumQuery(Request r)
         {
+            // BUA/SEA are average prices: amount / quantity, 0 with no quantity
+            Func<List<Trade>, decimal> average = ts => ts.Sum(t => t.Quantity) == 0 ? 0 : Market.Money(ts.Sum(t => t.Amount) / ts.Sum(t => t.Quantity));
             return TradeSums(r, (commodityID, buys, sells) => Reply.Rec(
                 "COI", commodityID,
                 "BQ", buys.Sum(t => t.Quantity),
                 "BF", buys.Sum(t => t.BuyFee),
-                "BUA", Market.Money(buys.Sum(t => t.Amount)),
+                "BUA", average(buys),
                 "SQ", sells.Sum(t => t.Quantity),
                 "SF", sells.Sum(t => t.SellFee),
-                "SEA", Market.Money(sells.Sum(t => t.Amount)),
+                "SEA", average(sells),
                 "WF", 0,
                 "IF", 0,
                 "TF", 0));

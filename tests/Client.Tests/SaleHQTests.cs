@@ -499,9 +499,13 @@ namespace Client.Tests
                 OpenDetail(form, "S0002", 2);
                 OpenDetail(form, "S0004", 2);
                 TabControl tabs = Field<TabControl>(form, "tabControlHQ");
+                // The selected tab is closed (a click on its head selects it); the last opened one is shown and queried.
+                tabs.SelectedIndex = tabs.TabPages.IndexOfKey("S0002");
                 Rectangle head = tabs.GetTabRect(tabs.TabPages.IndexOfKey("S0002"));
                 Call(tabs, typeof(Control), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, head.Right - 10, head.Y + head.Height / 2, 0));
                 Assert.False(tabs.TabPages.ContainsKey("S0002"));
+                Assert.True(tabs.SelectedTab.Name == "S0004" && tabs.SelectedTab.Visible);
+                Assert.Equal("S0004", Field<string>(form, "currentCommodityID"));
             });
             WithForm(form =>
             {

@@ -278,6 +278,27 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void SaleTrade_TheRefreshButtonShowsTheFundsAnotherClientChanged()
+        {
+            System.Windows.Forms.Timer timer = W.Ui(() => Field<System.Windows.Forms.Timer>(W.Form, "firmSumInfoQueryRefresh"));
+            W.Ui(() => timer.Stop());
+            try
+            {
+                OrderRequestVO request = new OrderRequestVO { UserID = "trader1", SessionID = 1, CommodityID = "S0005", BuySell = 1, OrderPrice = 11.69, OrderQuantity = 3, OrderType = 1, TransactionType = 1 };
+                Assert.Equal(0, ((OrderResponseVO)new HttpXmlCommunicate(TestServer.Url("SaleTrader")).GetRepsonseVOByRequestVO(request)).Result.RetCode);
+                string usable = Market.AccountOf("trader1").Usable.ToString("N2");
+                Assert.NotEqual(usable, W.Ui(() => Field<Label>(W.Form, "lbkyzjValue").Text));
+
+                W.Ui(() => Field<Button>(W.Form, "btnRefresh").PerformClick());
+                Assert.True(W.Wait(() => Field<Label>(W.Form, "lbkyzjValue").Text == usable), "usable funds after 刷 新");
+            }
+            finally
+            {
+                W.Ui(() => timer.Start());
+            }
+        }
+
+        [Fact]
         public void SaleTrade_OrderPanelPlacesABuyAndASellOrder()
         {
             decimal frozenBefore = Market.AccountOf("trader1").OrderFrozen;
@@ -420,8 +441,8 @@ namespace Client.Tests
         [Fact]
         public void SaleTrade_TradeDetailPendingTradeDetailAndTradeSumShowTheTrades()
         {
-            Order buy = PlaceFromPanel("S0004", 1, "511.11", "1");
-            Take(buy, 1);
+            Order buy = PlaceFromPanel("S0004", 1, "511.11", "2");
+            Take(buy, 2);
             Order sell = PlaceFromPanel("S0004", 2, "566.41", "1");
             Take(sell, 1);
             Trade bought = Market.Trades.Last(t => t.BuyOrder == buy);
@@ -432,7 +453,11 @@ namespace Client.Tests
             List<Trade> today = Market.TradesOf("trader1").Where(t => t.CommodityID == "S0004" && t.Time.Date == DateTime.Today).ToList();
             long boughtQty = today.Where(t => t.SideOf("trader1") == 1).Sum(t => t.Quantity);
             long soldQty = today.Where(t => t.SideOf("trader1") == 2).Sum(t => t.Quantity);
-            W.QueryRow("TradeSum", r => (string)r["CommodityID"] == "S0004" && Convert.ToInt64(r["BuyQty"]) == boughtQty && Convert.ToInt64(r["SellQty"]) == soldQty);
+            // 采购均价 and 销售均价 are amount / quantity.
+            double boughtAverage = (double)Market.Money(today.Where(t => t.SideOf("trader1") == 1).Sum(t => t.Amount) / boughtQty);
+            double soldAverage = (double)Market.Money(today.Where(t => t.SideOf("trader1") == 2).Sum(t => t.Amount) / soldQty);
+            W.QueryRow("TradeSum", r => (string)r["CommodityID"] == "S0004" && Convert.ToInt64(r["BuyQty"]) == boughtQty && Convert.ToInt64(r["SellQty"]) == soldQty
+                && Convert.ToDouble(r["BuyAverage"]) == boughtAverage && Convert.ToDouble(r["SellAverage"]) == soldAverage);
         }
 
         [Fact]

@@ -175,6 +175,7 @@ namespace SaleHQ
             timerRefreshPending.Tick += new EventHandler(timerRefreshPending_Tick);
             this.Shown += new EventHandler(MainForm_Shown);
             this.SizeChanged += new EventHandler(MainForm_SizeChanged);
+            pnlOwnCommodity.HandleCreated += new EventHandler(pnlOwnCommodity_HandleCreated);
             
             // A double-click in the chart window opens the same detail tab as double-clicking a
             // card.
@@ -2748,6 +2749,17 @@ namespace SaleHQ
             DataQuerys();
         }
         #endregion
+        /// <summary>
+        /// 自选商品面板句柄建立：自选页未显示时加入的卡片已有句柄，Mono 不把它们挂到后建的面板句柄下（看不见），重新加入一次
+        /// </summary>
+        private void pnlOwnCommodity_HandleCreated(object sender, EventArgs e)
+        {
+            foreach (QuoteCardHQ hq in ownCommodityHQs)
+            {
+                pnlOwnCommodity.Controls.Remove(hq);
+                pnlOwnCommodity.Controls.Add(hq);
+            }
+        }
         /// <summary>
         /// 主界面大小改变事件
         /// </summary>
