@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.MyListBox;
@@ -128,10 +129,81 @@ namespace Client.Tests
             });
         }
 
+        [Fact]
+        public void OwnDrawControl_MessageBoxPutsItsButtonsBelowALongerMessage()
+        {
+            UiThread.Run(() =>
+            {
+                bool below = false;
+                DialogResult ok = ShowAndAnswer(MessageBoxButtons.OKCancel, box =>
+                {
+                    System.Windows.Forms.Control button = box.Controls.Find("btnOK", true)[0];
+                    below = button.Parent.Top + button.Top >= box.Controls.Find("lbInfo", true)[0].Bottom
+                        && button.Bottom <= button.Parent.Height;
+                    Click(box, "btnOK");
+                }, "您的划转操作信息如下：\r\n划出系统：资金系统\r\n划入系统：销售交易系统\r\n是否进行划转操作？");
+                Assert.True(below);
+                Assert.Equal(DialogResult.OK, ok);
+            });
+        }
+
+        [Fact]
+        public void OwnDrawControl_RightKeyInAWideGridScrollsItByAColumn()
+        {
+            UiThread.Run(() =>
+            {
+                using (Form form = new Form { ClientSize = new Size(400, 200) })
+                {
+                    MyDataGridView grid = WideGrid(form);
+                    typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new KeyEventArgs(Keys.Right) });
+                    Application.DoEvents();
+                    Assert.Equal(1, grid.HitTest(5, 5).ColumnIndex);
+                }
+            });
+        }
+
+        [Fact]
+        public void OwnDrawControl_GridFollowsItsScrollBarToTheLastColumn()
+        {
+            UiThread.Run(() =>
+            {
+                using (Form form = new Form { ClientSize = new Size(400, 200) })
+                {
+                    MyDataGridView grid = WideGrid(form);
+                    System.Windows.Forms.Control thumb = grid.scrollH.Controls.Find("btnScrollBar", true)[0];
+                    foreach (string step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    {
+                        typeof(System.Windows.Forms.Control).GetMethod(step, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(thumb, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 0 : 1000, 1, 0) });
+                    }
+                    Application.DoEvents();
+                    Assert.Contains(grid.Columns.Count - 1, Enumerable.Range(0, grid.Width).Select(x => grid.HitTest(x, 5).ColumnIndex));
+                }
+            });
+        }
+
+        /// <summary>
+        /// A shown grid of eight 100-pixel columns and five rows, wider than its 300 pixels, as the windows fill theirs.
+        /// </summary>
+        private static MyDataGridView WideGrid(Form form)
+        {
+            MyDataGridView grid = new MyDataGridView { Location = new Point(10, 10), Size = new Size(300, 160), SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false };
+            form.Controls.Add(grid);
+            form.Show();
+            for (int i = 0; i < 8; i++)
+            {
+                grid.Columns.Add("c" + i, "column " + i);
+            }
+            grid.Rows.Add(5);
+            Application.DoEvents();
+            return grid;
+        }
+
         /// <summary>
         /// Shows a message box and, once it is up, answers it with the given action.
         /// </summary>
-        private static DialogResult ShowAndAnswer(MessageBoxButtons buttons, Action<Form> answer)
+        private static DialogResult ShowAndAnswer(MessageBoxButtons buttons, Action<Form> answer, string text = "text of the message")
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
             timer.Tick += (s, e) =>
@@ -147,7 +219,7 @@ namespace Client.Tests
                 }
             };
             timer.Start();
-            DialogResult result = MyMessageBox.Show("text of the message", "caption", buttons, MessageBoxIcon.Question);
+            DialogResult result = MyMessageBox.Show(text, "caption", buttons, MessageBoxIcon.Question);
             timer.Dispose();
             return result;
         }

@@ -148,8 +148,10 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
 
         private void SetItemHeight()
         {
-            // The item height only takes effect for owner-drawn items.
-            this.ItemHeight = this.Font.Height + padValue;
+            // The height of a line of text, not Font.Height: Mono's list also lays out the items
+            // it draws itself (DrawMode.Normal) at this height, and draws no text in an item lower
+            // than a line.
+            this.ItemHeight = TextRenderer.MeasureText("字", this.Font).Height + padValue;
         }
 
         protected override void OnFontChanged(EventArgs e)

@@ -506,6 +506,9 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
         {
             base.OnBackColorChanged(e);
             pnlPage.BackColor = this.BackColor;
+            // The per-page box takes it too: a combo box keeps its own light colour otherwise,
+            // under the light text OnForeColorChanged gives it, and its list looks empty.
+            cobPerPage.BackColor = this.BackColor;
         }
 
         protected override void OnForeColorChanged(EventArgs e)

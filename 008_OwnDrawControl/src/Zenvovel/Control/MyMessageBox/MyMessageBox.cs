@@ -303,12 +303,17 @@ namespace OwnDrawControl.Zenvovel.Control.MyMessageBox
             // Stored here because the close box and FormClosed both derive a default result from
             // it.
             this.currentBoxButton = buttons;
+            // The buttons sit 16 pixels above the bottom of the panel SetHeight has grown, as the
+            // designer has btnIgnore (panel 132 high, button at 86, 30 high after SetBtnSize).
+            // btnIgnore's own Y is not taken: Mono's anchoring leaves it where the designer put it,
+            // under the text of a longer message.
+            int buttonY = this.pnlContext.Height - btnSize.Height - 16;
             switch (buttons)
             {
                 case MessageBoxButtons.OK:
                     {
                         this.btnOK.Visible = true;
-                        this.btnOK.Location = new Point((this.Width - this.btnOK.Width) / 2, this.btnIgnore.Location.Y);
+                        this.btnOK.Location = new Point((this.Width - this.btnOK.Width) / 2, buttonY);
                         this.btnOK.Focus();
                     }
                     break;
@@ -320,8 +325,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyMessageBox
                         // Width 400 and button width 80 put the left button at 100 and the right
                         // one at 220. The left X uses btnOK.Width for every pair, which holds
                         // because all buttons share btnSize.
-                        this.btnCancel.Location = new Point(this.Width / 2 + 20, this.btnIgnore.Location.Y);
-                        this.btnOK.Location = new Point(this.Width / 2 - 20 - btnOK.Width, this.btnIgnore.Location.Y);
+                        this.btnCancel.Location = new Point(this.Width / 2 + 20, buttonY);
+                        this.btnOK.Location = new Point(this.Width / 2 - 20 - btnOK.Width, buttonY);
                         this.btnOK.Focus();
                     }
                     break;
@@ -329,8 +334,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyMessageBox
                     {
                         this.btnRetry.Visible = true;
                         this.btnCancel.Visible = true;
-                        this.btnCancel.Location = new Point(this.Width / 2 + 20, this.btnIgnore.Location.Y);
-                        this.btnRetry.Location = new Point(this.Width / 2 - 20 - btnOK.Width, this.btnIgnore.Location.Y);
+                        this.btnCancel.Location = new Point(this.Width / 2 + 20, buttonY);
+                        this.btnRetry.Location = new Point(this.Width / 2 - 20 - btnOK.Width, buttonY);
                         this.btnRetry.Focus();
                     }
                     break;
@@ -338,8 +343,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyMessageBox
                     {
                         this.btnYes.Visible = true;
                         this.btnNo.Visible = true;
-                        this.btnNo.Location = new Point(this.Width / 2 + 20, this.btnIgnore.Location.Y);
-                        this.btnYes.Location = new Point(this.Width / 2 - 20 - btnOK.Width, this.btnIgnore.Location.Y);
+                        this.btnNo.Location = new Point(this.Width / 2 + 20, buttonY);
+                        this.btnYes.Location = new Point(this.Width / 2 - 20 - btnOK.Width, buttonY);
                         this.btnYes.Focus();
                     }
                     break;

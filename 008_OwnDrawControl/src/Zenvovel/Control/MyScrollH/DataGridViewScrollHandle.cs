@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace OwnDrawControl.Zenvovel.Control.MyScrollH
@@ -23,6 +24,12 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollH
         }
         bool isScrollV=false;
         bool isScrollH = false;
+        /// <summary>
+        /// Mono's grid only stores HorizontalScrollingOffset and FirstDisplayedScrollingColumnIndex;
+        /// it draws from this first column of its own, which only its own scrolling moves. Null
+        /// outside Mono.
+        /// </summary>
+        private static readonly FieldInfo monoFirstColumn = typeof(DataGridView).GetField("first_col_index", BindingFlags.Instance | BindingFlags.NonPublic);
 
         private void dgv_Resize(object o, EventArgs e)
         {
@@ -70,9 +77,10 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollH
         internal override void  BtnRight_MouseClick(object sender, MouseEventArgs e)
         {
             if (dgv == null) return;
-            // Steps forward by the width of the first shown cell, then clamps so the page cannot
-            // run past the end of the content.
-            myScrollH.si.nPos = myScrollH.si.nPos + dgv.FirstDisplayedCell.Size.Width; // 按钮右侧
+            // Steps forward by the width of the first shown column, then clamps so the page cannot
+            // run past the end of the content. (FirstDisplayedCell, whose width this took, stays
+            // null in Mono's grid.)
+            myScrollH.si.nPos = myScrollH.si.nPos + dgv.Columns[dgv.FirstDisplayedScrollingColumnIndex].Width; // 按钮右侧
             if (myScrollH.si.nPos > myScrollH.si.nMax - myScrollH.si.nPage +1)
                 myScrollH.si.nPos = (int)(myScrollH.si.nMax - myScrollH.si.nPage + 1); //最右侧
             // Multiplying before dividing keeps integer precision, e.g. 601 * 300 / 1000 = 180.
@@ -107,7 +115,19 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollH
             myScrollH.si.nMin = 0;
             // The page is narrowed by 17 when a vertical bar is judged present.
             myScrollH.si.nPage = (uint)(dgv.Width - (isScrollV ? 17 : 0));
-            myScrollH.si.nPos = dgv.HorizontalScrollingOffset;
+            // Under Mono the grid's offset is the one its own scrolling last stored, and Mono
+            // scrolls a grid by its own reckoning (it counts hidden columns as shown) when a click
+            // or a key makes a cell current: between press and click the grid moved under the
+            // pointer. While the bar is in use it keeps its own position (none while the columns
+            // fit) and puts the grid back there.
+            if (monoFirstColumn == null || !dgv.IsScrollHVisible)
+                myScrollH.si.nPos = dgv.HorizontalScrollingOffset;
+            else
+            {
+                if (myScrollH.si.nPage >= myScrollH.si.nMax)
+                    myScrollH.si.nPos = 0;
+                BindingData();
+            }
 
             // Visibility comes from isScrollH in both branches. The bar geometry is only
             // recomputed when the content is wider than the page.
@@ -211,6 +231,18 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollH
             // Data flows from bar to grid: the stored position is pushed into the grid's
             // horizontal offset.
             dgv.HorizontalScrollingOffset = myScrollH.si.nPos;
+            // Mono's grid draws from its own first column instead: that is set to the first column
+            // whose left edge the position reaches, or from which the rest fits the page, so the
+            // right end shows the last columns.
+            if (monoFirstColumn != null)
+            {
+                int col = 0;
+                for (int left = 0; col < dgv.Columns.Count - 1 && left < myScrollH.si.nPos && left + myScrollH.si.nPage + 1 < myScrollH.si.nMax; col++)
+                    left += dgv.Columns[col].Visible ? dgv.Columns[col].Width : 0;
+                monoFirstColumn.SetValue(dgv, col);
+                dgv.FirstDisplayedScrollingColumnIndex = col;
+                dgv.Invalidate();
+            }
         }
     }
 }
