@@ -385,6 +385,31 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void SaleTrade_TickingAnOrdersBoxAndPressingRevokeWithdrawsIt()
+        {
+            Order order = PlaceFromPanel("S0005", 1, "11.64", "50");
+            var orderQuery = W.Page("OrderQuery");
+            W.QueryRow("OrderQuery", r => Convert.ToInt64(r["OrderNo"]) == order.OrderNo);
+            W.Ui(() =>
+            {
+                // A click on the row's check box, as the grid takes it, then 撤单.
+                DataGridView grid = Field<DataGridView>(orderQuery, "dgvOrder");
+                int index = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["OrderNo"].Value) == order.OrderNo.ToString()).Index;
+                grid.FirstDisplayedScrollingRowIndex = index;
+                System.Drawing.Rectangle box = grid.GetCellDisplayRectangle(0, index, false);
+                foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                {
+                    typeof(DataGridView).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null)
+                        .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0) });
+                }
+                // Pressing 撤单 takes the focus from the grid, which ends its edit.
+                grid.EndEdit();
+                Call(orderQuery, "BtnRevoke_Click", null, EventArgs.Empty);
+            });
+            Assert.True(W.Wait(() => order.Status == OrderStatus.Withdrawn), "the ticked order withdrawn");
+        }
+
+        [Fact]
         public void SaleTrade_WithdrawingAnOrderThatIsAlreadyTradedShowsTheServersError()
         {
             Order sell = PlaceFromPanel("S0004", 2, "566.31", "1");

@@ -805,6 +805,9 @@ namespace SaleTradeView.SaleTradeControl
                     else if (status == ResourceFields.OrderStates[0] ||
                         status == ResourceFields.OrderStates[1])
                     {
+                        // The row comes read-only from RowTemplate; Mono, unlike .NET, keeps it so when one
+                        // of its cells is made editable. The text columns are read-only themselves.
+                        dgvOrder.Rows[i].ReadOnly = false;
                         dgvOrder.Rows[i].Cells[0].ReadOnly = false;
                     }
                     else
