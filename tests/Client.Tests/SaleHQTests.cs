@@ -259,6 +259,18 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void SaleHQ_AWindowMadeLargerKeepsShowingTheCards()
+        {
+            WithForm(form =>
+            {
+                List<string> shown = Cards(form).Select(c => c.CommodityID).ToList();
+                // Room for more cards than the overview has made so far.
+                form.Size = new Size(form.Width + 800, form.Height + 600);
+                Assert.True(Pump(() => Cards(form).Select(c => c.CommodityID).SequenceEqual(shown)), "the same cards after the resize");
+            });
+        }
+
+        [Fact]
         public void SaleHQ_AFailedQueryShowsTheReloadPromptWhichLoadsTheCards()
         {
             var setup = TestClient.Communicates;

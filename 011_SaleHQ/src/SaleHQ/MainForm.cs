@@ -2199,10 +2199,16 @@ namespace SaleHQ
             // CurrentPage moves by one row, not one screen: the first entry shown is (CurrentPage
             // - 1) * countH. With countH 4 and countV 3, page 3 shows filtered entries 8 to 19.
             // Cards are reused across pages, so every field and the favourite icon are rewritten.
-            // Slots with no entry are hidden.
+            // Slots with no entry are hidden. A grown panel asks for more slots before the pool has
+            // them (the pool grows after), so the loop stops at the end of the pool, as the
+            // favourites' does.
             int startSub = (pnlAllCommodity.CurrentPage - 1) * pnlAllCommodity.countH;
             for (int i = 0; i < pnlAllCommodity.countH * pnlAllCommodity.countV; i++)
             {
+                if (commodityHQs.Count <= i)
+                {
+                    break;
+                }
                 if (startSub + i < filterCommodityInfoList.Count)
                 {
                     string commodityID = filterCommodityInfoList[startSub + i];
