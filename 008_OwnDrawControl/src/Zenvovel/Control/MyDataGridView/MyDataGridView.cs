@@ -93,6 +93,17 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
         public MyDataGridView()
         {
             this.ParentChanged += new EventHandler(MyDataGridView_ParentChanged);
+            this.HorizontalScrollBar.VisibleChanged += new EventHandler(ScrollBar_VisibleChanged);
+            this.VerticalScrollBar.VisibleChanged += new EventHandler(ScrollBar_VisibleChanged);
+        }
+
+        /// <summary>
+        /// Mono shows the grid's own bars while painting and places them only in a layout, so a bar
+        /// shown after the last one stood at the grid's top left (over the column headers).
+        /// </summary>
+        private void ScrollBar_VisibleChanged(object sender, EventArgs e)
+        {
+            PerformLayout();
         }
 
         /// <summary>
