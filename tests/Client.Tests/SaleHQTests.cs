@@ -503,18 +503,31 @@ namespace Client.Tests
             });
         }
 
+        /// <summary>Presses and releases the close sign on the head of the named tab.</summary>
+        private static void Close(TabControl tabs, string name)
+        {
+            Rectangle head = tabs.GetTabRect(tabs.TabPages.IndexOfKey(name));
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, head.Right - 10, head.Y + head.Height / 2, 0);
+            Call(tabs, typeof(Control), "OnMouseDown", click);
+            Call(tabs, typeof(Control), "OnMouseUp", click);
+        }
+
         [Fact]
         public void SaleHQ_ADetailTabClosedStaysClosedAndAnOpenOneReopensAtTheNextStart()
         {
             WithForm(form =>
             {
                 OpenDetail(form, "S0002", 2);
+                OpenDetail(form, "S0005", 2);
                 OpenDetail(form, "S0004", 2);
                 TabControl tabs = Field<TabControl>(form, "tabControlHQ");
-                // The selected tab is closed (a click on its head selects it); the last opened one is shown and queried.
+                // A tab that is not shown is closed: the shown one stays shown.
                 tabs.SelectedIndex = tabs.TabPages.IndexOfKey("S0002");
-                Rectangle head = tabs.GetTabRect(tabs.TabPages.IndexOfKey("S0002"));
-                Call(tabs, typeof(Control), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, head.Right - 10, head.Y + head.Height / 2, 0));
+                Close(tabs, "S0005");
+                Assert.False(tabs.TabPages.ContainsKey("S0005"));
+                Assert.True(tabs.SelectedTab.Name == "S0002" && tabs.SelectedTab.Visible);
+                // The selected tab is closed; the last opened one is shown and queried.
+                Close(tabs, "S0002");
                 Assert.False(tabs.TabPages.ContainsKey("S0002"));
                 Assert.True(tabs.SelectedTab.Name == "S0004" && tabs.SelectedTab.Visible);
                 Assert.Equal("S0004", Field<string>(form, "currentCommodityID"));
