@@ -292,8 +292,7 @@ namespace BillView.DialogForm
             // 
             // DeliveryAddressEdit
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(450, 465);
             this.Controls.Add(this.panOut);
             this.DIYMaximizeBox = false;
