@@ -505,19 +505,13 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
         protected override void OnBackColorChanged(EventArgs e)
         {
             base.OnBackColorChanged(e);
-            pnlPage.BackColor = this.BackColor;
-            // The per-page box takes it too: a combo box keeps its own light colour otherwise,
-            // under the light text OnForeColorChanged gives it, and its list looks empty.
-            cobPerPage.BackColor = this.BackColor;
+            SetColor();
         }
 
         protected override void OnForeColorChanged(EventArgs e)
         {
             base.OnForeColorChanged(e);
-            foreach (System.Windows.Forms.Control control in pnlPage.Controls)
-            {
-                control.ForeColor = this.ForeColor;
-            }
+            SetColor();
         }
         #endregion
 
