@@ -519,6 +519,9 @@ namespace SaleTradeView.SaleTradeControl
 
         private void FirmInfo_Resize(object sender, EventArgs e)
         {
+            // Under Mono the auto-scrolling panel keeps the grid at a larger size it once had (while
+            // the order page widened the tabs), so the grid is fitted to the page again.
+            myDgFirmInfo.Size = ClientSize;
         }
 
         #region CMS
