@@ -69,8 +69,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyPanel
         {
             this.btnScroll.BackColor = vStyle.ScrollBarBackColor;
             this.btnScroll.Width = vStyle.ScrollWidth;
-            // Placed flush right at the top offset and anchored right, so it follows width
-            // changes.
+            // Placed flush right at the top offset and anchored right. Mono does not apply the
+            // anchor while the thumb is hidden, so MaxPage places it at the right edge again.
             this.btnScroll.Location = new Point(this.Width - this.btnScroll.Width, scrollTop);
             this.btnScroll.Anchor = (AnchorStyles.Right);
         }
@@ -274,8 +274,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyPanel
                     btnScroll.Height = barNormalHeight / maxPage < scrollBarMinHeight ? scrollBarMinHeight : barNormalHeight/maxPage;
                     scrollUnitHeight = ((Double)(barNormalHeight - btnScroll.Height) / (Double)(maxPage - 1));
                     
-                    // Repositions the thumb for the current page under the new scale.
-                    btnScroll.Location = new Point(btnScroll.Location.X, scrollTop +  (Int32)((currentPage - 1) * scrollUnitHeight));
+                    // Repositions the thumb for the current page under the new scale, flush right.
+                    btnScroll.Location = new Point(this.Width - btnScroll.Width, scrollTop +  (Int32)((currentPage - 1) * scrollUnitHeight));
                 }
             }//设置个Bar最大值           
         }
