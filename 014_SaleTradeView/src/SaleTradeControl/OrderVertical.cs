@@ -114,6 +114,7 @@ namespace SaleTradeView.SaleTradeControl
 
             Name = "OrderVertical";
             Size = new Size(230, 420);
+            AutoScroll = true;
             Controls.AddRange(new Control[] { lbTitle, lbCommodityID, lbCommodityName, lbBuySell, lbPrice, lbNum, lbMaxNum, lbInfo, lbLastPrice, lbBuyPrice, lbSellPrice, lbHighLow, cboCommodityID, cboCommodityName, cboBuySell, txtPrice, txtNum, btnOK, btnReset });
         }
 
