@@ -116,6 +116,18 @@ namespace Client.Tests
             Assert.True(Pump(() => grid.DataSource != null && grid.DataSource != before), "query answered");
         }
 
+        /// <summary>
+        /// Shows 出入金查询 once its page is set up (its filters filled), and waits for the query that showing it
+        /// sends: before that setup its answer is dropped, after it the answer binds the grid.
+        /// </summary>
+        private static QuerynoutFund InOutPage(BankForm form)
+        {
+            Assert.True(Pump(() => Find<ComboBox>(SubForms(form)["querynoutFund"], "cmbTransferBank").Items.Count > 1), "filters filled");
+            QuerynoutFund inout = Module<QuerynoutFund>(form, "btnInoutFundQuery", "querynoutFund");
+            Assert.True(Pump(() => Find<MyDataGridViewPage>(inout, "dgvFundQuery").DataSource != null), "first query answered");
+            return inout;
+        }
+
         private static decimal Balance(string owner, long pool)
         {
             return Trader.FundsOf(owner, pool).Balance;
@@ -155,9 +167,12 @@ namespace Client.Tests
                 Assert.Equal(expected.Count, grid.TotalCount);
                 Assert.Equal(2, grid.PageCount);
                 Assert.Equal(expected.Take(100), Shown(grid));
-                Query(grid, () => Find<Button>(grid, "btnNext").PerformClick());
+                // Opening the page queries the first tab more than once; each query disables the pager until its
+                // answer, and an earlier page-1 answer may still come after 下一页's.
+                Assert.True(Pump(() => Find<Button>(grid, "btnNext").Enabled), "pager enabled");
+                Find<Button>(grid, "btnNext").PerformClick();
+                Assert.True(Pump(() => Shown(grid).SequenceEqual(expected.Skip(100))), "second page");
                 Assert.Equal(2, grid.PageIndex);
-                Assert.Equal(expected.Skip(100), Shown(grid));
 
                 tabs.SelectedIndex = 2;
                 MyDataGridViewPage direct = Field<MyDataGridViewPage>(tabs.TabPages[2].Controls[0], "dgvFundflowQuery");
@@ -193,10 +208,9 @@ namespace Client.Tests
         {
             WithBankForm(form =>
             {
-                QuerynoutFund inout = Module<QuerynoutFund>(form, "btnInoutFundQuery", "querynoutFund");
+                QuerynoutFund inout = InOutPage(form);
                 MyDataGridViewPage grid = Find<MyDataGridViewPage>(inout, "dgvFundQuery");
                 ComboBox type = Find<ComboBox>(inout, "cmbTransferType");
-                Assert.True(Pump(() => Find<ComboBox>(inout, "cmbTransferBank").Items.Count > 1), "filters filled");
                 DateTime start = DateTime.Now.Date.AddMonths(-3);
                 DateTime end = DateTime.Now.Date.AddDays(-2);
                 Find<DateTimePicker>(inout, "dtpInoutFundStart").Value = start;
@@ -224,9 +238,8 @@ namespace Client.Tests
         {
             WithBankForm(form =>
             {
-                QuerynoutFund inout = Module<QuerynoutFund>(form, "btnInoutFundQuery", "querynoutFund");
+                QuerynoutFund inout = InOutPage(form);
                 MyDataGridViewPage grid = Find<MyDataGridViewPage>(inout, "dgvFundQuery");
-                Assert.True(Pump(() => Find<ComboBox>(inout, "cmbTransferBank").Items.Count > 1), "filters filled");
                 Find<DateTimePicker>(inout, "dtpInoutFundStart").Value = DateTime.Now.Date.AddMonths(-3).AddDays(-1);
                 object before = grid.DataSource;
                 using (MessageBoxes boxes = new MessageBoxes())

@@ -223,6 +223,8 @@ namespace Client.Tests
         private static Order PlaceFromPanel(string commodityID, int buySell, string price, string quantity)
         {
             long last = Market.Orders.ToList().Where(o => o.User == "trader1").Select(o => o.OrderNo).DefaultIfEmpty(0).Max();
+            // While a box is open the window takes no clicks.
+            Assert.True(W.Wait(() => W.Form.Enabled && !W.OpenDialogs().Any(f => f.Modal)), "no dialog open");
             string state = W.Ui(() =>
             {
                 var panel = W.Panel;
@@ -239,6 +241,8 @@ namespace Client.Tests
                 "order reached the server; " + state + "; panel: " + W.Ui(() => Field<Label>(W.Panel, "lbInfo").Text));
             Assert.Equal(commodityID, order.CommodityID);
             Assert.Equal(buySell, order.BuySell);
+            // The server has the order before the window shows its 下单成功 box: the next click waits for that box.
+            Assert.True(W.Wait(() => HasMessage("下单成功，委托号：" + order.OrderNo)), "下单成功 shown");
             return order;
         }
 

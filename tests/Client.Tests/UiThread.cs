@@ -128,10 +128,15 @@ namespace Client.Tests
             owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
         }
 
-        /// <summary>Sends and posts to the thread that made the given control.</summary>
+        /// <summary>
+        /// Sends and posts to the thread that made the given control. Once that thread (a test's window thread) has
+        /// ended, nothing runs the calls: a send or post then returns instead of waiting on it.
+        /// </summary>
         private sealed class ThreadContext : SynchronizationContext
         {
             private readonly Control control;
+
+            private readonly Thread thread = Thread.CurrentThread;
 
             public ThreadContext(Control control)
             {
@@ -140,12 +145,28 @@ namespace Client.Tests
 
             public override void Send(SendOrPostCallback d, object state)
             {
-                control.Invoke(d, state);
+                if (!control.InvokeRequired)
+                {
+                    d(state);
+                    return;
+                }
+                IAsyncResult call = control.BeginInvoke(d, state);
+                while (!call.AsyncWaitHandle.WaitOne(100))
+                {
+                    if (!thread.IsAlive)
+                    {
+                        return;
+                    }
+                }
+                control.EndInvoke(call);
             }
 
             public override void Post(SendOrPostCallback d, object state)
             {
-                control.BeginInvoke(d, state);
+                if (thread.IsAlive)
+                {
+                    control.BeginInvoke(d, state);
+                }
             }
 
             public override SynchronizationContext CreateCopy()
