@@ -32,12 +32,16 @@ namespace Client.Tests
         #region helpers
         /// <summary>
         /// Opens BankForm on its own STA thread (as the start does), waits until its modules are built, runs the
-        /// body and closes every window the thread opened.
+        /// body and closes every window the thread opened. Earlier tests' web browsers that were never disposed are
+        /// finalized first: Mono's stand-in browser engine is shut down for the whole process whenever any browser is
+        /// disposed or finalized, and the window's two pages need it when they navigate, in its Shown and first tick.
         /// </summary>
         private static void WithBankForm(Action<BankForm> body)
         {
             var communicates = TestClient.Communicates;
             BaseDirectoryEndsWithSlash();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             WithWindows(() =>
             {
                 BankForm form = new BankForm();
