@@ -130,7 +130,7 @@ namespace Client.Tests
 
         /// <summary>
         /// Sends and posts to the thread that made the given control. Once that thread (a test's window thread) has
-        /// ended, nothing runs the calls: a send or post then returns instead of waiting on it.
+        /// ended, nothing runs the calls: a send then returns instead of waiting on it.
         /// </summary>
         private sealed class ThreadContext : SynchronizationContext
         {
@@ -163,10 +163,7 @@ namespace Client.Tests
 
             public override void Post(SendOrPostCallback d, object state)
             {
-                if (thread.IsAlive)
-                {
-                    control.BeginInvoke(d, state);
-                }
+                control.BeginInvoke(d, state);
             }
 
             public override SynchronizationContext CreateCopy()
