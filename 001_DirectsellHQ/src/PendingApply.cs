@@ -181,7 +181,8 @@ namespace DirectsellHQ
                     orderCondition.OrderType = (short)2;
                     System.Threading.WaitCallback orderCallback = new System.Threading.WaitCallback(OrderCallback);
                     // This returns at once. The dialog stays open until OrderCallback reports the
-                    // result, and a second click can submit again in the meantime.
+                    // result, and the submit button stays disabled in the meantime.
+                    this.btnOK.Enabled = false;
                     OrderService.OrderByAsync(orderCondition, orderCallback);
                 }
             }
@@ -210,6 +211,7 @@ namespace DirectsellHQ
         private void GetOrderInfo(object o)
         {
             OrderResponseVO orderResponseInfo = o as OrderResponseVO;
+            this.btnOK.Enabled = true;
             
             // A null response, or one with no Result, is reported as a network timeout. No further
             // fields are read.

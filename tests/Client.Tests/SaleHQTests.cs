@@ -6,8 +6,11 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using CommunicateHttpXML;
+using CommunicateInterface.Zenvovel.Interface;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
 using DirectsellHQ;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
@@ -225,6 +228,28 @@ namespace Client.Tests
             }
             ((Button)form.Controls.Find("btnPending", true)[0]).PerformClick();
             return Click(form, "btnOK");
+        }
+
+        /// <summary>Passes every request on, but holds the order requests until released.</summary>
+        private class HeldOrders : ICommunicate
+        {
+            private readonly ICommunicate inner;
+
+            public readonly ManualResetEvent Release = new ManualResetEvent(false);
+
+            public HeldOrders(ICommunicate inner)
+            {
+                this.inner = inner;
+            }
+
+            public ResponseVO GetRepsonseVOByRequestVO(RequestVO request)
+            {
+                if (request is OrderRequestVO)
+                {
+                    Release.WaitOne(20000);
+                }
+                return inner.GetRepsonseVOByRequestVO(request);
+            }
         }
         #endregion
 
@@ -470,6 +495,59 @@ namespace Client.Tests
             }
             finally
             {
+                Withdraw("trader2", orderNo);
+            }
+        }
+
+        [Fact]
+        public void SaleHQ_ASecondClickWhileTheTakeIsSentAsksForNoSecondTake()
+        {
+            long orderNo = PlaceOrder("trader2", "S0003", 2, 95.50, 7);
+            Sale.Privileged.Add("trader1");
+            var setup = TestClient.Communicates;
+            var communicates = SaleMemoryData.GetInstance().SaleCommunicates;
+            var trader = communicates["SaleTrader"];
+            HeldOrders held = new HeldOrders(trader);
+            communicates["SaleTrader"] = held;
+            try
+            {
+                WithForm(form =>
+                {
+                    MyDataGridViewPage sells = OpenListed(form, orderNo);
+                    bool askedAgain = false;
+
+                    Dialogs(() => Pick(sells, orderNo),
+                        f =>
+                        {
+                            if (!(f is SaleHQ.PendingApply))
+                            {
+                                return false;
+                            }
+                            f.Controls.Find("tbPendingValue", true)[0].Text = "2";
+                            return Click(f, "btnOK");
+                        },
+                        Box("确定要摘单吗"),
+                        // While the take is on its way, 确定 is clicked once more.
+                        f => f is SaleHQ.PendingApply && !Application.OpenForms.OfType<MyMessageBox>().Any(b => b.Visible) && Click(f, "btnOK"),
+                        f =>
+                        {
+                            held.Release.Set();
+                            if (f is MyMessageBox && f.Controls.Find("lbInfo", true)[0].Text.Contains("确定要摘单吗"))
+                            {
+                                askedAgain = true;
+                                return !Click(f, "btnCancel");
+                            }
+                            return Box("摘单指令提交成功")(f);
+                        });
+
+                    Assert.False(askedAgain, "a second take was asked for");
+                    Assert.Equal(5, Sale.Market.OrderOf(orderNo).Balance);
+                    Assert.Single(Sale.Market.TradesOf("trader1"), t => t.SellOrder.OrderNo == orderNo);
+                });
+            }
+            finally
+            {
+                communicates["SaleTrader"] = trader;
                 Withdraw("trader2", orderNo);
             }
         }

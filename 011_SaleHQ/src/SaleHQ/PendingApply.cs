@@ -208,6 +208,8 @@ namespace SaleHQ
                     }
                     orderConditionVO.OrderType = 2;
                     WaitCallback queueUserWorkItemCallback = OrderCallback;
+                    // The submit button stays disabled until GetOrderInfo reports the result.
+                    this.btnOK.Enabled = false;
                     OrderService.OrderByAsync(orderConditionVO, queueUserWorkItemCallback);
                 }
             }
@@ -231,6 +233,7 @@ namespace SaleHQ
         void GetOrderInfo(object o)
         {
             OrderResponseVO res = o as OrderResponseVO;
+            this.btnOK.Enabled = true;
             // A null response or a missing Result is reported as a network timeout, and the dialog
             // stays open so the user can retry.
             if (res == null || res.Result == null)
