@@ -108,6 +108,7 @@ namespace BankView
             }
             catch (Exception)
             {
+                throw;
             }
         }
         public void theout(Object source, System.Timers.ElapsedEventArgs e)
