@@ -48,7 +48,7 @@ namespace BankView.SelfControls
                     continue;
                 }
                 //转全角
-                if (c[i] < 127)
+                if (c[i] > 32 && c[i] < 127)
                     c[i] = (char)(c[i] + 65248);
             }
             return new string(c);
