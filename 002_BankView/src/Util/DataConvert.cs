@@ -240,7 +240,7 @@ namespace BankView.Util
             // The as cast gives null when the cached value is not this dictionary type.
             Dictionary<string, SubBankVO> dicSubBankInfo = Hanlde.MemoryDataHandle.GetUserDataInfo(BankService.Enum.EUserDataName.SubBankInfo) as Dictionary<string, SubBankVO>;
             // Looking up a null key in a Dictionary throws, so subBankNo must not be null.
-            if (dicSubBankInfo.ContainsKey(subBankNo))
+            if (dicSubBankInfo != null && dicSubBankInfo.ContainsKey(subBankNo))
             {
                 return dicSubBankInfo[subBankNo].SubBankName;
             }
@@ -254,13 +254,12 @@ namespace BankView.Util
         /// <returns></returns>
         public static string GetUrlBySpecialBankID(string bankID)
         {
-            // The list is used without a null check, so the special bank info must be loaded
-            // first.
+            // When the special bank info is not loaded, the list is treated as empty.
             List<SpecialBankInfoVO> specialbankInfoVoList = Hanlde.MemoryDataHandle.GetUserDataInfo(BankService.Enum.EUserDataName.SpecialBankInfo) as List<SpecialBankInfoVO>;
             string url = "";
             // Returns the URL of the first entry with this bank ID, or an empty string if none
             // matches.
-            foreach (SpecialBankInfoVO vo in specialbankInfoVoList)
+            foreach (SpecialBankInfoVO vo in specialbankInfoVoList ?? new List<SpecialBankInfoVO>())
             {
                 if (vo.BankID == bankID)
                 {
