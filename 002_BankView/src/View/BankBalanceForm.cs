@@ -204,8 +204,9 @@ namespace BankView.View
 			condition.FundPassword = this.txtFundPassword.Text;
 			condition.BankPassword = this.txtBankPassword.Text;
 			// The bank cannot be changed while a query is in flight, so the result always belongs
-			// to the bank shown. The button itself stays enabled.
+			// to the bank shown. The button is also disabled until the result arrives.
 			this.cmbBalanceBankSelect.Enabled = false;
+			this.btnBalanceOK.Enabled = false;
 			WaitCallback callback = new WaitCallback(BalanceQueryCallback);
 			balanceQueryService.QueryBalanceByAsync(condition, callback);
 		}
@@ -241,6 +242,7 @@ namespace BankView.View
                   MessageBoxButtons.OK, MessageBoxIcon.Error, MemoryDataHandle.AppIcon);
             }
 			this.cmbBalanceBankSelect.Enabled = true;
+			this.btnBalanceOK.Enabled = true;
 		}
 
 		#endregion
@@ -508,7 +510,7 @@ namespace BankView.View
 			this.txtBankPassword.Visible = true;
 			if (this.lblFundPassword.Visible)
 			{
-				this.lblBankPassword.Location = new Point(this.lblBankPassword.Location.X, this.lblBankPassword.Location.Y + this.moveDistance);
+				this.lblBankPassword.Location = new Point(this.lblBankPassword.Location.X, this.lblFundPassword.Location.Y + this.moveDistance);
 				int distance = ControlLayout.ResizeWidth(7);
 				Util.UILayout.CenterAlign(lblBankPassword, txtBankPassword, distance);
 				this.btnReset.Location = new Point(this.btnReset.Location.X, this.btnReset.Location.Y + this.moveDistance);
