@@ -383,7 +383,7 @@ namespace BankView.View
 			{
 				long pageIndex = dgvSubBankName.PageIndex;
 				dgvSubBankName.PageIndex = ConvertType.StrToLong(dgvSubBankName.SearchPage);
-				if (dgvSubBankName.PageIndex > dgvSubBankName.PageCount)
+				if (dgvSubBankName.PageIndex > dgvSubBankName.PageCount || dgvSubBankName.PageIndex < 1)
 				{
 					// An out-of-range page restores the page held before the Go click, so the grid
 					// and PageIndex stay in step.
