@@ -42,8 +42,8 @@ namespace BankView.View.SubForm
             LoadInoutFlowDelegate();
             SetStyle();
 
-            // FundflowQueryCallback marshals results through this context, so results can only be
-            // shown after Load has run.
+            // FundflowQueryCallback marshals results through this context. QueryFundFlow also
+            // captures it when a query is sent before Load has run.
             synchronizationContext = SynchronizationContext.Current;
         }
         public void SetStyle()
@@ -145,6 +145,10 @@ namespace BankView.View.SubForm
 
             // The service calls this back on another thread, not the UI thread.
             WaitCallback wcb = new WaitCallback(FundflowQueryCallback);
+            if (synchronizationContext == null)
+            {
+                synchronizationContext = SynchronizationContext.Current;
+            }
             queryService.QuoteFundsflowQueryAsync(queryCondition, wcb);
         }
         /// <summary>
