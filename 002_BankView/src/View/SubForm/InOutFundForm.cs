@@ -2148,8 +2148,7 @@ namespace BankView.View.SubForm
 
         private void cmbTransferType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Changing the type or either date restarts paging at page 1. Changing the bank or
-            // state combo keeps the current page index.
+            // Changing the type, bank or state or either date restarts paging at page 1.
             this.dgvFundQuery.PageIndex = 1;
         }
 
@@ -2830,6 +2829,7 @@ namespace BankView.View.SubForm
             this.cmbState.Style = OwnDrawControl.ControlStyleEnum.Blue;
             this.cmbState.TabIndex = 91;
             this.cmbState.TextPadValue = 3;
+            this.cmbState.SelectedIndexChanged += new System.EventHandler(this.cmbTransferType_SelectedIndexChanged);
             // 
             // lblTransferBank
             // 
@@ -2859,6 +2859,7 @@ namespace BankView.View.SubForm
             this.cmbTransferBank.Style = OwnDrawControl.ControlStyleEnum.Blue;
             this.cmbTransferBank.TabIndex = 89;
             this.cmbTransferBank.TextPadValue = 3;
+            this.cmbTransferBank.SelectedIndexChanged += new System.EventHandler(this.cmbTransferType_SelectedIndexChanged);
             // 
             // lblTransferType
             // 

@@ -109,6 +109,9 @@ namespace BankView.View.SubForm
             UILayout.CenterAlign(cmbState, btnInoutFundsFlowSearch, GroupSpace);
             #endregion
 
+            // A changed bank or state filter also starts again from page 1.
+            cmbTransferBank.SelectedIndexChanged += cmbTransferType_SelectedIndexChanged;
+            cmbState.SelectedIndexChanged += cmbTransferType_SelectedIndexChanged;
             //加载出入金数据
             delayTimer.Enabled = true;
         }
