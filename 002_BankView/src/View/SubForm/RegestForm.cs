@@ -476,7 +476,7 @@ namespace BankView.View.SubForm
                         MemoryDataHandle.ResourceContents["TIP"].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error, MemoryDataHandle.AppIcon);
                     return;
                 }
-                if (!Validator.IsIntegerLength(this.txtRegestEmail.Text, 0, 32))
+                if (!Validator.IsStringLength(this.txtRegestEmail.Text, 0, 32))
                 {
                     OwnDrawControl.Zenvovel.Control.MyMessageBox.MyMessageBox.Show("邮箱的长度不能超过32位"
                    , MemoryDataHandle.ResourceContents["TIP"].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error, MemoryDataHandle.AppIcon);
