@@ -80,6 +80,7 @@ namespace BillService.Service
             if (state == null)
                 throw new ArgumentException(
                    "异步设置默认提货地址出错，参数为空");
+            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO reqState = (WaitCallStateVO)state;
@@ -91,13 +92,17 @@ namespace BillService.Service
                 DeliveryAddressUpdateResponseVO resVO =
                     this.DeliveryAddressAdd(condition);
                 //调用回调函数
+                callbackInvoked = true;
                 reqState.CallBack(resVO);
             }
             catch (Exception ex)
             {
-                // If the request throws, this logs the error and never calls the callback, so the
-                // caller gets no reply.
+                // If the request throws, the error is logged and the callback receives null,
+                // which the caller reports as an empty reply.
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
+                WaitCallStateVO failedState = state as WaitCallStateVO;
+                if (!callbackInvoked && failedState != null && failedState.CallBack != null)
+                    failedState.CallBack(null);
             }
         }
         /// <summary>

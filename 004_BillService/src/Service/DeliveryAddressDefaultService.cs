@@ -77,6 +77,7 @@ namespace BillService.Service
             if (state == null)
                 throw new ArgumentException(
                    "异步设置默认提货地址出错，参数为空");
+            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO reqState = (WaitCallStateVO)state;
@@ -88,13 +89,17 @@ namespace BillService.Service
                 DeliveryAddressDefResponseVO resVO =
                     this.DeliveryAddressDefault(condition);
                 //调用回调函数
+                callbackInvoked = true;
                 reqState.CallBack(resVO);
             }
             catch (Exception ex)
             {
-                // If the request throws, the callback is never called. Only the log records the
-                // failure.
+                // If the request throws, the failure is logged and the callback receives null,
+                // which the callers report as an empty reply.
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
+                WaitCallStateVO failedState = state as WaitCallStateVO;
+                if (!callbackInvoked && failedState != null && failedState.CallBack != null)
+                    failedState.CallBack(null);
             }
         }
         /// <summary>

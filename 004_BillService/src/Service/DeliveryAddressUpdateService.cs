@@ -51,7 +51,8 @@ namespace BillService.Service
         }
 
         /// <summary>
-        /// Failures are logged only; the callback does not run when an exception occurs.
+        /// Failures are logged and the callback then receives null, so the caller still gets a
+        /// reply.
         /// </summary>
         private void DeliveryAddressUpdateCallback(object state)
         {
@@ -59,16 +60,23 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步更新提货地址出错，参数为空");
             }
+            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)state;
                 DeliveryAddressUpdateConditionVO condition = (DeliveryAddressUpdateConditionVO)waitCallStateVO.RequestCondition;
                 DeliveryAddressUpdateResponseVO responseVO = DeliveryAddressUpdate(condition);
+                callbackInvoked = true;
                 waitCallStateVO.CallBack(responseVO);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
+                WaitCallStateVO failedState = state as WaitCallStateVO;
+                if (!callbackInvoked && failedState != null && failedState.CallBack != null)
+                {
+                    failedState.CallBack(null);
+                }
             }
         }
 
