@@ -58,8 +58,8 @@ namespace BillService.Service
         }
 
         /// <summary>
-        /// Exceptions are logged and swallowed, so on failure the callback is never invoked and the
-        /// caller gets no signal.
+        /// Exceptions are logged and the callback is then invoked with null, which the caller
+        /// reports as an empty reply, so the caller still gets a signal.
         /// </summary>
         private void DeliveryAddressDeleteCallback(object state)
         {
@@ -67,16 +67,23 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步删除提货地址出错，参数为空");
             }
+            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)state;
                 DeliveryAddressDeleteConditionVO condition = (DeliveryAddressDeleteConditionVO)waitCallStateVO.RequestCondition;
                 DeliveryAddressDefResponseVO responseVO = DeliveryAddressDelete(condition);
+                callbackInvoked = true;
                 waitCallStateVO.CallBack(responseVO);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
+                WaitCallStateVO failedState = state as WaitCallStateVO;
+                if (!callbackInvoked && failedState != null && failedState.CallBack != null)
+                {
+                    failedState.CallBack(null);
+                }
             }
         }
 
