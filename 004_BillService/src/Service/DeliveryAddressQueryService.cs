@@ -53,7 +53,7 @@ namespace BillService.Service
         }
 
         /// <summary>
-        /// If the worker throws, the callback is skipped; only the log records the failure.
+        /// If the worker throws, the failure is logged and the callback receives an empty list.
         /// </summary>
         private void QueryDeliveryAddressInfoState(object state)
         {
@@ -61,16 +61,21 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步查询默认、全部提货地址出错，参数为空");
             }
+            WaitCallStateVO waitCallStateVO = (WaitCallStateVO)state;
+            List<DeliveryAddressQueryCollectionVO> responseVO = null;
             try
             {
-                WaitCallStateVO waitCallStateVO = (WaitCallStateVO)state;
                 DeliveryAddressQueryConditionVO condition = (DeliveryAddressQueryConditionVO)waitCallStateVO.RequestCondition;
-                List<DeliveryAddressQueryCollectionVO> responseVO = QueryDeliveryAddressInfo(condition);
+                responseVO = QueryDeliveryAddressInfo(condition);
                 waitCallStateVO.CallBack(responseVO);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
+                if (responseVO == null)
+                {
+                    waitCallStateVO.CallBack(new List<DeliveryAddressQueryCollectionVO>());
+                }
             }
         }
 
