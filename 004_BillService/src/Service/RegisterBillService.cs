@@ -86,19 +86,26 @@ namespace BillService.Service
                 throw new ArgumentException("异步仓单注册出错，参数为空");
             }
 
+            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 RegisterBillConditionVO registerBillConditionVO = (RegisterBillConditionVO)waitCallStateVO.RequestCondition;
 
                 RegisterBillResponseVO registerBillResponseVO = this.RegisterBill(registerBillConditionVO);
-                // The callback only runs on success; if RegisterBill throws, the error is logged
-                // and the callback is never invoked.
+                // If RegisterBill throws, the error is logged and the callback receives an
+                // empty response instead.
+                callbackInvoked = true;
                 waitCallStateVO.CallBack(registerBillResponseVO);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
+                WaitCallStateVO failedStateVO = o as WaitCallStateVO;
+                if (!callbackInvoked && failedStateVO != null && failedStateVO.CallBack != null)
+                {
+                    failedStateVO.CallBack(new RegisterBillResponseVO());
+                }
             }
         }
         #endregion
@@ -112,8 +119,8 @@ namespace BillService.Service
         private RegisterBillResponseVO RegisterBill(RegisterBillConditionVO registerBillConditionVO)
         {
             UserInfoVO userInfoVO = SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo();
-            // Sync callers see this as a logged error and an empty response; async callers get no
-            // callback.
+            // Sync callers see this as a logged error and an empty response; async callers get an
+            // empty response through the callback.
             if (userInfoVO == null)
             {
                 throw new Exception("仓单注册出错，用户信息为空");
