@@ -79,19 +79,31 @@ namespace BillService.Service
                 throw new ArgumentException("异步查询卖仓单出错，参数为空");
             }
 
+            WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
+            List<SellBillCollectionVO> listSellBillCollectionVO = null;
             try
             {
-                WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
+                waitCallStateVO = (WaitCallStateVO)o;
                 SellBillConditionVO sellBillConditionVO = (SellBillConditionVO)waitCallStateVO.RequestCondition;
 
-                List<SellBillCollectionVO> listSellBillCollectionVO = this.QuerySellBillInfo(sellBillConditionVO);
-                // Skipped entirely if the query throws, so the caller gets no callback on that
-                // path.
+                listSellBillCollectionVO = this.QuerySellBillInfo(sellBillConditionVO);
+                // If the query throws, the caller receives an empty list from the catch below.
                 waitCallStateVO.CallBack(listSellBillCollectionVO);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
+                if (listSellBillCollectionVO == null && waitCallStateVO != null && waitCallStateVO.CallBack != null)
+                {
+                    try
+                    {
+                        waitCallStateVO.CallBack(new List<SellBillCollectionVO>());
+                    }
+                    catch (Exception callbackEx)
+                    {
+                        BillMemoryData.GetInstance().BillLogger.Error(callbackEx.Message.ToString());
+                    }
+                }
             }
         }
         #endregion
