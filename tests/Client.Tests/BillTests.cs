@@ -226,6 +226,20 @@ namespace Client.Tests
             }
         }
 
+        /// <summary>Chooses the 选号 dialog's interval that holds the number, once the intervals have come.</summary>
+        private static bool PickInterval(BillView.DialogForm.SelectNumForm form, long number)
+        {
+            ComboBox intervals = Field<ComboBox>(form, "cbNoInterval");
+            int interval = intervals.Items.Cast<object>().Select(i => i.ToString().Split('~')).ToList()
+                .FindIndex(range => range.Length == 2 && long.Parse(range[0]) <= number && number <= long.Parse(range[1]));
+            if (interval < 0)
+            {
+                return false;
+            }
+            intervals.SelectedIndex = interval;
+            return true;
+        }
+
         private static IEnumerable<Control> Descendants(Control parent)
         {
             foreach (Control child in parent.Controls)
@@ -381,6 +395,76 @@ namespace Client.Tests
                 Assert.Equal(picked, splits[0].NewBill.Numbers);
                 Assert.Equal(quantity - 2, splits[1].NewBill.Numbers.Count);
                 Assert.Empty(splits[1].NewBill.Numbers.Intersect(picked));
+            });
+        }
+
+        [Fact]
+        public void Bill_NumbersTakenBackWhenAPickIsReopenedAreNotSentWithThePart()
+        {
+            WithForm(form =>
+            {
+                MyDataGridViewPage grid = Grid(form, "unRegisterBillQuery", "dgvUnRegisterBill");
+                WarehouseBill bill = Bills(WarehouseBill.Unregistered).First(b => b.Type == 0 && b.SelectNum == 0 && b.Quantity >= 3);
+                long highest = bill.Numbers.Max();
+                long quantity = (long)bill.Quantity;
+                int splitsBefore = Server.Splits.Count;
+
+                Script script = new Script()
+                    .On<BillView.DialogForm.SplitBillForm>(f =>
+                    {
+                        Field<TextBox>(f, "txtSplitBill1").Text = "2";
+                        Field<TextBox>(f, "txtSplitBill2").Text = (quantity - 2).ToString();
+                        Script.Click(Field<Control>(f, "btnBill1"));
+                    })
+                    .On<BillView.DialogForm.SelectNumForm>(f => PickInterval(f, highest))
+                    .On<BillView.DialogForm.SelectNumForm>(f =>
+                    {
+                        ListBox all = Field<ListBox>(f, "lstAllEableSelectNum");
+                        if (!all.Items.Contains(highest.ToString()))
+                        {
+                            return false;
+                        }
+                        all.SelectedIndex = all.Items.IndexOf(highest.ToString());
+                        Call(f, "btnAddOne_Click", null, EventArgs.Empty);
+                        Script.Click(Field<Control>(f, "btnSubmit"));
+                        return true;
+                    })
+                    .On<BillView.DialogForm.SplitBillForm>(f =>
+                    {
+                        if (Application.OpenForms.OfType<BillView.DialogForm.SelectNumForm>().Any(s => s.Visible))
+                        {
+                            return false;
+                        }
+                        Script.Click(Field<Control>(f, "btnBill1"));
+                        return true;
+                    })
+                    .On<BillView.DialogForm.SelectNumForm>(f =>
+                    {
+                        // the reopened pick shows the number again, with no interval chosen yet
+                        if (Field<ListBox>(f, "lstMySelectNum").Items.Count == 0)
+                        {
+                            return false;
+                        }
+                        Script.Click(Field<Control>(f, "btnDelete"));
+                        Script.Click(Field<Control>(f, "btnSubmit"));
+                        return true;
+                    })
+                    .On<BillView.DialogForm.SplitBillForm>(f =>
+                    {
+                        if (Application.OpenForms.OfType<BillView.DialogForm.SelectNumForm>().Any(s => s.Visible))
+                        {
+                            return false;
+                        }
+                        Script.Click(Field<Control>(f, "btnSubmit"));
+                        return true;
+                    })
+                    .Box().Box()
+                    .Run(() => ClickCell(grid, grid.dgvDefine.Columns.Count - 2, Row(grid, "BillID", bill.ID), 0.375));
+
+                Assert.EndsWith("拆单成功", script.Messages[1]);
+                List<BillSplit> splits = Server.Splits.Skip(splitsBefore).ToList();
+                Assert.DoesNotContain(highest, splits[0].NewBill.Numbers);
+                Assert.Contains(highest, splits[1].NewBill.Numbers);
             });
         }
 

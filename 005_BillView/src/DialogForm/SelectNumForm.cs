@@ -192,7 +192,7 @@ namespace BillView.DialogForm
                 int count = Convert.ToInt32(result.Count);
 
                 long i = 1L;
-                while (i < nowMaxID)
+                while (i <= nowMaxID)
                 {
                     string intervalNum = string.Format("{0}~{1}", i, i + count - 1 <= nowMaxID ? i + count - 1 : nowMaxID);
                     this.cbNoInterval.Items.Add(intervalNum);
@@ -385,9 +385,14 @@ namespace BillView.DialogForm
             {
                 int index = this.lstMySelectNum.SelectedIndex;
                 long selectNo = long.Parse(this.lstMySelectNum.Text);
-                string[] arr = this.cbNoInterval.Text.ToString().Split('~');
-                long startID = long.Parse(arr[0]);
-                long endID = long.Parse(arr[1]);
+                long startID = 1L;
+                long endID = 0L;
+                if (this.cbNoInterval.SelectedIndex > 0)
+                {
+                    string[] arr = this.cbNoInterval.Text.ToString().Split('~');
+                    startID = long.Parse(arr[0]);
+                    endID = long.Parse(arr[1]);
+                }
                 if (selectNo >= startID && selectNo <= endID)
                 {
                     this.lstAllEableSelectNum.Items.Add(this.lstMySelectNum.Text);
@@ -426,9 +431,14 @@ namespace BillView.DialogForm
         {
             if (this.lstMySelectNum.Items != null && this.lstMySelectNum.Items.Count > 0)
             {
-                string[] arr = this.cbNoInterval.Text.ToString().Split('~');
-                long startID = long.Parse(arr[0]);
-                long endID = long.Parse(arr[1]);
+                long startID = 1L;
+                long endID = 0L;
+                if (this.cbNoInterval.SelectedIndex > 0)
+                {
+                    string[] arr = this.cbNoInterval.Text.ToString().Split('~');
+                    startID = long.Parse(arr[0]);
+                    endID = long.Parse(arr[1]);
+                }
 
                 for (int i = 0; i < this.lstMySelectNum.Items.Count; i++)
                 {
@@ -470,6 +480,10 @@ namespace BillView.DialogForm
                     sb.Append(",");
                 }
                 this.selectNum = sb.ToString().Remove(sb.ToString().Length - 1);
+            }
+            else
+            {
+                this.selectNum = string.Empty;
             }
             this.Close();
         }
