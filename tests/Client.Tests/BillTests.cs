@@ -240,6 +240,20 @@ namespace Client.Tests
             return true;
         }
 
+        /// <summary>Adds the number to the 选号 dialog's picks and submits them, once the interval's numbers have come.</summary>
+        private static bool PickNumber(BillView.DialogForm.SelectNumForm form, string number)
+        {
+            ListBox all = Field<ListBox>(form, "lstAllEableSelectNum");
+            if (!all.Items.Contains(number))
+            {
+                return false;
+            }
+            all.SelectedIndex = all.Items.IndexOf(number);
+            Call(form, "btnAddOne_Click", null, EventArgs.Empty);
+            Script.Click(Field<Control>(form, "btnSubmit"));
+            return true;
+        }
+
         private static IEnumerable<Control> Descendants(Control parent)
         {
             foreach (Control child in parent.Controls)
@@ -464,6 +478,95 @@ namespace Client.Tests
                 Assert.EndsWith("拆单成功", script.Messages[1]);
                 List<BillSplit> splits = Server.Splits.Skip(splitsBefore).ToList();
                 Assert.DoesNotContain(highest, splits[0].NewBill.Numbers);
+                Assert.Contains(highest, splits[1].NewBill.Numbers);
+            });
+        }
+
+        [Fact]
+        public void Bill_ANumberAPartNoLongerPicksCanBePickedForAnotherPart()
+        {
+            WithForm(form =>
+            {
+                MyDataGridViewPage grid = Grid(form, "unRegisterBillQuery", "dgvUnRegisterBill");
+                WarehouseBill bill = Bills(WarehouseBill.Unregistered).First(b => b.Type == 0 && b.SelectNum == 0 && b.Quantity >= 3);
+                long highest = bill.Numbers.Max();
+                long quantity = (long)bill.Quantity;
+                int splitsBefore = Server.Splits.Count;
+                string other = null;
+                bool offered = false;
+
+                Script script = new Script()
+                    .On<BillView.DialogForm.SplitBillForm>(f =>
+                    {
+                        Field<TextBox>(f, "txtSplitBill1").Text = "2";
+                        Field<TextBox>(f, "txtSplitBill2").Text = (quantity - 2).ToString();
+                        Script.Click(Field<Control>(f, "btnBill1"));
+                    })
+                    .On<BillView.DialogForm.SelectNumForm>(f => PickInterval(f, highest))
+                    .On<BillView.DialogForm.SelectNumForm>(f => PickNumber(f, highest.ToString()))
+                    .On<BillView.DialogForm.SplitBillForm>(f =>
+                    {
+                        if (Application.OpenForms.OfType<BillView.DialogForm.SelectNumForm>().Any(s => s.Visible))
+                        {
+                            return false;
+                        }
+                        Script.Click(Field<Control>(f, "btnBill1"));
+                        return true;
+                    })
+                    .On<BillView.DialogForm.SelectNumForm>(f => Field<ListBox>(f, "lstMySelectNum").Items.Count > 0 && PickInterval(f, highest))
+                    .On<BillView.DialogForm.SelectNumForm>(f =>
+                    {
+                        // the first part gives the number back and takes another one of the interval instead
+                        ListBox all = Field<ListBox>(f, "lstAllEableSelectNum");
+                        if (all.Items.Count == 0)
+                        {
+                            return false;
+                        }
+                        Field<ListBox>(f, "lstMySelectNum").SelectedIndex = 0;
+                        Call(f, "btnDeleteOne_Click", null, EventArgs.Empty);
+                        other = all.Items.Cast<string>().First(n => n != highest.ToString());
+                        return PickNumber(f, other);
+                    })
+                    .On<BillView.DialogForm.SplitBillForm>(f =>
+                    {
+                        if (Application.OpenForms.OfType<BillView.DialogForm.SelectNumForm>().Any(s => s.Visible))
+                        {
+                            return false;
+                        }
+                        Script.Click(Field<Control>(f, "btnBill2"));
+                        return true;
+                    })
+                    .On<BillView.DialogForm.SelectNumForm>(f => PickInterval(f, highest))
+                    .On<BillView.DialogForm.SelectNumForm>(f =>
+                    {
+                        // the number the first part gave back is offered to the second part
+                        if (Field<ListBox>(f, "lstAllEableSelectNum").Items.Count == 0)
+                        {
+                            return false;
+                        }
+                        offered = PickNumber(f, highest.ToString());
+                        if (!offered)
+                        {
+                            Script.Click(Field<Control>(f, "btnCancel"));
+                        }
+                        return true;
+                    })
+                    .On<BillView.DialogForm.SplitBillForm>(f =>
+                    {
+                        if (Application.OpenForms.OfType<BillView.DialogForm.SelectNumForm>().Any(s => s.Visible))
+                        {
+                            return false;
+                        }
+                        Script.Click(Field<Control>(f, "btnSubmit"));
+                        return true;
+                    })
+                    .Box().Box()
+                    .Run(() => ClickCell(grid, grid.dgvDefine.Columns.Count - 2, Row(grid, "BillID", bill.ID), 0.375));
+
+                Assert.True(offered, highest + " is offered to the second part");
+                Assert.EndsWith("拆单成功", script.Messages[1]);
+                List<BillSplit> splits = Server.Splits.Skip(splitsBefore).ToList();
+                Assert.Contains(long.Parse(other), splits[0].NewBill.Numbers);
                 Assert.Contains(highest, splits[1].NewBill.Numbers);
             });
         }

@@ -205,8 +205,7 @@ namespace BillView.DialogForm
                 mbox.Location = new Point(txtSplitBill1.Location.X, (listBox.Count == 0 ? txtSplitBill2.Location.Y : listBox[listBox.Count - 1].Location.Y) + (txtSplitBill2.Location.Y - txtSplitBill1.Location.Y));
                 mbox.BorderStyle = BorderStyle.FixedSingle;
                 // Dynamic names start at txtSplitBill3 after the two fixed boxes. Names come from
-                // the current count, so after a Delete the next Add reuses the freed name and any
-                // dicNos entry still stored under it.
+                // the current count, so after a Delete the next Add reuses the freed name.
                 mbox.Name = "txtSplitBill" + (listBox.Count + 3).ToString();
                 mbox.TextChanged += new EventHandler(textBox_TextChanged);
                 // Dynamic boxes share the fixed boxes' Leave handler so the balance label covers
@@ -306,7 +305,15 @@ namespace BillView.DialogForm
 
             SelectNumForm selectNumForm = new SelectNumForm(billForm);
             selectNumForm.SplitQty = UtilCommon.ConvertType.StrToDouble(txtBox.Text, 0);
-            // Numbers picked for every part so far are passed in with each pick.
+            // Numbers picked for every other part are passed in with each pick.
+            alreadySelectNum = string.Empty;
+            foreach (KeyValuePair<string, string> pair in dicNos)
+            {
+                if (pair.Key != txtBox.Name)
+                {
+                    alreadySelectNum += pair.Value;
+                }
+            }
             selectNumForm.AlreadySelectNum = alreadySelectNum;
             if (dicNos.ContainsKey(txtBox.Name))
             {
@@ -316,16 +323,14 @@ namespace BillView.DialogForm
             selectNumForm.BillID = this.BillID;
             selectNumForm.StartPosition = FormStartPosition.CenterParent;
             selectNumForm.ShowDialog();
-            // This is appended on every pick and never trimmed, so numbers picked earlier for a
-            // part stay in alreadySelectNum when that part is picked again.
+            // This adds the latest pick; the list is rebuilt from dicNos before the next pick.
             alreadySelectNum += selectNumForm.SelectNum;
 
             //将选号结果保存至字典中，如果已有此文本框的名称，则修改为最近一次选号结果
             foreach (TextBox tbox in listBox)
             {
-                // The box is found by comparing the last character of its name with the last
-                // character of the clicked button's name.
-                if (tbox.Name.Substring(tbox.Name.Length - 1, 1) == clickBtnName.Substring(clickBtnName.Length - 1, 1))
+                // The box is found by comparing its name with the name of the clicked button's box.
+                if (tbox.Name == txtBox.Name)
                 {
                     if (dicNos.ContainsKey(tbox.Name))
                     {
@@ -337,7 +342,7 @@ namespace BillView.DialogForm
                     }
                 }
             }
-            if (this.txtSplitBill1.Name.Substring(this.txtSplitBill1.Name.Length - 1, 1) == clickBtnName.Substring(clickBtnName.Length - 1, 1))
+            if (this.txtSplitBill1.Name == txtBox.Name)
             {
                 if (dicNos.ContainsKey(this.txtSplitBill1.Name))
                 {
@@ -348,7 +353,7 @@ namespace BillView.DialogForm
                     dicNos.Add(this.txtSplitBill1.Name, selectNumForm.SelectNum);
                 }
             }
-            if (this.txtSplitBill2.Name.Substring(this.txtSplitBill2.Name.Length - 1, 1) == clickBtnName.Substring(clickBtnName.Length - 1, 1))
+            if (this.txtSplitBill2.Name == txtBox.Name)
             {
                 if (dicNos.ContainsKey(this.txtSplitBill2.Name))
                 {
@@ -372,6 +377,7 @@ namespace BillView.DialogForm
             // that the box and button lists stay index-aligned.
             if (listBox.Count > 0)
             {
+                dicNos.Remove(listBox[listBox.Count - 1].Name);
                 this.pnlSplit.Controls.Remove(listBox[listBox.Count - 1]);
                 listBox.RemoveAt(listBox.Count - 1);
                 if (IsEnableSelectID == 0)
@@ -415,8 +421,8 @@ namespace BillView.DialogForm
                 this.txtSplitBill1.Focus();
                 return flag;
             }
-            // Box 2 is required only for bill type 0, where it is always shown.
-            if (string.IsNullOrEmpty(this.txtSplitBill2.Text.Trim()) && billType == 0)
+            // Box 2 is required whenever it is shown, which is always for bill type 0.
+            if (string.IsNullOrEmpty(this.txtSplitBill2.Text.Trim()) && this.txtSplitBill2.Visible)
             {
                 MyMessageBox.Show(ReaderResourceObject.GetResourceString("SplitBillNumNotNull"),
                      ReaderResourceObject.GetResourceString("Reminder"), MessageBoxButtons.OK,
@@ -434,7 +440,7 @@ namespace BillView.DialogForm
                 this.txtSplitBill1.Focus();
                 return flag;
             }
-            if (UtilCommon.ConvertType.StrToDecimal(this.txtSplitBill2.Text.Trim()) == 0 && billType == 0)
+            if (UtilCommon.ConvertType.StrToDecimal(this.txtSplitBill2.Text.Trim()) == 0 && this.txtSplitBill2.Visible)
             {
                 MyMessageBox.Show("拆单数量不能为0",
                  ReaderResourceObject.GetResourceString("Reminder"), MessageBoxButtons.OK,
@@ -453,7 +459,7 @@ namespace BillView.DialogForm
                 this.txtSplitBill1.Focus();
                 return flag;
             }
-            if (this.IsEnableSelectID == 0 && this.txtSplitBill2.Text.Trim().Contains(".") && billType == 0)
+            if (this.IsEnableSelectID == 0 && this.txtSplitBill2.Text.Trim().Contains(".") && this.txtSplitBill2.Visible)
             {
                 MyMessageBox.Show("品种支持选号，拆单数量不能为小数",
                  ReaderResourceObject.GetResourceString("Reminder"), MessageBoxButtons.OK,
@@ -477,7 +483,7 @@ namespace BillView.DialogForm
                     return flag;
                 }
             }
-            if (this.IsEnableSelectID == 1 && this.txtSplitBill2.Text.Trim().Contains(".") && billType == 0)
+            if (this.IsEnableSelectID == 1 && this.txtSplitBill2.Text.Trim().Contains(".") && this.txtSplitBill2.Visible)
             {
                 string[] ttem = this.txtSplitBill2.Text.Trim().Split('.');
                 if (ttem != null && ttem[1].Length > 2)
