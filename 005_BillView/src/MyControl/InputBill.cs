@@ -1283,7 +1283,8 @@ namespace BillView.MyControl
                 }
 
                 // When no second-level name remains, the second list stays hidden. Breeds from
-                // every second-level entry are listed directly in the breed combo.
+                // the first second-level entry are listed directly in the breed combo, one item
+                // per breed, so the combo index matches the entry that later lookups read.
                 if (lboxCmdSecond.Items.Count  > 0)
                 {
                     lboxCmdSecond.SelectedIndex = 0;
@@ -1294,13 +1295,17 @@ namespace BillView.MyControl
                 else
                 {
                     initControl();
-                    foreach (CommodityTypeTwoJsonVO vo in voList[firstItemIndex].CTT)
+                    CommodityTypeTwoJsonVO vo = voList[firstItemIndex].CTT[0];
                     {
                         foreach(BreedJsonVO v in vo.BRE )
                         {
                             if(v.BRN!=null&&v.BRN!="null")
                             {
                                 this.cmbBreedName.Items.Add(v.BRN);
+                            }
+                            else
+                            {
+                                this.cmbBreedName.Items.Add("");
                             }
                         }
                     }
@@ -1311,6 +1316,7 @@ namespace BillView.MyControl
             }
             else
             {
+                initControl();
                 lbsecondFL.Visible = false;
                 lboxCmdSecond.Visible = false;
             }
@@ -1342,8 +1348,15 @@ namespace BillView.MyControl
 
         private void pnlTop_Scroll(object sender, ScrollEventArgs e)
         {
-            // Keeps the panel's vertical scroll position in step with the scroll event.
-            this.pnlTop.VerticalScroll.Value = e.NewValue;
+            // Keeps the panel's scroll position in step with the scroll event.
+            if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll)
+            {
+                this.pnlTop.HorizontalScroll.Value = e.NewValue;
+            }
+            else
+            {
+                this.pnlTop.VerticalScroll.Value = e.NewValue;
+            }
         }
 
         private void pnlTop_Click(object sender, EventArgs e)
@@ -1413,10 +1426,10 @@ namespace BillView.MyControl
                     {
                         lblBMQJTip.Visible = true;
                     }
-                    // curPosition is 1 only after the placeholder was chosen, which already moved
-                    // the block back and removed the rows. Without that, the old rows are removed
-                    // and the old shift is undone here before new rows are built, so the shifts
-                    // never add up.
+                    // curPosition is 1 only after the placeholder or a breed without properties
+                    // was chosen, which already moved the block back and removed the rows.
+                    // Without that, the old rows are removed and the old shift is undone here
+                    // before new rows are built, so the shifts never add up.
                     if (this.curPosition != 1)
                     {
                         HiddenJBSX();
@@ -1439,6 +1452,16 @@ namespace BillView.MyControl
                     // again wherever the block is moved back, so the three offsets must stay
                     // identical.
                     MoveControlPositionCK(this.initPosition + 40 + 67);
+                }
+                else
+                {
+                    this.curPosition = 1;
+                    HiddenJBSX();
+                    if (this.firstShow != 0)
+                    {
+                        this.firstShow = 0;
+                        MoveControlPositionCK(this.initPosition * -1 - 40 - 67);
+                    }
                 }
             }
             else
