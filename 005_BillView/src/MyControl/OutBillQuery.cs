@@ -406,6 +406,7 @@ namespace BillView.MyControl
             }
             catch (Exception ex)
             {
+                this.dgvOutBillApply.EnableBtn();
                 BillMemoryData.GetInstance().BillLogger.Error("查询出库申请仓单出错，错误原因为：" + ex.Message);
             }
         }
@@ -427,6 +428,8 @@ namespace BillView.MyControl
         /// </summary>
         private void FillOutBillApply(object o)
         {
+            // The request has finished, so the paging buttons are enabled again whatever the result.
+            dgvOutBillApply.EnableBtn();
             // A null result means nothing arrived, and the grid keeps its previous page.
             if (o == null)
             {
@@ -440,10 +443,6 @@ namespace BillView.MyControl
 
                 if (applyOutBillDataSet != null)
                 {
-                    // The buttons are enabled again only once a non-null list converts into a
-                    // DataSet. A null callback result or a conversion failure leaves them
-                    // disabled.
-                    dgvOutBillApply.EnableBtn();
                     string sqlCondition = GetOutBillApplySql();
                     // The receipt-number filter is applied here to the rows already fetched. It is
                     // not part of the request, so it only narrows the current page.
