@@ -262,7 +262,7 @@ namespace BillView.MyControl
         /// </summary>
         private void SaveAlreadOutBillPlot_Click(object sender, EventArgs e)
         {
-            DataGridViewHandle.SaveDataGridViewPlot(this.alreadOutBillQueryIniFile, "AlreadOutBill", this.dictAlreadOutBillQueryColumnInfo, this.dgvAlreadOutBill.dgvDefine);
+            DataGridViewHandle.SaveDataGridViewPlot(this.alreadOutBillQueryIniFile, "OutbillQueryAll", this.dictAlreadOutBillQueryColumnInfo, this.dgvAlreadOutBill.dgvDefine);
         }
 
         /// <summary>
