@@ -199,11 +199,11 @@ namespace BillView.MyControl
             // deployed under BillModule/Config/BillItems.
             this.efrozenBillQueryIniFile = new IniFile(string.Format("{0}{1}{2}", AppDomain.CurrentDomain.BaseDirectory,
                                                                     "BillModule/Config/BillItems/", "FrozenBill.ini"));
-            Dictionary<string, string> columnData = frozenBillQueryIniFile.GetAllKeyValue("FrozenBill");
+            Dictionary<string, string> columnData = efrozenBillQueryIniFile.GetAllKeyValue("FrozenBill");
 
-            this.dictFrozenBillColumnInfo = DataGridViewHandle.GetDataGridViewColumnInfo(columnData);
+            this.dicteFrozenBillColumnInfo = DataGridViewHandle.GetDataGridViewColumnInfo(columnData);
 
-            DataGridViewHandle.InitDataGridViewColumn(dgvEFrozenBill.dgvDefine, dictFrozenBillColumnInfo);
+            DataGridViewHandle.InitDataGridViewColumn(dgvEFrozenBill.dgvDefine, dicteFrozenBillColumnInfo);
         }
 
         /// <summary>
