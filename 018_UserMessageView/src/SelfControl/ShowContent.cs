@@ -96,7 +96,13 @@ namespace UserMessageView.SelfControl
             // The text sits at (3,5) and wraps at width - 10. Example: a measured height of 46
             // gives Height 66, with 5 px above and 15 below.
             Height = _RectContext.Height + 20;
-            CustomPaint(pe.Graphics);
+            try
+            {
+                this.OnPaintBody(pe.Graphics);
+            }
+            catch
+            {
+            }
         }
 
         /// <summary>

@@ -84,7 +84,13 @@ namespace UserMessageView.SelfControl
             // Example: text measuring 40 px high makes Height 60. Changing Height here raises
             // OnResize, which paints again.
             base.Height = this._RectContext.Height + 20;
-            this.CustomPaint(pe.Graphics);
+            try
+            {
+                this.OnPaintBody(pe.Graphics);
+            }
+            catch
+            {
+            }
         }
 
         protected override void OnResize(System.EventArgs e)
