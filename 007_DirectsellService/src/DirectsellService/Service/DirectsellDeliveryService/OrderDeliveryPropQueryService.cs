@@ -89,18 +89,31 @@ namespace DirectsellService.Service.DirectsellDeliveryService
             }
             #endregion
 
+            WaitCallStateVO waitCallState = o as WaitCallStateVO;
+            bool callbackStarted = false;
             try
             {
-                WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 OrderDeliveryPropQueryConditionVO OrderDeliveryPropReqVO = (OrderDeliveryPropQueryConditionVO)waitCallState.RequestCondition;
                 List<OrderDeliveryPropResultCollectionVO> result = QueryOrderDeliveryPropInfo(OrderDeliveryPropReqVO);
                 // Called on a thread-pool thread with the resulting list, which is empty on a
                 // missing reply or a negative RetCode.
+                callbackStarted = true;
                 waitCallState.CallBack(result);
             }
             catch (Exception ex)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(ex.Message.ToString());
+                if (!callbackStarted && waitCallState != null && waitCallState.CallBack != null)
+                {
+                    try
+                    {
+                        waitCallState.CallBack(new List<OrderDeliveryPropResultCollectionVO>());
+                    }
+                    catch (Exception callBackEx)
+                    {
+                        DirectsellMemoryData.GetInstance().DirectsellLogger.Error(callBackEx.Message.ToString());
+                    }
+                }
             }
         }
 
