@@ -75,20 +75,34 @@ namespace DirectsellService.Service.DirectsellDeliveryService
         /// <param name="o"></param>
         private void OrderDeliveryState(object o)
         {
+            WaitCallStateVO waitCallState = o as WaitCallStateVO;
+            bool callBackInvoked = false;
             try
             {
-                // An exception in the cast or the request is logged and swallowed, and the
-                // callback is not invoked.
-                WaitCallStateVO waitCallState = (WaitCallStateVO)o;
+                // An exception in the request is logged, and the callback is invoked with null; a
+                // state of the wrong type fails the cast and is only logged.
+                waitCallState = (WaitCallStateVO)o;
                 OrderDeliveryConditionVO orderConditionVO = (OrderDeliveryConditionVO)waitCallState.RequestCondition;
 
                 DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellDeliveryResponseVO.OrderDeliveryResponseVO OrderDeliveryResponseVO = OrderDelivery(orderConditionVO);
 
+                callBackInvoked = true;
                 waitCallState.CallBack(OrderDeliveryResponseVO);
             }
             catch (Exception ex)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(ex.Message.ToString());
+                if (!callBackInvoked && waitCallState != null && waitCallState.CallBack != null)
+                {
+                    try
+                    {
+                        waitCallState.CallBack(null);
+                    }
+                    catch (Exception callBackEx)
+                    {
+                        DirectsellMemoryData.GetInstance().DirectsellLogger.Error(callBackEx.Message.ToString());
+                    }
+                }
             }
         }
 
