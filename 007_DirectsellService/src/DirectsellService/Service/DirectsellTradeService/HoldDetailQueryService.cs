@@ -21,6 +21,7 @@ namespace DirectsellService.Service.DirectsellTradeService
     /// </summary>
     public class HoldDetailQueryService
     {
+        private static readonly object holdDetailCacheLock = new object();
 
         /// <summary>
         /// 同步方式查询存货明细
@@ -99,7 +100,8 @@ namespace DirectsellService.Service.DirectsellTradeService
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 HoldDetailQueryConditionVO holdDetailQueryConditionVO = (HoldDetailQueryConditionVO)waitCallStateVO.RequestCondition;
                 List<HoldDetailResultCollectionVO> list = QueryHoldDetailInfo(holdDetailQueryConditionVO);
-                // The callback receives null on any failure, or the merged cached list on success.
+                // The callback receives null on any failure, or a copy of the merged cached list on
+                // success.
                 waitCallStateVO.CallBack(list);
             }
             catch (Exception ex)
@@ -163,8 +165,11 @@ namespace DirectsellService.Service.DirectsellTradeService
                 // The update time is stored before the merge, so the next request sends the newer
                 // time even if the merge throws.
                 userData.HoldDetailUpdateTime = holdDetailResponseVO.Result.UpdateTime;
-                holdDetailInfoList = HandleHoldDetailInfo(userData,holdDetailResponseVO.ResultList.ResultCollection);
-                return holdDetailInfoList;
+                lock (holdDetailCacheLock)
+                {
+                    holdDetailInfoList = HandleHoldDetailInfo(userData,holdDetailResponseVO.ResultList.ResultCollection);
+                    return holdDetailInfoList == null ? null : new List<HoldDetailResultCollectionVO>(holdDetailInfoList);
+                }
             }
 
             return holdDetailInfoList;
@@ -244,8 +249,8 @@ namespace DirectsellService.Service.DirectsellTradeService
                     return null;
                 }
             }
-            // The cache list is returned by reference and shared with callers, and it may be
-            // changed later by another query on a pool thread.
+            // The cache list is returned by reference; the queries merge under a lock and hand
+            // callers a copy of it.
             userData.HtDataInfo[EUserDataName.HoldDetailData.ToString()] = retList;
 
             return retList;
@@ -373,7 +378,14 @@ namespace DirectsellService.Service.DirectsellTradeService
             }
             // The merge runs even when every attempt failed; a null list then returns the current
             // cache, not null.
-            holdDetailInfoList = HandleHoldDetailInfo(userData, holdDetailInfoList);
+            lock (holdDetailCacheLock)
+            {
+                holdDetailInfoList = HandleHoldDetailInfo(userData, holdDetailInfoList);
+                if (holdDetailInfoList != null)
+                {
+                    holdDetailInfoList = new List<HoldDetailResultCollectionVO>(holdDetailInfoList);
+                }
+            }
             return holdDetailInfoList;
         }
 

@@ -22,6 +22,8 @@ namespace DirectsellService.Service.DirectsellTradeService
     /// </summary>
     public class HoldSumQueryService
     {
+        private static readonly object holdSumCacheLock = new object();
+
         /// <summary>
         /// 同步方式查询存货汇总
         /// </summary>
@@ -144,7 +146,11 @@ namespace DirectsellService.Service.DirectsellTradeService
             {
                 // The update time is stored but never sent, since requests always send "0".
                 userData.HoldSumUpdateTime = holdSumQueryResponseVO.Result.UpdateTime;
-                return HandleHoldSumInfo(userData,holdSumQueryResponseVO.ResultList.ResultCollection);
+                lock (holdSumCacheLock)
+                {
+                    List<HoldSumResultCollectionVO> holdSumList = HandleHoldSumInfo(userData, holdSumQueryResponseVO.ResultList.ResultCollection);
+                    return holdSumList == null ? null : new List<HoldSumResultCollectionVO>(holdSumList);
+                }
             }
 
             return null;
@@ -337,7 +343,14 @@ namespace DirectsellService.Service.DirectsellTradeService
             }
 
             // After total failure, the merge returns the existing cache rather than null.
-            holdSumInfoList = HandleHoldSumInfo(userData, holdSumInfoList);
+            lock (holdSumCacheLock)
+            {
+                holdSumInfoList = HandleHoldSumInfo(userData, holdSumInfoList);
+                if (holdSumInfoList != null)
+                {
+                    holdSumInfoList = new List<HoldSumResultCollectionVO>(holdSumInfoList);
+                }
+            }
             return holdSumInfoList;
         }
     }
