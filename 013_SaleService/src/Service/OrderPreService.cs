@@ -153,12 +153,12 @@ namespace SaleService.Service
 
             //获取委托查询数据集列表
             UserDataVO userDataVO = SaleMemoryData.GetInstance().GetUserDataInfo();
-            // Returning null here discards the responses already collected, even though the orders
-            // were sent.
+            // Without user data the local order list is not updated, but the responses of the
+            // orders already sent are still returned.
             if (userDataVO == null)
             {
                 SaleMemoryData.GetInstance().SaleLogger.Error("委托查询出错，内存中没有用户数据");
-                return null;
+                return lstRep;
             }
             HandleOrderInfo(userDataVO, lstOrder);
 

@@ -198,9 +198,9 @@ namespace DirectsellService.Service.DirectsellTradeService
             if (userDataVO == null)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error("挂单查询出错，内存中没有用户数据");
-                // If user data is missing the responses are discarded and null returned, even
-                // though the orders were already sent.
-                return null;
+                // If user data is missing the local order list is not updated, but the responses
+                // of the orders already sent are still returned.
+                return orderResponseVO;
             }
 
             this.HandleOrderInfo(userDataVO, rlts);
