@@ -229,6 +229,8 @@ namespace DirectsellService.Service.DirectsellTradeService
             if (orderInfoList.Count > 0)
             {
                 //回来的数据不为零，更新数组
+                lock (orderInfoList)
+                {
                 while (repOrderInfoList.Count > 0)
                 {
                     OrderResultCollectionVO repOrder = repOrderInfoList[0];
@@ -250,6 +252,7 @@ namespace DirectsellService.Service.DirectsellTradeService
                     }
 
                     repOrderInfoList.RemoveAt(0);
+                }
                 }
             }
             else

@@ -213,6 +213,8 @@ namespace DirectsellService.Service.DirectsellTradeService
             if (orderInfoList.Count > 0)
             {
                 //回来的数据不为零，更新数组
+                lock (orderInfoList)
+                {
                 while (repOrderInfoList.Count > 0)
                 {
                     OrderResultCollectionVO repOrder = repOrderInfoList[0];
@@ -234,6 +236,7 @@ namespace DirectsellService.Service.DirectsellTradeService
                     }
 
                     repOrderInfoList.RemoveAt(0);
+                }
                 }
             }
             else
@@ -295,12 +298,12 @@ namespace DirectsellService.Service.DirectsellTradeService
                 string[] vals =
                     new string[]
                         {
-                            rlt.OrderNo.ToString(), rlt.OrderTime.ToString(), rlt.Status.ToString(),
-                            rlt.BuySell.ToString(), rlt.OrderTransfer.ToString(), rlt.TransferMode.ToString(),
-                            rlt.TimeTransferFlag.ToString(), rlt.TransferPrice.ToString(), rlt.TransferHoldID,
-                            rlt.CommodityID.ToString(), rlt.OrderPrice.ToString(), rlt.OrderQuantity.ToString(),
-                            rlt.FrozenFund.ToString(), rlt.BalanceQty.ToString(), rlt.TransferFlag.ToString(),
-                            rlt.BillOrderType.ToString(), rlt.WithdrawTime.ToString()
+                            Convert.ToString(rlt.OrderNo), Convert.ToString(rlt.OrderTime), Convert.ToString(rlt.Status),
+                            Convert.ToString(rlt.BuySell), Convert.ToString(rlt.OrderTransfer), Convert.ToString(rlt.TransferMode),
+                            Convert.ToString(rlt.TimeTransferFlag), Convert.ToString(rlt.TransferPrice), rlt.TransferHoldID,
+                            Convert.ToString(rlt.CommodityID), Convert.ToString(rlt.OrderPrice), Convert.ToString(rlt.OrderQuantity),
+                            Convert.ToString(rlt.FrozenFund), Convert.ToString(rlt.BalanceQty), Convert.ToString(rlt.TransferFlag),
+                            Convert.ToString(rlt.BillOrderType), Convert.ToString(rlt.WithdrawTime)
                         };
                 for (int i = 0; i < vals.Length; i++)
                 {
@@ -326,6 +329,7 @@ namespace DirectsellService.Service.DirectsellTradeService
         public void ListenStart()
         {
             Thread thread = new Thread(this.Listen);
+            thread.IsBackground = true;
             thread.Start();
         }
 
@@ -416,6 +420,7 @@ namespace DirectsellService.Service.DirectsellTradeService
                         // The first entry is the encrypted update time, restored so the next
                         // server query fetches only newer changes.
                         userData.OrderUpdateTime = SimpleCrypt.DecryptionStr(binaryReader.ReadString());
+                        userData.HtDataInfo[EUserDataName.OrderData.ToString()] = orderInfoList;
 
                         // Reading continues until ReadString throws at end of file; that exception
                         // goes to the catch below.

@@ -222,6 +222,8 @@ namespace DirectsellService.Service.DirectsellTradeService
             if (InfoList.Count > 0)
             {
                 //6. 当内存数据不为空时候
+                lock (InfoList)
+                {
                 while (repOrderInfoList.Count > 0)
                 {
                     OrderResultCollectionVO ResultInfo = (OrderResultCollectionVO)repOrderInfoList[0];
@@ -243,6 +245,7 @@ namespace DirectsellService.Service.DirectsellTradeService
                         InfoList.Add(ResultInfo);
                     }
                     repOrderInfoList.RemoveAt(0);
+                }
                 }
             }
             else if (repOrderInfoList.Count > 0)
