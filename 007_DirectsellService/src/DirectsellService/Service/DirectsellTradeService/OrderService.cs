@@ -80,18 +80,31 @@ namespace DirectsellService.Service.DirectsellTradeService
         {
             // Runs on a thread-pool thread, where an exception escaping would end the process, so
             // everything is caught and logged.
+            WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
+            bool callBackReached = false;
             try
             {
-                WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
                 OrderConditionVO orderConditionVO = waitCallStateVO.RequestCondition as OrderConditionVO;
                 OrderResponseVO orderResponseVO = Order(orderConditionVO);
-                // The callback receives null when no user is logged in, the response is missing or
-                // user data is absent; if Order throws, the callback is not called at all.
+                // The callback receives null when no user is logged in or the response is missing;
+                // if Order throws, the callback also receives null.
+                callBackReached = true;
                 waitCallStateVO.CallBack(orderResponseVO);
             }
             catch (Exception ex)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(ex.Message.ToString());
+                if (!callBackReached && waitCallStateVO != null && waitCallStateVO.CallBack != null)
+                {
+                    try
+                    {
+                        waitCallStateVO.CallBack(null);
+                    }
+                    catch (Exception cbEx)
+                    {
+                        DirectsellMemoryData.GetInstance().DirectsellLogger.Error(cbEx.Message.ToString());
+                    }
+                }
             }
         }
 
@@ -186,12 +199,12 @@ namespace DirectsellService.Service.DirectsellTradeService
                 order.WithdrawTime = string.Empty;
                 OrderList.Add(order);
                 UserDataVO userData = DirectsellMemoryData.GetInstance().GetUserDataInfo();
-                // When the session has no user data, null is returned even though the server has
-                // already accepted the order.
+                // When the session has no user data, the order is not added to the local list, but
+                // the response of the accepted order is still returned.
                 if (userData == null)
                 {
                     DirectsellMemoryData.GetInstance().DirectsellLogger.Error("挂单查询出错，内存中没有用户数据");
-                    return null;
+                    return re;
                 }
                 // Merges the new order into the in-memory list by order number; the returned list
                 // is not used here.
