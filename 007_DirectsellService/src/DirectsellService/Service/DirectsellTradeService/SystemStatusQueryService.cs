@@ -2,6 +2,7 @@ using CommunicateInterface.Zenvovel.VO.XmlVO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellRequestVO.DirectsellTradeRequestVO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellTradeResponseVO;
 using SYSCommon.VO.CommonVO;
+using System;
 using System.Threading;
 
 namespace DirectsellService.Service.DirectsellTradeService
@@ -35,11 +36,18 @@ namespace DirectsellService.Service.DirectsellTradeService
         }
 
         /// <summary>
-        /// No try/catch here, so an exception on this pool thread is not caught in this method.
+        /// Exceptions on this pool thread are caught and logged in this method.
         /// </summary>
         private void SystemStatusQueryCallback(object o)
         {
-            (o as WaitCallback).Invoke(SystemStatusQuery());
+            try
+            {
+                (o as WaitCallback).Invoke(SystemStatusQuery());
+            }
+            catch (Exception ex)
+            {
+                DirectsellMemoryData.GetInstance().DirectsellLogger.Error(string.Format("异步查询系统状态失败：{0}", ex.Message));
+            }
         }
 
         /// <summary>
@@ -61,11 +69,16 @@ namespace DirectsellService.Service.DirectsellTradeService
             systemStatusQuery.SessionID = userinfo.UserLogoedInfo.SessionID;
             //发包收包
             SystemStatusQueryResponseVO re = (SystemStatusQueryResponseVO)DirectsellMemoryData.GetInstance().DirectsellCommunicates["DirectsellTrader"].GetRepsonseVOByRequestVO(systemStatusQuery);
-            // Only a null packet returns null; a rejected status still returns the response so the
-            // caller can read RetCode.
+            // A null packet or a packet without a result returns null; a rejected status still
+            // returns the response so the caller can read RetCode.
             if (re == null)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error("查询系统状态失败,返回包为空");
+                return null;
+            }
+            else if (re.Result == null)
+            {
+                DirectsellMemoryData.GetInstance().DirectsellLogger.Error("查询系统状态失败,返回结果为空");
                 return null;
             }
             else if (re.Result.RetCode < 0)
