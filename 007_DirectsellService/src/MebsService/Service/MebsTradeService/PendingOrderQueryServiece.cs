@@ -64,6 +64,7 @@ namespace MebsService.Service.MebsTradeService
 
         private void PendingOrderCallback(object o)
         {
+            bool callbackInvoked = false;
             try
             {
                 // A state object of the wrong type gives null here, and the next line throws; that
@@ -72,11 +73,25 @@ namespace MebsService.Service.MebsTradeService
                 PendingOrderQueryConditionVO orderBuySellQtyQueryConditionVO = (PendingOrderQueryConditionVO)waitCallState.RequestCondition;
 
                 // The callback gets null both for an empty reply and for a server error code.
-                waitCallState.CallBack.Invoke(PendingOrderQuery(orderBuySellQtyQueryConditionVO));
+                PendingOrderQueryResponseVO response = PendingOrderQuery(orderBuySellQtyQueryConditionVO);
+                callbackInvoked = true;
+                waitCallState.CallBack.Invoke(response);
             }
             catch (Exception e)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(e.Message);
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (!callbackInvoked && failedState != null && failedState.CallBack != null)
+                {
+                    try
+                    {
+                        failedState.CallBack.Invoke(null);
+                    }
+                    catch (Exception ex)
+                    {
+                        DirectsellMemoryData.GetInstance().DirectsellLogger.Error(ex.Message);
+                    }
+                }
             }
         }
 
