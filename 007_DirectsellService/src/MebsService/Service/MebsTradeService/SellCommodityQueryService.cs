@@ -63,13 +63,21 @@ namespace MebsService.Service.MebsTradeService
                 return;
             }
 
+            WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
+            SellCommodityQueryResponseVO responseVO = null;
+            try
+            {
+                responseVO = QuerySellCommodity();
+            }
+            catch (Exception e)
+            {
+               DirectsellMemoryData.GetInstance().DirectsellLogger.Error(e.Message.ToString());
+            }
+
             try
             {
                 // The callback runs on the pool thread, and any exception it raises is only
                 // logged.
-                WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
-                SellCommodityQueryResponseVO responseVO = QuerySellCommodity();
-
                 waitCallStateVO.CallBack.Invoke(responseVO);
             }
             catch (Exception e)
