@@ -25,6 +25,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
         /// button changes the colour used by all of them.
         /// </summary>
         private static Color filletBackColor = Color.Transparent;
+        private Color paintFilletColor = Color.Transparent;
         [Browsable(true)]
         [Description("圆角的背景颜色")]
         public Color FilletBackColor { get { return filletBackColor; } set { filletBackColor = value; OnPaint(null); } }
@@ -123,9 +124,10 @@ ControlStyles.OptimizedDoubleBuffer,
             // Unless a special colour is chosen, the corners outside the rounded shape take the
             // parent's colour so they blend in. This reads Parent, so the button needs a parent
             // before it is painted.
+            paintFilletColor = filletBackColor;
             if (isSpecialBackColor == false)
             {
-                filletBackColor = Parent.BackColor;
+                paintFilletColor = Parent.BackColor;
             }
 
             var g = e.Graphics;
@@ -149,7 +151,7 @@ ControlStyles.OptimizedDoubleBuffer,
         /// </summary>
         private void Win8Paint(Graphics graphics)
         {
-            graphics.Clear(filletBackColor);
+            graphics.Clear(paintFilletColor);
 
             var backBrush = new SolidBrush(backColorTemp);
 
