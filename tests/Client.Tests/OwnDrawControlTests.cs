@@ -183,6 +183,30 @@ namespace Client.Tests
             });
         }
 
+        [Fact]
+        public void OwnDrawControl_ButtonColumnPaintsWhenTheGridHasNoCurrentRow()
+        {
+            UiThread.Run(() =>
+            {
+                using (Form form = new Form { ClientSize = new Size(400, 200) })
+                {
+                    MyDataGridView grid = new MyDataGridView { Location = new Point(10, 10), Size = new Size(300, 160) };
+                    form.Controls.Add(grid);
+                    form.Show();
+                    grid.Columns.Add("c0", "column 0");
+                    grid.Columns.Add(new MyDataGridViewColumn(new MyDataGridViewButtonCell { BtnColorList = { Color.Red }, BtnTextList = { "撤销" } }) { Name = "op", HeaderText = "操作" });
+                    grid.Rows.Add(3);
+                    Application.DoEvents();
+                    grid.CurrentCell = null;
+                    using (Bitmap bitmap = new Bitmap(grid.Width, grid.Height))
+                    {
+                        grid.DrawToBitmap(bitmap, new Rectangle(0, 0, grid.Width, grid.Height));
+                    }
+                    Assert.Null(grid.CurrentRow);
+                }
+            });
+        }
+
         /// <summary>
         /// A shown grid of eight 100-pixel columns and five rows, wider than its 300 pixels, as the windows fill theirs.
         /// </summary>

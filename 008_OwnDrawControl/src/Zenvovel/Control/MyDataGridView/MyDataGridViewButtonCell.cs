@@ -114,8 +114,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
         private Rectangle PaintFirstBtn(Graphics graphics, Rectangle cellBounds, int rowIndex, DataGridViewCellStyle cellStyle, bool clearBackground) {
             if (clearBackground)
             {
-                // Uses CurrentRow, so the grid must have a current row whenever a cell is painted.
-                Brush brush = (rowIndex == base.DataGridView.CurrentRow.Index) ? new SolidBrush(cellStyle.SelectionBackColor) : new SolidBrush(cellStyle.BackColor);
+                // Uses CurrentRow to highlight the current row, when the grid has one.
+                Brush brush = (base.DataGridView.CurrentRow != null && rowIndex == base.DataGridView.CurrentRow.Index) ? new SolidBrush(cellStyle.SelectionBackColor) : new SolidBrush(cellStyle.BackColor);
                 graphics.FillRectangle(brush, (float)(cellBounds.X + 1), (float)(cellBounds.Y + 1), (float)(cellBounds.Width - 2), (float)(cellBounds.Height - 2));
             }
             // With no text or color set, only the background is drawn. The hover color list is not
@@ -126,7 +126,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
                 return cellBounds;
             }
             // The button width is the text width plus two extra characters, which gives the button
-            // padding. The label itself is never drawn, only measured.
+            // padding. The label is drawn centered on the button.
             SizeF ef = graphics.MeasureString(this.btnTextList[0] + "前后", cellStyle.Font);
             // Centers the button horizontally. Example: a cell at X=100 that is 120 wide, with
             // text 40 wide, gives a button starting at 100+60-20=140.
@@ -136,9 +136,11 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
             if (this.mouseOnFirstButton)
             {
                 graphics.FillPath(new SolidBrush(this.btnMouseOverColorList[0]), rRectangle);
+                this.DrawBtnText(graphics, this.btnTextList[0], this.recFirst, cellStyle);
                 return cellBounds;
             }
             graphics.FillPath(new SolidBrush(this.btnColorList[0]), rRectangle);
+            this.DrawBtnText(graphics, this.btnTextList[0], this.recFirst, cellStyle);
             return cellBounds;
         }
 
@@ -146,7 +148,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
         {
             if (clearBackground)
             {
-                Brush brush = (rowIndex == base.DataGridView.CurrentRow.Index) ? new SolidBrush(cellStyle.SelectionBackColor) : new SolidBrush(cellStyle.BackColor);
+                Brush brush = (base.DataGridView.CurrentRow != null && rowIndex == base.DataGridView.CurrentRow.Index) ? new SolidBrush(cellStyle.SelectionBackColor) : new SolidBrush(cellStyle.BackColor);
                 graphics.FillRectangle(brush, (float)(cellBounds.X + 1), (float)(cellBounds.Y + 1), (float)(cellBounds.Width - 2), (float)(cellBounds.Height - 2));
             }
             // Both buttons need a text and a color, or neither is drawn.
@@ -169,17 +171,35 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
             {
                 graphics.FillPath(new SolidBrush(this.btnMouseOverColorList[0]), rRectangle);
                 graphics.FillPath(new SolidBrush(this.btnColorList[1]), path2);
+                this.DrawBtnText(graphics, this.btnTextList[0], this.recFirst, cellStyle);
+                this.DrawBtnText(graphics, this.btnTextList[1], this.recSecond, cellStyle);
                 return cellBounds;
             }
             if (this.mouseOnSecondButton)
             {
                 graphics.FillPath(new SolidBrush(this.btnColorList[0]), rRectangle);
                 graphics.FillPath(new SolidBrush(this.btnMouseOverColorList[1]), path2);
+                this.DrawBtnText(graphics, this.btnTextList[0], this.recFirst, cellStyle);
+                this.DrawBtnText(graphics, this.btnTextList[1], this.recSecond, cellStyle);
                 return cellBounds;
             }
             graphics.FillPath(new SolidBrush(this.btnColorList[0]), rRectangle);
             graphics.FillPath(new SolidBrush(this.btnColorList[1]), path2);
+            this.DrawBtnText(graphics, this.btnTextList[0], this.recFirst, cellStyle);
+            this.DrawBtnText(graphics, this.btnTextList[1], this.recSecond, cellStyle);
             return cellBounds;
+        }
+
+        private void DrawBtnText(Graphics graphics, string text, Rectangle rec, DataGridViewCellStyle cellStyle)
+        {
+            Color foreColor = cellStyle.ForeColor.IsEmpty ? base.DataGridView.DefaultCellStyle.ForeColor : cellStyle.ForeColor;
+            using (StringFormat format = new StringFormat())
+            using (SolidBrush textBrush = new SolidBrush(foreColor))
+            {
+                format.Alignment = StringAlignment.Center;
+                format.LineAlignment = StringAlignment.Center;
+                graphics.DrawString(text, cellStyle.Font, textBrush, rec, format);
+            }
         }
 
         protected override void OnMouseMove(DataGridViewCellMouseEventArgs e)
