@@ -27,8 +27,9 @@ namespace OwnDrawControl.Zenvovel.Control.MyLable
         {
             get { return showText; }
             set {
-                // Assigns Text, not showText, and paints at once on a Graphics from
+                // Assigns showText and Text, and paints at once on a Graphics from
                 // CreateGraphics.
+                showText = value;
                 Text = value;
                 OnPaint(new PaintEventArgs(CreateGraphics(), ClientRectangle));
             }
