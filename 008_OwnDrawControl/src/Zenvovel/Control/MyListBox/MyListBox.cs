@@ -102,7 +102,9 @@ namespace OwnDrawControl.Zenvovel.Control.MyListBox
 
             // Hovering selects the row under the pointer: TopIndex 5, Y 30 and ItemHeight 12 give
             // 5 + 2 = 7.
-            SelectedIndex = TopIndex + (e.Y / ItemHeight);
+            int index = TopIndex + (e.Y / ItemHeight);
+            if (index < Items.Count)
+                SelectedIndex = index;
             this.Focus();
         }
 
