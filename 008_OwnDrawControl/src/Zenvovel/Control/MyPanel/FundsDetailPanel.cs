@@ -134,9 +134,9 @@ namespace OwnDrawControl.Zenvovel.Control.MyPanel
                 Value2 = TempArray[2];
             }
             System.Drawing.Graphics graphic = this.CreateGraphics();
-            // Height grows with the group count. For example, 3 groups with TableTop 40,
-            // Padding.Bottom 0, UnitHeight 30 and BorderWidth 1 give 40 + 0 + 180 + 2 = 222.
-            this.Height = tableTop + this.Padding.Bottom + unitHeight * 2 * this.SystemData.Count + borderWidth * 2;
+            // Height grows with the group count. For example, 3 groups with Padding.Top 10, TableTop 40,
+            // Padding.Bottom 0, UnitHeight 30 and BorderWidth 1 give 10 + 40 + 0 + 180 + 2 = 232.
+            this.Height = this.Padding.Top + tableTop + this.Padding.Bottom + unitHeight * 2 * this.SystemData.Count + borderWidth * 2;
             // The width is set from the measured text after the height is set.
             this.CalculateSize(graphic);
             this.Invalidate();
@@ -166,19 +166,21 @@ namespace OwnDrawControl.Zenvovel.Control.MyPanel
         /// <param name="graphic"></param>
         private void CalculateSize(System.Drawing.Graphics graphic)
         {
-            // The width is that of the widest group, but never less than the first column plus
-            // padding and borders.
+            // The width fits the shared columns of the group with the most entries, but never less
+            // than the first column plus padding and borders.
             int width = firstColumnWidth + this.Padding.Left + this.Padding.Right + this.borderWidth * 2;
+            System.Collections.Generic.List<int> columnWidth = this.CalculateColumnWidth(graphic, this.SystemData);
             foreach (System.Collections.Generic.KeyValuePair<string, System.Collections.Generic.Dictionary<string, string>> pair in this.SystemData)
             {
                 int curWidth = 0;
+                int colCount = 0;
                 foreach (System.Collections.Generic.KeyValuePair<string, string> innerPair in pair.Value)
                 {
                     System.Drawing.SizeF keyFirst = graphic.MeasureString(innerPair.Key, this.Font);
                     System.Drawing.SizeF keySecond = graphic.MeasureString(innerPair.Value, this.Font);
-                    // Each entry takes the wider of its key and value, plus the border and a
-                    // 10-pixel gap. For example, texts 40 and 55 wide with BorderWidth 1 give 66.
-                    curWidth += ((int)System.Math.Max(keyFirst.Width, keySecond.Width)) + borderWidth + 10;
+                    // Each entry takes its shared column width (widest key or value in that position
+                    // plus 10), plus the border. For example, a widest text of 55 with BorderWidth 1 gives 66.
+                    curWidth += columnWidth[colCount++] + borderWidth;
                 }
                 // Adds the fixed parts, one more border per entry and a further 20 pixels.
                 curWidth += firstColumnWidth + this.Padding.Left + this.Padding.Right + borderWidth * 2 + borderWidth * pair.Value.Count+20;
