@@ -247,8 +247,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyPanel
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            // base.OnPaint is not called, so handlers attached to the Paint event are not raised
-            // and only the border is drawn here.
+            // Paint event handlers are raised first, then the border is drawn over them.
+            base.OnPaint(e);
             DrawPanelBorder(e.Graphics, borderColor);
         }
     }

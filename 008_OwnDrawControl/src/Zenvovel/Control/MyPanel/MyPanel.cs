@@ -244,7 +244,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyPanel
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            // base.OnPaint is skipped, so Paint event handlers are not raised.
+            // Paint event handlers are raised first, then the border is drawn over them.
+            base.OnPaint(e);
             DrawPanelBorder(e.Graphics, borderColor);
         }
     }
