@@ -373,11 +373,13 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollH
             get { return btnLeft.Visible && btnRight.Visible; }
             set
             {
+                leftRightBtnShow = value;
                 btnLeft.Visible = btnRight.Visible = value;
                 this.Invalidate();
             }
         }
         #endregion
+        private bool leftRightBtnShow = true;
         public MyScrollH()
         {
             // Styles are set after InitializeComponent. FixedHeight keeps the designer from
@@ -475,9 +477,9 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollH
             // Otherwise scrollHandle stays null and the handler subscriptions below throw. Each
             // call adds the handlers again.
             InitControl(control);
-            // The click handlers are wired only if the buttons are visible at bind time. Showing
-            // them later leaves the clicks unhandled.
-            if (isLeftRightBtnShow)
+            // The click handlers are wired only if the buttons are set to show at bind time.
+            // Showing them later leaves the clicks unhandled.
+            if (leftRightBtnShow)
             {
                 //左右按钮事件绑定
                 btnLeft.MouseClick += scrollHandle.BtnLeft_MouseClick;

@@ -198,10 +198,12 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollV
             }
             set
             {
+                this.leftRightBtnShow = value;
                 this.btnTop.Visible = this.btnBottom.Visible = value;
                 this.Invalidate();
             }
         }
+        private bool leftRightBtnShow = true;
         #endregion
 
 
@@ -394,9 +396,9 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollV
             // stays null and the subscriptions below throw.
             InitControl(control);
             
-            // Click handlers are attached only if the buttons are visible at bind time. Changing
-            // isLeftRightBtnShow later does not attach or detach them.
-            if (this.isLeftRightBtnShow)
+            // Click handlers are attached only if the buttons are set to show at bind time.
+            // Changing isLeftRightBtnShow later does not attach or detach them.
+            if (this.leftRightBtnShow)
             {
                 this.btnTop.MouseClick += new MouseEventHandler(scrollHandle.BtnTop_MouseClick);
                 this.btnBottom.MouseClick += new MouseEventHandler(scrollHandle.BtnBottom_MouseClick);
