@@ -143,6 +143,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollV
         }
         internal override void Control_KeyDown(object sender, KeyEventArgs e)
         {
+            if (!scrollInfo.isVisible) return;
             Keys key = e.KeyCode;
             switch (key)
             {
