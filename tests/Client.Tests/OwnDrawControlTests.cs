@@ -207,6 +207,37 @@ namespace Client.Tests
             });
         }
 
+        [Fact]
+        public void OwnDrawControl_ListBoxDownKeyReachesTheLastItemAndKeysOnAnEmptyListSelectNothing()
+        {
+            UiThread.Run(() =>
+            {
+                using (Form form = new Form { ClientSize = new Size(400, 300) })
+                {
+                    form.Show();
+                    MyListBox list = new MyListBox { Location = new Point(10, 10), Size = new Size(120, 84) };
+                    MyListBox empty = new MyListBox { Location = new Point(200, 10), Size = new Size(120, 84) };
+                    form.Controls.Add(list);
+                    form.Controls.Add(empty);
+                    list.Items.AddRange(new object[] { "item 0", "item 1", "item 2" });
+                    list.SelectedIndex = 1;
+                    Application.DoEvents();
+
+                    PressKey(list, Keys.Down);
+                    Assert.Equal(2, list.SelectedIndex);
+                    PressKey(empty, Keys.Down);
+                    PressKey(empty, Keys.Up);
+                    Assert.Equal(-1, empty.SelectedIndex);
+                }
+            });
+        }
+
+        private static void PressKey(System.Windows.Forms.Control control, Keys key)
+        {
+            typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(control, new object[] { new KeyEventArgs(key) });
+        }
+
         /// <summary>
         /// A shown grid of eight 100-pixel columns and five rows, wider than its 300 pixels, as the windows fill theirs.
         /// </summary>

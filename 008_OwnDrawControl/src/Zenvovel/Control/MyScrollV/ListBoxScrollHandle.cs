@@ -101,14 +101,14 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollV
         internal override void BtnTop_MouseClick(object sender, MouseEventArgs e)
         {
             if (this.listBox == null) return;
-            if (!scrollInfo.isVisible) return;
+            if (!scrollInfo.isVisible || this.controlSI.nMax == 0) return;
             int posChange = this.itemHeight * scrollInfo.pnlBarHeight / (int)controlSI.nMax;
             this.MyScroll.MoveScrollBar(-posChange);
         }
         internal override void BtnBottom_MouseClick(object sender, MouseEventArgs e)
         {
             if (this.listBox == null) return;
-            if (!scrollInfo.isVisible) return;
+            if (!scrollInfo.isVisible || this.controlSI.nMax == 0) return;
             int posChange = this.itemHeight * scrollInfo.pnlBarHeight / (int)controlSI.nMax;
             this.MyScroll.MoveScrollBar(posChange);           
             
@@ -136,12 +136,14 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollV
         }
         internal override void Control_KeyDown(object sender, KeyEventArgs e)
         {
+            // An empty list has no index to select; Up, Page Up and Page Down would set 0 and throw.
+            if (this.listBox.Items.Count == 0) return;
             Keys key = e.KeyCode;
             switch (key)
             {
                 case Keys.Up:
-                    // Up and Page Up clamp at index 0; Down and Page Down wrap to 0 past the
-                    // next-to-last item.
+                    // Up and Page Up clamp at index 0; Down wraps to 0 past the last item and
+                    // Page Down wraps to 0 past the next-to-last item.
                     this.listBox.SelectedIndex = this.listBox.SelectedIndex - 1 > 0 ? this.listBox.SelectedIndex - 1 : 0;
                     break;
                 case Keys.Prior:
@@ -150,8 +152,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollV
                     break;
                 case Keys.Return:
                 case Keys.Down:
-                    this.listBox.SelectedIndex = this.listBox.SelectedIndex + 1 < this.listBox.Items.Count - 1 ?
-                        this.listBox.SelectedIndex + 1 : 0;
+                    this.listBox.SelectedIndex = this.listBox.SelectedIndex + 1 < this.listBox.Items.Count ?
+                        this.listBox.SelectedIndex + 1 : Math.Min(0, this.listBox.Items.Count - 1);
                     break;
                 case Keys.Next:
                     this.listBox.SelectedIndex = this.listBox.SelectedIndex + this.listBox.Height / this.itemHeight < this.listBox.Items.Count - 1 ?
