@@ -11,7 +11,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollV
     class PanelScrollHandle : ScrollHandle
     {
         /// <summary>
-        /// The field holds the control only when it is a MyPanel; any other control leaves it null,
+        /// The field holds the control when it is a Panel, MyPanel included; any other control leaves it null,
         /// and RefreshScroll then dereferences it.
         /// </summary>
         private Panel panel;
@@ -24,7 +24,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollV
 
         public PanelScrollHandle(System.Windows.Forms.Control control,MyScrollV scroll)
         {
-            panel = control as MyPanel.MyPanel;
+            panel = control as Panel;
             MyScroll = scroll;
             controlHandle = control.Handle;
             controlSI = scroll.si;
