@@ -232,6 +232,30 @@ namespace Client.Tests
             });
         }
 
+        [Fact]
+        public void OwnDrawControl_PageDownOnPanelsWithNothingToScrollLeavesThemAlone()
+        {
+            UiThread.Run(() =>
+            {
+                using (Form form = new Form { ClientSize = new Size(400, 300) })
+                {
+                    form.Show();
+                    MyPanel panel = new MyPanel { Location = new Point(10, 10), Size = new Size(150, 100) };
+                    MyFlowLayoutPanel flow = new MyFlowLayoutPanel { Location = new Point(200, 10), Size = new Size(150, 100) };
+                    panel.Controls.Add(new Button { Location = new Point(10, 10), Text = "near" });
+                    flow.Controls.Add(new Button { Text = "near" });
+                    form.Controls.Add(panel);
+                    form.Controls.Add(flow);
+                    Application.DoEvents();
+
+                    PressKey(panel, Keys.PageDown);
+                    PressKey(flow, Keys.PageDown);
+                    Assert.False(panel.scrollV.Visible);
+                    Assert.False(flow.scrollV.Visible);
+                }
+            });
+        }
+
         private static void PressKey(System.Windows.Forms.Control control, Keys key)
         {
             typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)

@@ -142,6 +142,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollV
                     BtnTop_MouseClick(null, null);
                     break;
                 case Keys.PageUp:
+                    if (!scrollInfo.isVisible) { break; }
                     // A page step moves the thumb by the panel height mapped onto the track;
                     // integer division truncates toward zero.
                     int preHeight = panel.Height * scrollInfo.pnlBarHeight / controlSI.nMax;
@@ -153,6 +154,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollV
                     BtnBottom_MouseClick(null, null);
                     break;
                 case Keys.PageDown:
+                    if (!scrollInfo.isVisible) { break; }
                     int nextHeight = panel.Height * scrollInfo.pnlBarHeight / controlSI.nMax;
                     MyScroll.MoveScrollBar(nextHeight);
                     break;

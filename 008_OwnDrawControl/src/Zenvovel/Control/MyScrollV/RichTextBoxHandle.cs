@@ -1,3 +1,5 @@
+using System;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using System.Drawing;
@@ -17,6 +19,12 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollV
 
         //一次滚动项目的高度
         private int unitHeight = 120;
+
+        private const int EM_GETSCROLLPOS = 0x04DD;
+        private const int EM_SETSCROLLPOS = 0x04DE;
+
+        [DllImport("user32.dll", EntryPoint = "SendMessage")]
+        private static extern IntPtr RichEditSendMessage(IntPtr hWnd, int msg, IntPtr wParam, ref Point lParam);
 
         #region 构造函数 初始化
 
@@ -75,9 +83,12 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollV
 
             //绑定公共变量中的滚动条数据到对应对象上
             controlSI = MyScroll.si;
-            // After writing the native position, the box is scrolled to its caret.
+            // After writing the native position, the box content is scrolled to that position.
             MyScrollV.SetScrollInfo(controlHandle, SB_VERT, ref controlSI, true);
-            panel.ScrollToCaret();
+            Point scrollPos = Point.Empty;
+            RichEditSendMessage(controlHandle, EM_GETSCROLLPOS, IntPtr.Zero, ref scrollPos);
+            scrollPos.Y = controlSI.nPos;
+            RichEditSendMessage(controlHandle, EM_SETSCROLLPOS, IntPtr.Zero, ref scrollPos);
         }
         #endregion
 
@@ -120,6 +131,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollV
                     BtnTop_MouseClick(null, null);
                     break;
                 case Keys.PageUp:
+                    if (!scrollInfo.isVisible) { break; }
                     // A page step is the box height mapped onto the track, truncated toward zero.
                     int preHeight = panel.Height * scrollInfo.pnlBarHeight / controlSI.nMax;
                     MyScroll.MoveScrollBar(-preHeight);
@@ -129,6 +141,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollV
                     BtnBottom_MouseClick(null, null);
                     break;
                 case Keys.PageDown:
+                    if (!scrollInfo.isVisible) { break; }
                     int nextHeight = panel.Height * scrollInfo.pnlBarHeight / controlSI.nMax;
                     MyScroll.MoveScrollBar(nextHeight);
                     break;
