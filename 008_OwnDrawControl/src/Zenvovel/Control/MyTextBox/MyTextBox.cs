@@ -71,8 +71,10 @@ namespace OwnDrawControl.Zenvovel.Control.MyTextBox
                 case WM_PAINT:
                     graphics = this.CreateGraphics();
                     graphics.SmoothingMode = SmoothingMode.AntiAlias;
-                    pen = new Pen(new SolidBrush(borderColor));
+                    pen = new Pen(borderColor);
                     graphics.DrawRectangle(pen, new Rectangle(0, 0, this.Width - 1, this.Height - 1));
+                    pen.Dispose();
+                    graphics.Dispose();
                     break;
             }
         }
@@ -137,11 +139,17 @@ namespace OwnDrawControl.Zenvovel.Control.MyTextBox
             // its place.
             if (this.Text == "")
             {
-                size = this.CreateGraphics().MeasureString(" ", this.Font);
+                using (Graphics g = this.CreateGraphics())
+                {
+                    size = g.MeasureString(" ", this.Font);
+                }
             }
             else
             {
-                size = this.CreateGraphics().MeasureString(this.Text, this.Font);
+                using (Graphics g = this.CreateGraphics())
+                {
+                    size = g.MeasureString(this.Text, this.Font);
+                }
             }
             // Height 21, text height 12 and top margin 1 give (21 - 12) / 2 + 1 = 5.
             rc.Y = (int)(this.Height - size.Height) / 2 + this.TextMargin.Top;
