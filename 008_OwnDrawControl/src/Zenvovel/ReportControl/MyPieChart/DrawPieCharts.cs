@@ -42,7 +42,7 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
             {
                 // Each top-level item and each subData item uses one colour, in drawing order, so
                 // the list needs an entry for every item at both levels.
-                if (dataList.Count > colors.Count)
+                if (CountLegendRows(dataList) > colors.Count)
                 {
                     drawPieColors = DefineColors.ColorList;
                 }
@@ -91,8 +91,8 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
             double valueSum = 0;
             // The pie gets the left three quarters; the legend starts at three quarters of the
             // width.
-            pieRect = new Rectangle(rect.X, rect.Y, rect.Width * 3 / 4, rect.Height);
-            introRect = new Rectangle(rect.X + rect.Width * 3 / 4, rect.Y,rect.Width *3/4, rect.Height);
+            pieRect = new Rectangle(0, 0, rect.Width * 3 / 4, rect.Height);
+            introRect = new Rectangle(rect.Width * 3 / 4, 0,rect.Width *3/4, rect.Height);
             
             //起始角度
             float startAngle = 0;
@@ -106,11 +106,13 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
             int dataCount = this.CalculateDataCount(dataList);
             if (dataCount == 0)
             {
+                tempGraph.Dispose();
+                bit.Dispose();
                 return;
             }
             // Legend row height. For example, height 400 with 10 counted items gives (400 - 80) /
             // 10 = 32 px.
-            uniHeight = (introRect.Height - PiePad * 2) / dataCount;
+            uniHeight = (introRect.Height - PiePad * 2) / CountLegendRows(dataList);
             //画饼状图,PieChar必须是个矩形
 
             foreach (DataVO data in dataList)
@@ -182,6 +184,8 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
             }
             // Only now does anything reach the target surface.
             graphic.DrawImage(bit,new Point(rect.X,rect.Y));
+            tempGraph.Dispose();
+            bit.Dispose();
 
         }
 
@@ -210,6 +214,22 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
                             count++;
                         }
                     }
+                }
+            }
+            return count;
+        }
+
+        /// <summary>
+        /// Counts every top-level item and every subData item, one legend row and colour each.
+        /// </summary>
+        private int CountLegendRows(List<DataVO> dataList)
+        {
+            int count = dataList.Count;
+            foreach (DataVO data in dataList)
+            {
+                if (data.subData != null)
+                {
+                    count += data.subData.Count;
                 }
             }
             return count;
