@@ -44,8 +44,9 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPolylineChart
             // then shows whatever was drawn before.
             try
             {
-                Bitmap bitmap = new Bitmap(rect.Width, rect.Height);//创建双缓冲区对象
-                Graphics doubleBufferGraphics = SetDoubleBuffer(graphic, bitmap, rect); //双缓冲绘图
+                using (Bitmap bitmap = new Bitmap(rect.Width, rect.Height))//创建双缓冲区对象
+                using (Graphics doubleBufferGraphics = SetDoubleBuffer(graphic, bitmap, rect)) //双缓冲绘图
+                {
                 doubleBufferGraphics.Clear(BackColor);   //填充背景色
                 //矩形位置top,left
                 Rectangle polylineRect = new Rectangle(rect.X, rect.Y, rect.Width * 7 / 8, rect.Height);
@@ -60,6 +61,7 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPolylineChart
                 // point.
                 DrawPolylineData(doubleBufferGraphics, polylineRect, dataListCol);           //绘制折线
                 graphic.DrawImage(bitmap, new Point(rect.X, rect.Y));//绘画到此控件
+                }
             }
             catch (System.Exception)
             {
@@ -238,6 +240,13 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPolylineChart
             polylineRangeX = scale * countNumber;
             //X取值起点
             polylineStartX = startScale;
+            foreach (List<PolylineDataVO> aaa in dataListCol.Values)
+            {
+                foreach (PolylineDataVO item in aaa)
+                {
+                    item.LocalX = padding.Left + (int)((Convert.ToDouble(item.X) - polylineStartX) * countNumber * 20 / polylineRangeX);
+                }
+            }
             graphic.DrawLine(polybYLine, new Point(padding.Left, rect.Height - padding.Bottom), new Point(rect.Width - padding.Right, rect.Height - padding.Bottom));
             graphic.DrawLine(polybYLine, new Point(padding.Left, rect.Height - padding.Bottom), new Point(padding.Left, padding.Top));
             if (isXLabelV)
@@ -300,7 +309,7 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPolylineChart
                 }
             }
             //天数间隔
-            int deleDate = (((maxDate - minDate).Days + scaleCount - 1) / scaleCount);
+            int deleDate = Math.Max(1, (((maxDate - minDate).Days + scaleCount - 1) / scaleCount));
             //间隔距离
             int deleLong = (rect.Width - padding.Left - padding.Right) / scaleCount;
             // The "MM-dd" text is measured as the typical label width; if it is wider than the
@@ -350,8 +359,7 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPolylineChart
                 foreach (PolylineDataVO temps in temp)
                 {
                     DateTime dt = DateTime.Parse(temps.X);
-                    // Divides by deleDate, which is 0 when all dates fall within scaleCount - 1
-                    // days of each other, and then throws.
+                    // Divides by deleDate, which is at least 1.
                     temps.LocalX = padding.Left + (dt - minDate).Days * deleLong / deleDate;
                 }
             }
@@ -390,7 +398,7 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPolylineChart
             int halfScale = scaleCount / 2;
             double deleScale = 0;//标尺刻度
             //获取原点
-            if (minMaxValue == 0)//当最大值与最小值相同的时候做处理（此种情况为没有任何增加量）
+            if (minMaxValue == 0 && maxValue == 0)//当最大值与最小值相同的时候做处理（此种情况为没有任何增加量）
             {
                 deleScale = 1;
             }
@@ -417,9 +425,9 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPolylineChart
             {
                 foreach (PolylineDataVO temps in temp)
                 {
-                    // Note the Abs: the distance is measured from the top tick value down, so each
-                    // point is placed that many steps below the top of the axis.
-                    double temdoub = Math.Abs(temps.Y - (halfScale * deleScale));
+                    // The distance is measured up from the bottom tick value, so each point is
+                    // placed that many steps above the bottom of the axis.
+                    double temdoub = temps.Y + (halfScale * deleScale);
                     temps.LocalY = (int)(rect.Height - padding.Bottom - (temdoub * deleLong / deleScale));
                 }
             }
@@ -465,7 +473,7 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPolylineChart
             }
             else
             {
-                while (value < 1)
+                while (value > 0 && value < 1)
                 {
                     value = value * 10;
                     scaleAfterPoint++;
