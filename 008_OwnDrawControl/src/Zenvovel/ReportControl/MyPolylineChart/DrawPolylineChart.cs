@@ -404,14 +404,10 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPolylineChart
             }
             else
             {
-                // The step goes up in whole units until the range from -step*half to step*half
-                // strictly contains the data. A range of -3 to 12 with 10 ticks gives a step of 3.
-                while (true)
-                {
-                    if (-deleScale * halfScale < minValue && deleScale * halfScale > maxValue)
-                    { break; }
-                    deleScale++;
-                }
+                // The step is the smallest whole number for which the range from -step*half to
+                // step*half strictly contains the data. A range of -3 to 12 with 10 ticks gives a
+                // step of 3.
+                deleScale = Math.Max(1, Math.Floor(Math.Max(maxValue, -minValue) / Math.Max(halfScale, 1)) + 1);
             }
             //逐项绘制Y轴
             for (int i = 0; i <= scaleCount; i++)

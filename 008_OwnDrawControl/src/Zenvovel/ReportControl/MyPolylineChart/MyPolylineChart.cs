@@ -331,8 +331,8 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPolylineChart
         /// Builds a scale that is symmetric around zero. Zero sits at tick offSetNum, and the step,
         /// average, is the smallest whole number with -step*offSetNum below the minimum and
         /// step*offSetNum above the maximum. For example, ScaleCount 10 and values -3.2 to 12.4
-        /// give offSetNum 5 and step 3, so the labels run from -15 to 15. When every Y is equal,
-        /// the step stays 1 whatever the value.
+        /// give offSetNum 5 and step 3, so the labels run from -15 to 15. The same rule applies
+        /// when every Y is equal.
         /// </summary>
         private void DrawPolylineY(Graphics graphic, Rectangle rect, List<PolylineDataVO> dataList)
         {
@@ -355,18 +355,11 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPolylineChart
             double average = 1;
             if (space == 0)
             {
-                average = 1;
+                average = Math.Max(1, Math.Floor(Math.Max(maxValue, -minValue) / Math.Max(offSetNum, 1)) + 1);
             }
             else
             { 
-                while (true)
-                {
-                    if (-average * offSetNum < minValue && average * offSetNum > maxValue)
-                    {
-                        break;
-                    }
-                    average++;
-                }
+                average = Math.Max(1, Math.Floor(Math.Max(maxValue, -minValue) / Math.Max(offSetNum, 1)) + 1);
             }
             for (int i = 0; i <= scaleCount; i++)
             {
@@ -388,8 +381,8 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPolylineChart
             foreach (PolylineDataVO data in dataList)
             {
                 // The value's distance above the bottom tick, in steps, times ySpace. For example,
-                // Y 6, step 3 and offSetNum 5 give 21 / 3 = 7 ticks up. Whenever a step was
-                // searched, every Y lies strictly inside the range, so Abs changes nothing.
+                // Y 6, step 3 and offSetNum 5 give 21 / 3 = 7 ticks up. Every Y lies strictly
+                // inside the range, so Abs changes nothing.
                 double value = Math.Abs(data.Y + offSetNum * average);
                 data.LocalY = (int)(rect.Height - padding.Bottom - value * ySpace / average);
             }
