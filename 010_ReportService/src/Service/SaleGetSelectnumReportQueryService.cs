@@ -72,19 +72,32 @@ namespace ReportService.Service
         private void SaleGetSelectnumReportQueryInfoState(object o)
         {
             // Exceptions on the pool thread are logged here, because an unhandled exception on a
-            // pool thread ends the process; the callback is then not invoked.
+            // pool thread ends the process; if the query failed, the callback receives null.
+            WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
+            bool callbackInvoked = false;
             try
             {
-                WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 SaleIssueGetSelectnumReportQueryConditionVO condition = (SaleIssueGetSelectnumReportQueryConditionVO)waitCallStateVO.RequestCondition;
                 SaleGetSelectnumReportQueryResponseVO saleGetSelectnumReportQueryResponseVO = this.SaleGetSelectnumReportQueryInfo(condition);
                 // The callback runs on the pool thread, not the caller's thread, and may receive
                 // null.
+                callbackInvoked = true;
                 waitCallStateVO.CallBack(saleGetSelectnumReportQueryResponseVO);
             }
             catch (Exception ex)
             {
                 ReportMemoryData.GetInstance().ReportLogger.Error(ex.Message.ToString());
+                if (!callbackInvoked && waitCallStateVO != null && waitCallStateVO.CallBack != null)
+                {
+                    try
+                    {
+                        waitCallStateVO.CallBack(null);
+                    }
+                    catch (Exception callbackEx)
+                    {
+                        ReportMemoryData.GetInstance().ReportLogger.Error(callbackEx.Message.ToString());
+                    }
+                }
             }
         }
 
