@@ -368,6 +368,28 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void SaleHQ_AFavouriteNoLongerListedLeavesTheOtherFavouritesShown()
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SaleModule/Config/MyCommodity.xml");
+            try
+            {
+                WithForm(form =>
+                {
+                    // Saved while S0000 was still listed; the market lists it no longer.
+                    File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<CommodityList><CommodityCode>1_S0000</CommodityCode><CommodityCode>1_S0002</CommodityCode></CommodityList>\n");
+                    Field<TabControl>(form, "tabControlHQ").SelectedIndex = 1;
+                    Assert.True(Pump(() => Cards(form, true).Count == 1), "favourites tab");
+                    Assert.Equal("S0002", Cards(form, true)[0].CommodityID);
+                });
+            }
+            finally
+            {
+                // Windows opened without WithForm read the favourites as they are.
+                File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<CommodityList />\n");
+            }
+        }
+
+        [Fact]
         public void SaleHQ_ADetailTabListsTheSellAndBuyPendingOrdersAndPagesThroughThem()
         {
             WithForm(form =>

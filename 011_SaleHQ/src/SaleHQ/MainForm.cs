@@ -267,7 +267,7 @@ namespace SaleHQ
             // SetPendingCard sizes each card.
             pnlAllCommodity.CardSize = new Size((int)(FormStyleConfig.controlStyleDic["PendingCardHQ"]["PendingCard"].Width * FormStyleConfig.firmFontScaleX), (int)(FormStyleConfig.controlStyleDic["PendingCardHQ"]["PendingCard"].Height* FormStyleConfig.firmFontScaleY));
             pnlAllCommodity.CardSplit = FormStyleConfig.controlStyleDic["PendingCardHQ"]["CardSplit"].X;
-            pnlOwnCommodity.CardSize = new Size(FormStyleConfig.controlStyleDic["PendingCardHQ"]["PendingCard"].Width  , FormStyleConfig.controlStyleDic["PendingCardHQ"]["PendingCard"].Height );
+            pnlOwnCommodity.CardSize = new Size((int)(FormStyleConfig.controlStyleDic["PendingCardHQ"]["PendingCard"].Width * FormStyleConfig.firmFontScaleX), (int)(FormStyleConfig.controlStyleDic["PendingCardHQ"]["PendingCard"].Height * FormStyleConfig.firmFontScaleY));
             pnlOwnCommodity.CardSplit = FormStyleConfig.controlStyleDic["PendingCardHQ"]["CardSplit"].X;
 
             pnlSearch.Anchor = AnchorStyles.Top | AnchorStyles.Right;
@@ -2275,7 +2275,7 @@ namespace SaleHQ
                 {
                     break;
                 }
-                if (startSub + i < ownCommodityInfo.Count)
+                if (startSub + i < ownCommodityInfo.Count && ownCommodityInfosDic.ContainsKey(ownCommodityInfo[startSub + i]))
                 {
                     string commodityID = ownCommodityInfo[startSub + i];
                     QuoteCardDataVO info = ownCommodityInfosDic[commodityID];
@@ -2450,6 +2450,10 @@ namespace SaleHQ
         private void dgvDefine_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             DataGridView dgv = sender as DataGridView;
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             if (Config.IsShowHQ)
             {
                 // The pick column is the one holding the pending image: second-last with IsShowHQ,
