@@ -79,18 +79,23 @@ namespace SaleService.Service
             {
                 throw new Exception("条件下单撤销委托单出错,参数为空");
             }
+            WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
+            List<ConditionRevokeResponseVO> ConditionRevokeInfoVOList = null;
             try
             {
-                WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 ConditionRevokeConditionVO conditionRevokeConditionVO = (ConditionRevokeConditionVO)waitCallStateVO.RequestCondition;
 
-                List<ConditionRevokeResponseVO> ConditionRevokeInfoVOList = this.ConditionRevoke(conditionRevokeConditionVO);
+                ConditionRevokeInfoVOList = this.ConditionRevoke(conditionRevokeConditionVO);
 
                 waitCallStateVO.CallBack.Invoke(ConditionRevokeInfoVOList);
             }
             catch (Exception ex)
             {
                 SaleMemoryData.GetInstance().SaleLogger.Error(ex.Message.ToString());
+                if (ConditionRevokeInfoVOList == null && waitCallStateVO != null && waitCallStateVO.CallBack != null)
+                {
+                    waitCallStateVO.CallBack.Invoke(new List<ConditionRevokeResponseVO>());
+                }
             }
         }
         #endregion
