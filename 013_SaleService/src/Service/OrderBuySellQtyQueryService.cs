@@ -67,13 +67,22 @@ namespace SaleService.Service
         /// <param name="o"></param>
         private void OrderBuySellQtyQueryCallback(object o)
         {
-            // This handler has no try/catch, so an exception from the query or the callback is
+            // An exception from the query is logged here; an exception from the callback is
             // raised on a pool thread, not sent to the caller.
             WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
             OrderBuySellQtyQueryConditionVO orderBuySellQtyQueryConditionVO = (OrderBuySellQtyQueryConditionVO)waitCallStateVO.RequestCondition;
             // The callback receives the response object or null; null covers a missing user, a
-            // missing reply and a negative return code.
-            waitCallStateVO.CallBack(this.OrderBuySellQtyQuery(orderBuySellQtyQueryConditionVO));
+            // missing reply, a negative return code and a failed query.
+            OrderBuySellQtyQueryResponseVO resBuySellQtyQueryVO = null;
+            try
+            {
+                resBuySellQtyQueryVO = this.OrderBuySellQtyQuery(orderBuySellQtyQueryConditionVO);
+            }
+            catch (Exception e)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error(string.Format("异步查询下单参考量失败：{0}", e.Message.ToString()));
+            }
+            waitCallStateVO.CallBack(resBuySellQtyQueryVO);
         }
 
         /// <summary>
