@@ -75,6 +75,51 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void SaleOrderQueryTakesTheOrdersOfTheLocalCacheBack()
+        {
+            Assert.NotNull(TestClient.Communicates);
+            SaleService.VO.UserDataVO userData = SaleService.SaleMemoryData.GetInstance().GetUserDataInfo();
+            string orderData = SaleService.Enum.EUserDataName.OrderData.ToString();
+            string path = Environment.CurrentDirectory + "/SaleModule/Config/trader1_orderBuffer.buf";
+            object keptOrders = userData.HtDataInfo[orderData];
+            string keptPath = userData.OrderBufferPath;
+            string keptTime = userData.OrderUpdateTime;
+            Func<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO.OrderResultCollectionVO, string> shown =
+                o => string.Join("|", o.OrderNo, o.OrderTime, o.Status, o.BSFlag, o.CommodityID, o.OrderPrice, o.OrderQuantity, o.BalanceQty, o.WithdrawTime, o.TransactionType);
+            try
+            {
+                // A start without a cache file: the first query gets all of the user's orders.
+                System.IO.File.Delete(path);
+                userData.HtDataInfo.Remove(orderData);
+                userData.OrderUpdateTime = null;
+                userData.OrderBufferPath = path;
+                var orders = (List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO.OrderResultCollectionVO>)Callback(
+                    cb => new SaleService.Service.OrderQueryService().QueryOrderAsync(cb));
+                Assert.NotEmpty(orders);
+                UiThread.Call(new SaleService.Service.OrderQueryService(), "WriteOrderBufferInfo", orders, path);
+
+                // The next start reads the cache, then asks only for the orders changed since it was written.
+                userData.HtDataInfo.Remove(orderData);
+                var cached = (List<SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO.OrderResultCollectionVO>)Callback(
+                    cb => new SaleService.Service.OrderQueryService().QueryOrderAsync(cb));
+
+                Assert.NotNull(cached);
+                Assert.Equal(orders.Select(shown), cached.Select(shown));
+            }
+            finally
+            {
+                userData.HtDataInfo.Remove(orderData);
+                if (keptOrders != null)
+                {
+                    userData.HtDataInfo[orderData] = keptOrders;
+                }
+                userData.OrderBufferPath = keptPath;
+                userData.OrderUpdateTime = keptTime;
+                System.IO.File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void UserMessageBroadcastQueryPagesTheSeededBroadcastsNewestFirst()
         {
             var condition = new UserMessageService.VO.BroadcastQueryConditionVO

@@ -188,6 +188,7 @@ namespace SaleService.Service
             // is appended. The incoming list is emptied as it is consumed.
             if (lstOrder.Count > 0)//原列表中有数据则遍历返回的数据
             {
+                lock (lstOrder)
                 while (repOrderInfoList.Count > 0)
                 {
                     OrderResultCollectionVO orderVO = repOrderInfoList[0];

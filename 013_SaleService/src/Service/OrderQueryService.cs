@@ -187,6 +187,7 @@ namespace SaleService.Service
             // times incoming count.
             if (lstOrder.Count > 0)//原列表中有数据则遍历返回的数据
             {
+                lock (lstOrder)
                 while (repOrderInfoList.Count > 0)
                 {
                     OrderResultCollectionVO orderVO = repOrderInfoList[0];
@@ -269,17 +270,17 @@ namespace SaleService.Service
             foreach (OrderResultCollectionVO vo in orderInfoList)
             {
                 string[] strList = { 
-                                        vo.OrderNo.ToString(), //委托号
-                                        vo.OrderTime.ToString(),//委托时间
-                                        vo.Status.ToString(),//委托状态
-                                        vo.BSFlag.ToString(),//买/卖
-                                        vo.CommodityID.ToString(),//商品编号
-                                        vo.OrderPrice.ToString(),//委托价格
-                                        vo.OrderQuantity.ToString(),//委托数量
-                                        vo.BalanceQty.ToString(),//成交数量
-                                        vo.WithdrawTime.ToString(),//撤单时间
+                                        Convert.ToString(vo.OrderNo), //委托号
+                                        Convert.ToString(vo.OrderTime),//委托时间
+                                        Convert.ToString(vo.Status),//委托状态
+                                        Convert.ToString(vo.BSFlag),//买/卖
+                                        Convert.ToString(vo.CommodityID),//商品编号
+                                        Convert.ToString(vo.OrderPrice),//委托价格
+                                        Convert.ToString(vo.OrderQuantity),//委托数量
+                                        Convert.ToString(vo.BalanceQty),//成交数量
+                                        Convert.ToString(vo.WithdrawTime),//撤单时间
 
-                                        vo.TransactionType.ToString()//摘牌方式
+                                        Convert.ToString(vo.TransactionType)//摘牌方式
                                      };
                 
                 for (int i = 0; i < strList.Length; i++)
@@ -385,24 +386,21 @@ namespace SaleService.Service
 
                     #endregion
 
-                    // This loop has no exit condition; it ends only when a read fails, such as at
-                    // end of file, and the catch then logs it as a failure. The orders read are
-                    // never stored in user data.
-                    while (true)
+                    // The loop reads records until the end of the file; the orders read are then
+                    // stored in user data.
+                    while (istream.Position < istream.Length)
                     {
                         OrderResultCollectionVO tempVO = new OrderResultCollectionVO();
-                        // Fills only the private string fields, in reflection order, which must
-                        // match the order of the ten fields as written.
-                        FieldInfo[] fieldInfoArray = tempVO.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
-                        foreach (FieldInfo fieldInfo in fieldInfoArray)
+                        // Fills the private field of each of the ten fields, in the order
+                        // WriteOrderBufferInfo writes them.
+                        foreach (string fieldName in new string[] { "ON", "OT", "OS", "BS", "COI", "OP", "OQ", "BAL", "WDT", "TST" })
                         {
-                            if (fieldInfo.FieldType.Name.Equals("String"))//字符串类型
-                            {
-                                fieldInfo.SetValue(tempVO, Convert.ToString(SimpleCrypt.DecryptionStr(buffer.ReadString())));
-                            }
+                            FieldInfo fieldInfo = tempVO.GetType().GetField(fieldName, BindingFlags.NonPublic | BindingFlags.Instance);
+                            fieldInfo.SetValue(tempVO, Convert.ToString(SimpleCrypt.DecryptionStr(buffer.ReadString())));
                         }
                         orderInfoList.Add(tempVO);
                     }
+                    userData.HtDataInfo[EUserDataName.OrderData.ToString()] = orderInfoList;
                 }
             }
             catch (Exception ex)

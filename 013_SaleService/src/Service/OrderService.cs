@@ -195,6 +195,7 @@ namespace SaleService.Service
             // appended, and the incoming list is emptied.
             if (lstOrder.Count > 0)//原列表中有数据则遍历返回的数据
             {
+                lock (lstOrder)
                 while (repOrderInfoList.Count > 0)
                 {
                     OrderResultCollectionVO orderVO = repOrderInfoList[0];
