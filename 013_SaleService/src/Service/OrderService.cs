@@ -162,9 +162,9 @@ namespace SaleService.Service
                 if (userDataVO == null)
                 {
                     SaleMemoryData.GetInstance().SaleLogger.Error("委托查询出错，内存中没有用户数据");
-                    // Returns null even though the order was accepted, so the caller loses the
-                    // response.
-                    return null;
+                    // The order was accepted, so the response is still returned; only the local
+                    // list is not updated.
+                    return orderResponseVO;
                 }
 
                 HandleOrderInfo(userDataVO, lstOrder);
