@@ -44,11 +44,19 @@ namespace SaleService.Service.SaleOperateService
         }
         private void QueryResaleApplyInfoState(Object o)
         {
+            List<ResaleApplyQueryResultCollectionVO> result = null;
+            try
+            {
+                result = this.QueryResaleApplyInfo();
+            }
+            catch (Exception ex)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error(ex.Message.ToString());
+            }
             try
             {
                 WaitCallback callback = (WaitCallback)o;
-                List<ResaleApplyQueryResultCollectionVO> result = this.QueryResaleApplyInfo();
-                // Runs on a thread-pool thread and is skipped if the query throws.
+                // Runs on a thread-pool thread and receives null if the query throws.
                 callback(result);
             }
             catch (Exception ex)
