@@ -60,8 +60,16 @@ namespace SaleService.Service.SaleOperateService
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 ResaleApplyConditionVO condition = (ResaleApplyConditionVO)state.RequestCondition;
-                ResaleApplyResponseVO result = this.ResaleApplyInfo(condition);
-                // Not reached if the request throws; that case is only logged.
+                ResaleApplyResponseVO result = null;
+                try
+                {
+                    result = this.ResaleApplyInfo(condition);
+                }
+                catch (Exception ex)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(string.Format("异步二次发行申购出错:{0}", ex.Message.ToString()));
+                }
+                // If the request throws, the error is logged and the callback receives null.
                 state.CallBack(result);
             }
             catch (Exception ex)
