@@ -69,21 +69,35 @@ namespace SaleService.Service.SaleOperateService
         /// <param name="o"></param>
         private void SaleResaleApplyState(object o)
         {
+            SYSCommon.VO.CommonVO.WaitCallStateVO callState = null;
+            bool callbackInvoked = false;
             try
             {
-                SYSCommon.VO.CommonVO.WaitCallStateVO callState = (SYSCommon.VO.CommonVO.WaitCallStateVO)(o);
+                callState = (SYSCommon.VO.CommonVO.WaitCallStateVO)(o);
 
                 var condition = (SaleResaleApplyRequestVO)(callState.RequestCondition);
                 // The result is passed on unchanged. It may be null or carry an error code.
                 var resp = SaleResaleApply(condition);
 
+                callbackInvoked = true;
                 callState.CallBack(resp);
             }
             catch (Exception exp)
             {
-                // Failures here, including those thrown by the callback, are only logged, and no
-                // callback follows.
+                // Failures before the callback runs are logged and reported to the callback with
+                // null. Failures thrown by the callback itself are only logged.
                 SaleMemoryData.GetInstance().SaleLogger.Error(exp.Message.ToString());
+                if (!callbackInvoked && callState != null && callState.CallBack != null)
+                {
+                    try
+                    {
+                        callState.CallBack(null);
+                    }
+                    catch (Exception cbExp)
+                    {
+                        SaleMemoryData.GetInstance().SaleLogger.Error(cbExp.Message.ToString());
+                    }
+                }
             }
         }
 
