@@ -67,22 +67,36 @@ namespace SaleService.Service.SaleOperateService
         /// <param name="o"></param>
         private void SaleResaleCancelState(object o)
         {
+            SYSCommon.VO.CommonVO.WaitCallStateVO callState = null;
+            bool callbackInvoked = false;
             try
             {
-                SYSCommon.VO.CommonVO.WaitCallStateVO callState = (SYSCommon.VO.CommonVO.WaitCallStateVO)(o);
+                callState = (SYSCommon.VO.CommonVO.WaitCallStateVO)(o);
 
                 var condition = (SaleResaleCancelRequestVO)(callState.RequestCondition);
                 // The response is handed to the callback as is. It may be null or hold an error
                 // code.
                 var resp = SaleResaleCancel(condition);
 
+                callbackInvoked = true;
                 callState.CallBack(resp);
             }
             catch (Exception exp)
             {
-                // An exception from the request or from the callback is logged, and the callback
-                // is skipped.
+                // An exception from the request is logged and the callback receives null; an
+                // exception from the callback is only logged.
                 SaleMemoryData.GetInstance().SaleLogger.Error(exp.Message.ToString());
+                if (!callbackInvoked && callState != null && callState.CallBack != null)
+                {
+                    try
+                    {
+                        callState.CallBack(null);
+                    }
+                    catch (Exception cbExp)
+                    {
+                        SaleMemoryData.GetInstance().SaleLogger.Error(cbExp.Message.ToString());
+                    }
+                }
             }
         }
 
