@@ -68,13 +68,21 @@ namespace SaleService.Service.SaleOperateService
 
         private void SalegetLabelledInfoState(object o)
         {
-            // An exception here, including one thrown by the callback, is only logged. The
-            // callback may then never fire.
+            // An exception during the query is logged and the callback then receives null. An
+            // exception thrown by the callback is only logged.
+            WaitCallStateVO callstate = (WaitCallStateVO)o;
+            SaleGetLabelledResponseVO result = null;
             try
             {
-                WaitCallStateVO callstate = (WaitCallStateVO)o;
                 SalegetLabelledConditionVO condition = (SalegetLabelledConditionVO)callstate.RequestCondition;
-                SaleGetLabelledResponseVO result = SalegetLabelledInfo(condition);
+                result = SalegetLabelledInfo(condition);
+            }
+            catch (Exception ex)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error(ex.Message.ToString());
+            }
+            try
+            {
                 callstate.CallBack(result);
             }
             catch (Exception ex)
