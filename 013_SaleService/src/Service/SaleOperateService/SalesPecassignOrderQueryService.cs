@@ -54,17 +54,29 @@ namespace SaleService.Service.SaleOperateService
         /// </summary>
         private void QuerySaleSpecassignOrderInfoState(object o)
         {
+            WaitCallback callback = o as WaitCallback;
+            bool callbackInvoked = false;
             try
             {
-                WaitCallback callback = (WaitCallback)o;
-
                 List<SaleSpecassignOrderQueryResultCollectionVO> returnVO = QuerySaleSpecassignOrderInfo();
 
+                callbackInvoked = true;
                 callback(returnVO);
             }
             catch (Exception exc)
             {
                 SaleMemoryData.GetInstance().SaleLogger.Error(exc.Message.ToString());
+                if (!callbackInvoked && callback != null)
+                {
+                    try
+                    {
+                        callback(null);
+                    }
+                    catch (Exception cbExc)
+                    {
+                        SaleMemoryData.GetInstance().SaleLogger.Error(cbExc.Message.ToString());
+                    }
+                }
             }
         }
 
