@@ -58,14 +58,23 @@ namespace SaleService.Service.SaleTradeService
         }
 
         /// <summary>
-        /// No try/catch here, unlike the other services. An exception on this pool thread is
-        /// unhandled and under .NET 4.5 ends the process, and the callback is not called.
+        /// An exception from the query is logged on this pool thread, and the callback is then
+        /// called with null.
         /// </summary>
         private void ConsignmentQueryCallback(object o)
         {
             WaitCallStateVO waitCallbackStateVO = o as WaitCallStateVO;
             ConsignmentQueryRequestVO orderBuySellQtyQueryConditionVO = (ConsignmentQueryRequestVO)waitCallbackStateVO.RequestCondition;
-            waitCallbackStateVO.CallBack(ConsignmentQuery(orderBuySellQtyQueryConditionVO));
+            ConsignmentQueryResponseVO consignmentQueryResponseVO = null;
+            try
+            {
+                consignmentQueryResponseVO = ConsignmentQuery(orderBuySellQtyQueryConditionVO);
+            }
+            catch (Exception ex)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error(string.Format("异步查询可代销数量失败：{0}", ex.Message.ToString()));
+            }
+            waitCallbackStateVO.CallBack(consignmentQueryResponseVO);
         }
 
         /// <summary>
