@@ -60,17 +60,31 @@ namespace SaleService.Service.SaleTradeService
 
         private void LableSellNumQueryInfoState(Object o)
         {
+            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 LableSellNumQueryConditionVO lableSellNumQueryConditionVO = (LableSellNumQueryConditionVO)waitCallState.RequestCondition;
                 LableSellNumQueryResponseVO lableSellNumQueryResponseVO = LableSellNumQueryInfo(lableSellNumQueryConditionVO);
+                callbackInvoked = true;
                 waitCallState.CallBack(lableSellNumQueryResponseVO);
             }
             catch (Exception ex)
             {
-                // On failure the callback is not called, so an async caller gets no answer at all.
+                // On failure before the callback ran, the callback is called with null.
                 SaleMemoryData.GetInstance().SaleLogger.Error(ex.Message.ToString());
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (!callbackInvoked && failedState != null && failedState.CallBack != null)
+                {
+                    try
+                    {
+                        failedState.CallBack(null);
+                    }
+                    catch (Exception callbackEx)
+                    {
+                        SaleMemoryData.GetInstance().SaleLogger.Error(callbackEx.Message.ToString());
+                    }
+                }
             }
         }
 
