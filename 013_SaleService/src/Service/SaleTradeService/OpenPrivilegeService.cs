@@ -46,17 +46,31 @@ namespace SaleService.Service.SaleTradeService
                 SaleMemoryData.GetInstance().SaleLogger.Error("开通会员异步查询出错，参数o值为null");
                 return;
             }
+            WaitCallStateVO state = o as WaitCallStateVO;
+            bool called = false;
             try
             {
-                WaitCallStateVO state = (WaitCallStateVO)o;
+                state = (WaitCallStateVO)o;
                 SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO.OpenPrivilegeResponseVO response = OpenPrivilege();
                 // The callback receives the raw reply, including one whose RetCode is negative, or
-                // null when the user or reply is missing.
+                // null when the user or reply is missing or the request fails.
+                called = true;
                 state.CallBack(response);
             }
             catch (Exception ex)
             {
                 SaleMemoryData.GetInstance().SaleLogger.Error(ex.Message.ToString());
+                if (!called && state != null && state.CallBack != null)
+                {
+                    try
+                    {
+                        state.CallBack(null);
+                    }
+                    catch (Exception cbEx)
+                    {
+                        SaleMemoryData.GetInstance().SaleLogger.Error(cbEx.Message.ToString());
+                    }
+                }
             }
         }
 
