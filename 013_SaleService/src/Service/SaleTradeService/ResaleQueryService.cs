@@ -67,15 +67,31 @@ namespace SaleService.Service.SaleTradeService
         /// <param name="o">参数对象</param>
         private void ResaleQueryCallback(object o)
         {
-            // This worker has no try/catch, so any exception here or in the callback goes
+            // Exceptions from the query or the callback are logged here so they do not go
             // unhandled on the pool thread.
             WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
-            SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO.ResaleQueryRequestVO requestVO =
-                (SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO.ResaleQueryRequestVO)waitCallStateVO.RequestCondition;
+            ResaleQueryResponseVO response = null;
+            try
+            {
+                SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO.ResaleQueryRequestVO requestVO =
+                    (SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO.ResaleQueryRequestVO)waitCallStateVO.RequestCondition;
+                response = ResaleQuery(requestVO);
+            }
+            catch (Exception ex)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error(string.Format("异步查询可代销数量失败：{0}", ex.Message.ToString()));
+            }
 
-            // The callback receives null on a missing user, an empty reply or a negative RetCode,
-            // and the response otherwise.
-            waitCallStateVO.CallBack(ResaleQuery(requestVO));
+            // The callback receives null on a missing user, an empty reply, a negative RetCode or
+            // an exception, and the response otherwise.
+            try
+            {
+                waitCallStateVO.CallBack(response);
+            }
+            catch (Exception ex)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error(string.Format("异步查询可代销数量回调失败：{0}", ex.Message.ToString()));
+            }
         }
 
         /// <summary>
