@@ -89,11 +89,12 @@ namespace SaleService.Service
                 SaleMemoryData.GetInstance().SaleLogger.Error("系统时间查询出错，返回包为空");
                 return responeseVO;
             }
-            // There is no return after a failure, so Number is still taken from the failed reply.
+            // A failed reply is returned before its Number is read, so the stored number is kept.
             if (responeseVO.Result.RetCode < 0)
             {
                 SaleMemoryData.GetInstance().SetRetMessage("SaleTrader", responeseVO.Result);
                 SaleMemoryData.GetInstance().SaleLogger.Error(string.Format("查询系统时间出错:{0}", responeseVO.Result.RetMessage.ToString()));                
+                return responeseVO;
             }
             // int.Parse throws on a non-numeric Number, and the sync and async wrappers turn that
             // into null or a skipped callback.

@@ -121,9 +121,9 @@ namespace DirectsellService.Service.DirectsellTradeService
             {
                 DirectsellMemoryData.GetInstance().SetRetMessage(re.Result);
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(string.Format("查询系统时间出错:{0}", re.Result.RetMessage.ToString()));
+                return re;
             }
-            // Updated even after a negative RetCode, so a rejected reply still sets the code used
-            // by the next request.
+            // Updated only after a successful reply; a rejected reply keeps the stored number.
             if (re.Result.Number != null)
             {
                 // int.Parse throws on a non-numeric Number; the public callers catch the exception
