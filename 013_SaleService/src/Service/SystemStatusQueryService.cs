@@ -27,11 +27,18 @@ namespace SaleService.Service
             ThreadPool.QueueUserWorkItem(SystemStatusQueryCallback,waitCallback);
         }
         /// <summary>
-        /// A null callback makes this throw on the pool thread, and nothing catches it there.
+        /// Exceptions on the pool thread, including from a null callback, are logged here.
         /// </summary>
         private void SystemStatusQueryCallback(object o)
         {
-            (o as WaitCallback).Invoke(SystemStatusQuery());
+            try
+            {
+                (o as WaitCallback).Invoke(SystemStatusQuery());
+            }
+            catch (System.Exception ex)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error(string.Format("查询系统状态失败：{0}", ex.Message));
+            }
         }
         private SystemStatusQueryResponseVO SystemStatusQuery()
         {
