@@ -39,7 +39,7 @@ namespace SaleTradeView
         /// <summary>
         /// 查询界面刷新时间
         /// </summary>
-        public static int RefreshTime = 5;
+        public static int RefreshTime = 5000;
 
         //查询面板查询节点
         public static string queryNodes = "BuyCommodity;SellCommodity;MarketBuy;MarketSell;PreOrderBuy;PreOrderSell;"
