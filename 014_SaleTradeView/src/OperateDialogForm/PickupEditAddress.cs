@@ -300,8 +300,10 @@ namespace SaleTradeView.OperateDialogForm
                     {
                         // When the stored province has no children, the stored CityID must still
                         // exist in areaDic, otherwise the indexer throws KeyNotFoundException. The
-                        // added name sits at index 1 with no entry in indexUCityDic.
+                        // added name sits at index 1 and maps to the stored CityID in indexUCityDic.
                         cbCity.Items.Add(areaDic[dataRow["CityID"].ToString()].AreaName); ;
+                        indexUCityDic.Clear();
+                        indexUCityDic.Add(1, dataRow["CityID"].ToString());
                         cbCity.SelectedIndex = 1;
                     }
                     //添加县市
@@ -333,8 +335,10 @@ namespace SaleTradeView.OperateDialogForm
                     else
                     {
                         // Same rule as for the city: the stored CountryID must be a key in
-                        // areaDic, and the added item has no index mapping.
+                        // areaDic, and the added item maps to it at index 1.
                         cbCountry.Items.Add(areaDic[dataRow["CountryID"].ToString()].AreaName);
+                        indexUCountryDic.Clear();
+                        indexUCountryDic.Add(1, dataRow["CountryID"].ToString());
                         cbCountry.SelectedIndex = 1;
                         return;
                     }
