@@ -107,10 +107,10 @@ namespace SaleTradeView.OperateDialogForm
         {
             if (chkTicket.Checked)
             {
-                txtTicketName.Text = "1";
-                txtTicketNo.Text = "1";
+                txtTicketName.Text = "";
+                txtTicketNo.Text = "";
                 chkNotTicket.Checked = false;
-                pnlTicket.Visible = false;
+                pnlTicket.Visible = true;
             }
             this.Refresh();
         }
@@ -413,6 +413,12 @@ namespace SaleTradeView.OperateDialogForm
 
             if (curUserInfo == null)
             {
+                return;
+            }
+
+            if (_factor == 0)
+            {
+                MyMessageBox.Show("提货单位无效", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
@@ -834,7 +840,12 @@ namespace SaleTradeView.OperateDialogForm
             // give 350.
             long d = dicWarehouse[cbWarehouse.Text][cbSupplyID.Text].Quantity > _holdQty ? _holdQty : dicWarehouse[cbWarehouse.Text][cbSupplyID.Text].Quantity;
 
-            this.lblAvailable.Text = d > _dicEnable[_commodityID].DeliveryQty ? _dicEnable[_commodityID].DeliveryQty.ToString() : d.ToString();
+            SaleEnableDeliveryQueryResultCollectionVO enable = null;
+            if (_dicEnable != null)
+            {
+                _dicEnable.TryGetValue(_commodityID, out enable);
+            }
+            this.lblAvailable.Text = enable != null && d > enable.DeliveryQty ? enable.DeliveryQty.ToString() : d.ToString();
         }
 
         private Dictionary<string, SaleEnableDeliveryQueryResultCollectionVO> _dicEnable;
@@ -878,7 +889,9 @@ namespace SaleTradeView.OperateDialogForm
             // suppliers summed. Stocks 300 and 200 give 500; with hold 400 and deliverable 350,
             // 350 is shown.
             long tt = t > _holdQty ? _holdQty : t;
-            this.lblDeliveryAvaliable.Text = tt > _dicEnable[_commodityID].DeliveryQty ? _dicEnable[_commodityID].DeliveryQty.ToString() : tt.ToString();
+            SaleEnableDeliveryQueryResultCollectionVO enable;
+            _dicEnable.TryGetValue(_commodityID, out enable);
+            this.lblDeliveryAvaliable.Text = enable != null && tt > enable.DeliveryQty ? enable.DeliveryQty.ToString() : tt.ToString();
         }
         #endregion
 
