@@ -279,9 +279,9 @@ namespace SaleTradeView.OperateDialogForm
                 else if (e.ColumnIndex == 10)//编辑
                 {
                     DataTable dataTable = dataView.Table;
-                    // The grid row index is used directly as the DataTable row index, so the two
-                    // line up only while the view keeps the table's row order.
-                    DataRow row = dataTable.Rows[e.RowIndex];
+                    // The grid row index is resolved through the bound view, so the row matches
+                    // the one shown in the grid whatever the view's sort order.
+                    DataRow row = dataView[e.RowIndex].Row;
                     // The editor receives the underlying DataRow with code "U". The list is
                     // reloaded only when it returns OK.
                     PickupEditAddress editForm = new PickupEditAddress(row, "U");
