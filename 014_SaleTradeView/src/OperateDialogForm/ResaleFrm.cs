@@ -252,7 +252,7 @@ namespace SaleTradeView.OperateDialogForm
             // The confirmation repeats the commodity code, the displayed price and the typed
             // quantity so the user checks them before anything is sent.
             string msg = string.Format("商品代码：{0}\r\n预售价格：{1}\r\n转售数量：{2}\r\n确定要转售吗？", lbCommodityIDValue.Text, lbSalePriceValue.Text, tbNumValue.Text);
-            if (DialogResult.OK == MyMessageBox.Show(msg, "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, ResourceFields.IconLabel))
+            if (dataRow != null && DialogResult.OK == MyMessageBox.Show(msg, "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, ResourceFields.IconLabel))
             {
                 saleResaleApplyService = new SaleResaleApplyService();
                 SaleResaleApplyRequestVO requestVO = new SaleResaleApplyRequestVO
