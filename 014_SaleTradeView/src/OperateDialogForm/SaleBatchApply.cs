@@ -84,8 +84,8 @@ namespace SaleTradeView.OperateDialogForm
             index = 0;
             if (applyType)
             {
-                // Confirm mode sends one fund request, for the first item only, before confirming
-                // every item in turn.
+                // Confirm mode sends a fund request for each item before confirming that item,
+                // one item after another.
                 TransferFundApply();
             }
             else
@@ -192,11 +192,7 @@ namespace SaleTradeView.OperateDialogForm
             // The bar shows the number already done, so it never reaches Maximum before the dialog
             // closes.
             pgbApply.Value = index;
-            saleTransferSureService = new SaleTransferSureService();
-            SaleTransferSureConditionVO saleTransferSureConditionVo = new SaleTransferSureConditionVO();
-            saleTransferSureConditionVo.TransferApplyID = transferSureBatchList[index].TransferID;
-            WaitCallback callBack = new WaitCallback(SaleTransferSureCallback);
-            this.saleTransferSureService.SaleTransferSureByAsync(saleTransferSureConditionVo, callBack);
+            TransferFundApply();
         }
 
         //过户撤销
