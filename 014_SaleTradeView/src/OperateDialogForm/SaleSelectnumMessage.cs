@@ -64,9 +64,9 @@ namespace SaleTradeView.OperateDialogForm
             // width is 2 comma widths plus 4 digit widths.
             int num1 = selectNum.Split(',').Length;//选号中逗号的数目
             long width1 = (long)(sizeComma.Width * num1 + sizeNum.Width * (selectNum.Length - num1));
-            // Height is total text width divided by box width (the row count) times the font size.
-            // For example, 1200 px of text in a 289 px box at size 9 gives about 37.
-            SizeF textboxSize = new SizeF(this.showSelectnum.Width, width1 * this.Font.Size / this.showSelectnum.Width );//计算选号所占的行数
+            // Height is total text width divided by box width (the row count) times the font's line height in pixels.
+            // For example, 1200 px of text in a 289 px box with a 15 px line height gives about 62.
+            SizeF textboxSize = new SizeF(this.showSelectnum.Width, width1 * (float)this.Font.Height / this.showSelectnum.Width );//计算选号所占的行数
             // The box is never shorter than the panel, so the panel scrolls only when the text is
             // taller than it.
             this.showSelectnum.Height = (int)(textboxSize.Height) < MyPanelSelectnum.Height ? MyPanelSelectnum.Height : (int)textboxSize.Height;//设置选号框的高度
