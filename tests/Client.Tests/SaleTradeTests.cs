@@ -570,6 +570,37 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void SaleTrade_PointingAtAPendingResaleApplicationsOperateCellShowsTheHand()
+        {
+            // A pending 二次订购 application of trader1, sent as another client of trader1 would.
+            var apply = new SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO.ResaleApplyRequestVO { UserID = "trader1", SessionID = "1", SalePlanID = "IP001", ApplyQty = "100" };
+            var reply = new HttpXmlCommunicate(TestServer.Url("SalePurchase")).GetRepsonseVOByRequestVO(apply);
+            Assert.Equal(0, ((SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO.ResaleApplyResponseVO)reply).Result.RetCode);
+            SaleApplication application = TestServer.Instance.Sale.ApplicationsOf("trader1", SaleApplication.IssueApply).Last();
+            var page = W.Ui(() => W.Form.dataOperatorQueryWindows["ResaleApplyQuery"]);
+            try
+            {
+                W.Ui(() => page.DataQuery());
+                DataGridView grid = Field<DataGridView>(page, "dgvResaleApplyQuery");
+                int index = -1;
+                Assert.True(W.Wait(() => (index = grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["PurchaseID"].Value) == application.ID.ToString()).Select(r => r.Index).DefaultIfEmpty(-1).First()) >= 0), "the application listed");
+                Cursor cursor = W.Ui(() =>
+                {
+                    page.Cursor = Cursors.Arrow;
+                    typeof(DataGridView).GetMethod("OnCellMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns.Count - 1, index) });
+                    return page.Cursor;
+                });
+                Assert.Equal(Cursors.Hand, cursor);
+            }
+            finally
+            {
+                var delete = new SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO.ResaleDeletepurchaseRequestVO { UserID = "trader1", SessionID = "1", PurchaseID = application.ID.ToString() };
+                new HttpXmlCommunicate(TestServer.Url("SalePurchase")).GetRepsonseVOByRequestVO(delete);
+            }
+        }
+
+        [Fact]
         public void SaleTrade_TheSettingsDialogChangesTheOrderDefaults()
         {
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SaleModule/Config/trader1_SaleTradeSet.ini");

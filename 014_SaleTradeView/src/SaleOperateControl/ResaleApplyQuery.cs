@@ -334,8 +334,7 @@ namespace SaleTradeView.SaleOperateControl
                 e.RowIndex >= 0 &&
                 e.ColumnIndex == dgvResaleApplyQuery.Columns.Count - 1)
         	{
-        		DataTable dt=dgvResaleApplyQuery.DataSource as DataTable;
-        		DataView dv=new DataView(dt);
+        		DataView dv=dgvResaleApplyQuery.DataSource as DataView;
         		if (dv[e.RowIndex].Row["Status"].ToString() == SaleTradeView.Library.ResourceFields.PurchaseStatus[1])
                 {
                     this.Cursor = Cursors.Hand;

@@ -367,8 +367,7 @@ namespace SaleTradeView.SaleOperateControl
         {
             if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.ColumnIndex == dgvPurchaseOrderQuery.Columns.Count - 1)
             {
-                var dataTable = dgvPurchaseOrderQuery.DataSource as DataTable;
-                var data = new DataView(dataTable);
+                var data = dgvPurchaseOrderQuery.DataSource as DataView;
                 // This shows the hand cursor for any row with status 1, without checking
                 // IsPurchasing. Once the hand is set it stays until the pointer leaves this
                 // column.
