@@ -198,11 +198,11 @@ namespace SaleTradeView.SaleOperateControl
                         {
                             row["Salestatus"] = "未增发";
                         }
-                        else if (result.status == 1)
+                        else if (result.Salestatus == 1)
                         {
                             row["Salestatus"] = "已增发";
                         }
-                        else if (result.status == 2)
+                        else if (result.Salestatus == 2)
                         {
                             row["Salestatus"] = "已转持仓";
                         }
@@ -355,7 +355,7 @@ namespace SaleTradeView.SaleOperateControl
 				{
 					DataView dataView = dgvSaleSpecAssignConfirmQuery.DataSource as DataView;
 					DataTable dt = dataView.Table;
-					DataRow dr = dt.Rows[e.RowIndex];
+					DataRow dr = dataView[e.RowIndex].Row;
                     string status = dr["Status"].ToString();
                     string Salestatus = dr["Salestatus"].ToString();
 
