@@ -570,6 +570,23 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void SaleTrade_ATransferCountTypedBeforeTheCommodityShowsItsQuantity()
+        {
+            var transfer = W.Ui(() => W.Form.dataOperatorQueryWindows["SaleTransferQuery"]);
+            W.Ui(() => transfer.DataQuery());
+            Assert.True(W.Wait(() => Field<ComboBox>(transfer, "cbCommodityId").Items.Contains("S0004")), "transferable commodities listed");
+            string shown = W.Ui(() =>
+            {
+                Field<TextBox>(transfer, "tbTransferCount").Text = "3";
+                ComboBox commodity = Field<ComboBox>(transfer, "cbCommodityId");
+                commodity.SelectedIndex = commodity.Items.IndexOf("S0004");
+                return Field<Label>(transfer, "lbTransferQtyValue").Text;
+            });
+            // The 过户数量 the confirmation shows: 3 pieces of S0004 (ConversionQty 1).
+            Assert.Equal("3", shown);
+        }
+
+        [Fact]
         public void SaleTrade_PointingAtAPendingResaleApplicationsOperateCellShowsTheHand()
         {
             // A pending 二次订购 application of trader1, sent as another client of trader1 would.

@@ -271,6 +271,7 @@ namespace SaleTradeView.SaleOperateControl
                     // maxNum is the limit ValidateData checks, in pieces, not in quantity.
                     maxNum = ConvertType.StrToLong(lbMaxTransferValue.Text);
                 }
+                tbTransferCount_TextChanged(this, EventArgs.Empty);
             }
             else
             {
