@@ -210,11 +210,9 @@ namespace SaleTradeView.SaleOperateControl
                 {
                     DataView dataView = dgvTrustplan.DataSource as DataView;
                     DataTable dataTable = dataView.Table;
-                    // The row is taken from the underlying table by the grid's row index. This
-                    // only matches while the view is unsorted and unfiltered; otherwise the view
-                    // order and the table order differ and another plan's row is passed to the
-                    // form.
-                    DataRow drAccount = dataTable.Rows[e.RowIndex];
+                    // The row is taken from the bound view by the grid's row index, so it follows
+                    // the view's current sort and filter.
+                    DataRow drAccount = dataView[e.RowIndex].Row;
                     SaleTrustplanPromises promises = new SaleTrustplanPromises();                 
                     // The application form opens only when the commitment dialog returns OK;
                     // cancelling or closing it does nothing.
