@@ -351,7 +351,7 @@ namespace SaleTradeView
 
             // The tabs stay disabled until AddFormsAsync has finished building the pages.
             tabControl.Enabled = false;
-            Thread initFormThread = new Thread(new ThreadStart(InitFormAsync));
+            Thread initFormThread = new Thread(new ThreadStart(() => { thread.Join(); InitFormAsync(); }));
             initFormThread.Start();
         }
 
@@ -372,8 +372,9 @@ namespace SaleTradeView
 
         private void InitFormAsync()
         {
-            // The short wait gives InitAysnc time to start before the pages are built.
-            // AddFormsAsync then runs on the UI thread through BeginInvoke.
+            // The thread that runs this joins InitAysnc first, so the user data and config are
+            // loaded before the pages are built. AddFormsAsync then runs on the UI thread through
+            // BeginInvoke.
             Thread.Sleep(200);
             MethodInvoker inv = new MethodInvoker(AddFormsAsync);
             this.BeginInvoke(inv);
@@ -1166,6 +1167,10 @@ namespace SaleTradeView
             
             // Keys are only passed to the direct-trade tabs when the order panel does not have
             // focus. Returning false lets normal key handling continue.
+            if (treeView.SelectedNode == null)
+            {
+                return false;
+            }
             string nodeName = treeView.SelectedNode.Name;
             if (nodeName == ETradeTreeNode.BuyCommodity.ToString() || nodeName == ETradeTreeNode.SellCommodity.ToString() || nodeName == ETradeTreeNode.MarketBuy.ToString() || nodeName == ETradeTreeNode.MarketSell.ToString())
             {
