@@ -388,7 +388,7 @@ namespace SaleTradeView.SaleTradeControl
                     }
                     else
                     {
-                        row["ProjectL"] = firmInfoTextList[i * firmInfoColumnCount].ToString();
+                        row["ProjectL"] = firmInfoTextList[i * firmInfoColumnCount] ?? "";
                     }
                     if (i * firmInfoColumnCount >= firmInfoItemList.Count)
                     {
@@ -405,7 +405,7 @@ namespace SaleTradeView.SaleTradeControl
                     }
                     else
                     {
-                        row["ProjectR"] = firmInfoTextList[i * firmInfoColumnCount + 1].ToString();
+                        row["ProjectR"] = firmInfoTextList[i * firmInfoColumnCount + 1] ?? "";
                     }
                     if (i * firmInfoColumnCount + 1 >= firmInfoItemList.Count)
                     {
@@ -422,7 +422,7 @@ namespace SaleTradeView.SaleTradeControl
                     }
                     else
                     {
-                        row["ProjectT"] = firmInfoTextList[i * firmInfoColumnCount + 2].ToString();
+                        row["ProjectT"] = firmInfoTextList[i * firmInfoColumnCount + 2] ?? "";
                     }
                     if (i * firmInfoColumnCount + 2 >= firmInfoItemList.Count)
                     {
