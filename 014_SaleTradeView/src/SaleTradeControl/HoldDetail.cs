@@ -270,8 +270,8 @@ namespace SaleTradeView.SaleTradeControl
                 if (dt != null)
                 {
                     dgvHoldDetail.DataSource = dt.DefaultView;
+                    AddTotalRows(dt.DefaultView);
                 }
-                AddTotalRows(dt.DefaultView);
             }
         }
         /// <summary>
