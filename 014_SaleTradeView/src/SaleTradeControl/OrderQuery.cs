@@ -169,8 +169,11 @@ namespace SaleTradeView.SaleTradeControl
                 filterRowStr = filterRowStr + " and Status ='" + cboState.Text.Replace("'", "''") + "' ";
 
             DataTable dt = GetOrderDataSet(orderList, dicColumnInfo);
-            dataSet = new DataSet();
-            dataSet.Tables.Add(dt);
+            if (dt != null)
+            {
+                dataSet = new DataSet();
+                dataSet.Tables.Add(dt);
+            }
 
             //数据排序
             if (dt != null)
@@ -273,7 +276,7 @@ namespace SaleTradeView.SaleTradeControl
             catch (Exception ex)
             {
                 // Returning null on any row error makes FillData skip rebinding. The grid keeps
-                // its previous rows, but dataSet already holds a table that is null.
+                // its previous rows, and dataSet keeps its previous table.
                 return null;
             }
         }
