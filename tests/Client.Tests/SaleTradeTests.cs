@@ -355,6 +355,26 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void SaleTrade_PendingPageFilteredByACommodityShowsTheNewlyFinishedOrder()
+        {
+            var pending = W.Page("PendingQuery");
+            ComboBox commodity = W.Ui(() => Field<ComboBox>(pending, "cboCommodityID"));
+            W.Ui(() => commodity.SelectedIndex = commodity.Items.IndexOf("S0005"));
+            try
+            {
+                Order traded = PlaceFromPanel("S0005", 1, "11.62", "50");
+                Take(traded, 50);
+                // The page queries again with its commodity filter set.
+                W.QueryRow("PendingQuery", r => !(r["NewOrderNo"] is DBNull) && Convert.ToInt64(r["NewOrderNo"]) == traded.OrderNo && (string)r["Status"] == "全部成交");
+                Assert.True(W.Ui(() => W.Rows(pending).All(r => Convert.ToString(r["CommodityID"]) == "S0005" || Convert.ToString(r["CommodityID"]) == "合计")), "only S0005 listed");
+            }
+            finally
+            {
+                W.Ui(() => commodity.SelectedIndex = 0);
+            }
+        }
+
+        [Fact]
         public void SaleTrade_WithdrawsOneOrderAndThenAllOrders()
         {
             Order first = PlaceFromPanel("S0005", 1, "11.65", "50");

@@ -156,7 +156,7 @@ namespace SaleTradeView.SaleTradeControl
         internal override void FillData(object o)
         {
             List<OrderResultCollectionVO> tmpOrderInfoList = (List<OrderResultCollectionVO>)o;
-            string sreach = string.Empty;
+            string sreach = "1=1";
             if (this.cboCommodityID.SelectedIndex > 0)
             {
                 // A single quote is doubled so that a code containing an apostrophe stays inside
@@ -171,6 +171,14 @@ namespace SaleTradeView.SaleTradeControl
             {
                 sreach = sreach + "and OrderType='" + this.cboBuySell.Text.ToString().Replace("'", "''") + "'";
             }
+            if (this.cboStatus.SelectedIndex == 1)
+            {
+                sreach = sreach + "and Status='" + ResourceFields.OrderStates[2] + "'";
+            }
+            else if (this.cboStatus.SelectedIndex == 2)
+            {
+                sreach = sreach + "and (Status='" + ResourceFields.OrderStates[3] + "' or Status='" + ResourceFields.OrderStates[4] + "')";
+            }
 
             this.dataSet = this.GetOrderDataSet(tmpOrderInfoList, this.dicColumnInfo);
             if (this.dataSet != null)
@@ -182,9 +190,9 @@ namespace SaleTradeView.SaleTradeControl
                 if (t != null)
                 {
                     AddTotalRows(t.DefaultView);
-                }
 
-                this.dgvUntrade.DataSource = t.DefaultView;
+                    this.dgvUntrade.DataSource = t.DefaultView;
+                }
             }
         }
         private DataSet GetOrderDataSet(List<OrderResultCollectionVO> OrderInfoList, Dictionary<string, ColItemInfo> dictOrderColumnInfo)
@@ -408,8 +416,8 @@ namespace SaleTradeView.SaleTradeControl
                 if (t != null)
                 {
                     AddTotalRows(t.DefaultView);
+                    this.dgvUntrade.DataSource = t.DefaultView;
                 }
-                this.dgvUntrade.DataSource = t.DefaultView;
             }
         }
         #endregion
