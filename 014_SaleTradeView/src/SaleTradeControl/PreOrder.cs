@@ -295,9 +295,9 @@ namespace SaleTradeView.SaleTradeControl
         private void BtnSend_Click(object sender, EventArgs e)
         {
             List<OrderConditionVO> conditionList = new List<OrderConditionVO>();
-            // Cleared on every send so that orderList indexes line up with this batch's responses
+            // Replaced on every send so that orderList indexes line up with this batch's responses
             // only.
-            orderList.Clear();
+            orderList = new List<long>();
             for (int i = 0; i < dgvPreDelegate.Rows.Count; i++)
             {
                 object yn = dgvPreDelegate.Rows[i].Cells[0].Value;
@@ -337,9 +337,10 @@ namespace SaleTradeView.SaleTradeControl
         //挂预埋单
         private void OrderPre(List<OrderConditionVO> conditionList)
         {
-            // The send runs asynchronously; the result arrives in PreOrderCallback on another
-            // thread.
-            WaitCallback cb = new WaitCallback(PreOrderCallback);
+            // The send runs asynchronously; the result arrives on another thread and is handed to
+            // the UI thread together with this batch's pre-order IDs.
+            List<long> batch = orderList;
+            WaitCallback cb = new WaitCallback(o => saleTrade.synchronizationContest.Send(new SendOrPostCallback(r => { orderList = batch; GetPreOrderResult(r); }), o));
             orderPreService.OrderByAsync(conditionList, cb);
         }
 
