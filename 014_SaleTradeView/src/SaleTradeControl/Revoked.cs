@@ -172,6 +172,14 @@ namespace SaleTradeView.SaleTradeControl
             {
                 filter += "and OrderType='" + cboBuySell.Text.ToString() + "'";
             }
+            if (cboStatus.SelectedIndex == 1)
+            {
+                filter += "and Status='" + ResourceFields.OrderStates[2] + "'";
+            }
+            else if (cboStatus.SelectedIndex == 2)
+            {
+                filter += "and (Status='" + ResourceFields.OrderStates[3] + "' or Status='" + ResourceFields.OrderStates[4] + "')";
+            }
 
             dataSet = GetOrderDataSet(orderList, dicColumnInfo);
             if (dataSet != null)
