@@ -324,7 +324,7 @@ namespace SaleTradeView.SaleTradeControl
                         //得到当前发送过来的视图，通过视图转换成DataTable
                         DataView dv = this.dgvTradedRation.DataSource as DataView;
                         //商品交易已处理Status=1
-                        if (dv[e.RowIndex].Row["Status"].ToString() == "1")
+                        if (dv[e.RowIndex].Row["Status"].ToString() == "1" || dv[e.RowIndex].Row["CommodityID"].ToString() == ResourceFields.Totalize)
                         {
                             return;
                         }
