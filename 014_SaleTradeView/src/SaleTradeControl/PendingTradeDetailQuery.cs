@@ -179,6 +179,8 @@ namespace SaleTradeView.SaleTradeControl
                 TradeDetailResultCollectionVO tdrc;
                 for (int i = 0; i < tradeInfoList.Count; i++)
                 {
+                    try
+                    {
                     tdrc = tradeInfoList[i];
                     // Only records whose BSFlag is not 1 become rows. All other records are
                     // dropped before any column is filled.
@@ -258,8 +260,8 @@ namespace SaleTradeView.SaleTradeControl
                         if (dt.Columns.Contains("TradeType"))
                         {
                             // TradeType is used directly as an index into the TradeType text
-                            // array. A value outside that array throws, and the catch below then
-                            // returns the rows built so far.
+                            // array. A value outside that array throws; that exception is logged
+                            // and only this trade is left out of the table.
                             newRow["TradeType"] = SaleTradeView.Library.ResourceFields.TradeType[(int)tdrc.TradeType];
                         }
                         if (dt.Columns.Contains("TradePrice"))
@@ -340,6 +342,11 @@ namespace SaleTradeView.SaleTradeControl
                             newRow["Operate"] = SaleTradeView.Library.FormStyleConfig.ResizeImage(new Bitmap(SYSCommon.CommonMemoryData.GetInstance().SkinColorURL + "Image/TradeNoWeb.png"));
                         }
                         dt.Rows.Add(newRow);
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        SaleService.SaleMemoryData.GetInstance().SaleLogger.Error("成交明细数据处理出错：" + ex.Message);
                     }
                 }
                 return ds;

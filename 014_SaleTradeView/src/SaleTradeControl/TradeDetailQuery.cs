@@ -165,6 +165,8 @@ namespace SaleTradeView.SaleTradeControl
                 DataRow drTrade;
                 for (int i = 0; i < tradeInfoList.Count; i++)
                 {
+                    try
+                    {
                     TradeDetailResultCollectionVO tradeItem = tradeInfoList[i];
                     // Trades with BSFlag 2 are always skipped, so the BSFlag == 2 branch below
                     // never gives a value to BuySellText.
@@ -225,8 +227,8 @@ namespace SaleTradeView.SaleTradeControl
                             }
                         }
                         // TradeType is used as an index into the resource array, so a value
-                        // outside that array throws. That exception drops the rest of the list,
-                        // because the catch returns the table as it was partly built.
+                        // outside that array throws. That exception is logged and only this
+                        // trade is left out of the table.
                         if (dTable.Columns.Contains("TradeType")) { drTrade["TradeType"] = Library.ResourceFields.TradeType[(int)tradeItem.TradeType]; }
                         if (dTable.Columns.Contains("TradePrice")) { drTrade["TradePrice"] = tradeItem.TradePrice; }
                         if (dTable.Columns.Contains("TradeQuantity")) { drTrade["TradeQuantity"] = tradeItem.TradeQty; }
@@ -252,11 +254,16 @@ namespace SaleTradeView.SaleTradeControl
                         if (dTable.Columns.Contains("TradeFee")) { drTrade["TradeFee"] = tradeItem.TradeFee; }
                         if (dTable.Columns.Contains("AddCommFee")) { drTrade["AddCommFee"] = tradeItem.AddCommFee; }
                         // A new Bitmap is loaded from the skin folder for every row. If the file
-                        // is missing, an exception is thrown and caught below, and the table is
-                        // returned without this row or any later rows.
+                        // is missing, an exception is thrown and caught below, and this row is
+                        // left out while later rows are still added.
                         if (dTable.Columns.Contains("Operate")) { drTrade["Operate"] = Library.FormStyleConfig.ResizeImage(new Bitmap(SYSCommon.CommonMemoryData.GetInstance().SkinColorURL + "Image/TradeNoWeb.png")); }
 
                         dTable.Rows.Add(drTrade);
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        SaleMemoryData.GetInstance().SaleLogger.Error("成交明细数据处理出错：" + ex.Message);
                     }
                 }
 
