@@ -546,6 +546,20 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void SaleTrade_TradeSumsTotalRowAddsABoughtQuantityAboveAShort()
+        {
+            // Two commodities traded today, so the page shows a total row.
+            Order other = PlaceFromPanel("S0004", 1, "511.31", "1");
+            Take(other, 1);
+            Order buy = PlaceFromPanel("S0005", 1, "11.53", "32800");
+            Take(buy, 32800);
+            long bought = Market.TradesOf("trader1").Where(t => t.Time.Date == DateTime.Today && t.SideOf("trader1") == 1).Sum(t => t.Quantity);
+            Assert.True(bought > short.MaxValue);
+            // The total row (合计) sums the 采购数量 of every commodity's row.
+            W.QueryRow("TradeSum", r => Convert.ToString(r["CommodityID"]) == "合计" && Convert.ToInt64(r["BuyQty"]) == bought);
+        }
+
+        [Fact]
         public void SaleTrade_FirmInfoShowsTheFrozenFunds()
         {
             PlaceFromPanel("S0005", 1, "11.68", "50");

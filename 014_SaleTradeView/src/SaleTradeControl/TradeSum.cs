@@ -239,6 +239,12 @@ namespace SaleTradeView.SaleTradeControl
             }
         }
 
+        private static long ParseQty(string text)
+        {
+            long value;
+            return long.TryParse(text, out value) ? value : 0;
+        }
+
         /// <summary>
         /// 添加统计行
         /// </summary>
@@ -266,8 +272,8 @@ namespace SaleTradeView.SaleTradeControl
                     {
                         // Only the buy and sell quantities are summed. The fee and average columns
                         // stay empty in the totals row.
-                        sumBuyQty += ConvertType.StrToShort(dataView[count].Row["BuyQty"].ToString());
-                        sumSellQty += ConvertType.StrToShort(dataView[count].Row["SellQty"].ToString());
+                        sumBuyQty += ParseQty(dataView[count].Row["BuyQty"].ToString());
+                        sumSellQty += ParseQty(dataView[count].Row["SellQty"].ToString());
                     }
                     string row = SaleMemoryData.GetInstance().SaleResourceManager.GetString("TotalNum");
                     if (row == null || row.Length == 0)
@@ -380,7 +386,7 @@ namespace SaleTradeView.SaleTradeControl
             // The row must name a commodity that is known and has status 0 before it is selected
             // for ordering. The totals row has no matching key, so a double-click on it does
             // nothing.
-            if (collection.ContainsKey(commodityID) && collection[commodityID].CommodityStatus == 0)
+            if (collection != null && collection.ContainsKey(commodityID) && collection[commodityID].CommodityStatus == 0)
             {
                 this.saleTrade.curCommodityID = dgvTrade.Rows[e.RowIndex].Cells["CommodityID"].Value.ToString();
                 this.saleTrade.UpdateOrderCommodityID(3);
