@@ -81,7 +81,7 @@ namespace UserMessageView.SelfControl
                 base.OnPaint(pe);
                 Font = SysFont.GetFont(EFontSize.P3, CreateGraphics());
                 //文本框高度
-                SizeF size = new SizeF((BodyBounds.Width - 10), Text.Length * Font.Size / (BodyBounds.Width - 10));
+                SizeF size = new SizeF((BodyBounds.Width - 10), pe.Graphics.MeasureString(Text, Font, BodyBounds.Width - 10, format).Height);
                 _RectContext = new Rectangle(BodyBounds.X + 3, BodyBounds.Y + 5, (int)size.Width + 10, (int)size.Height);
                 Height = _RectContext.Height + 20;
                 CustomPaint(pe.Graphics);
