@@ -58,7 +58,7 @@ namespace SYSCommon.Library
                 {
                     // Polls every 200 ms until the file can be opened, so a file still being
                     // written is not read half-done; this waits with no limit.
-                    while (IsFileInUse(ErrorCodeConfigName))
+                    while (IsFileBeingWritten(ErrorCodeConfigName))
                     {
                         Thread.Sleep(200);
                     }
@@ -70,6 +70,25 @@ namespace SYSCommon.Library
             catch (Exception ex)
             {
                 CommonMemoryData.GetInstance().CommonLogger.Error("加载错误码数据异常：" + ex.Message + ex.StackTrace);
+            }
+        }
+
+        private static bool IsFileBeingWritten(string fileName)
+        {
+            try
+            {
+                using (new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    return false;
+                }
+            }
+            catch (FileNotFoundException)
+            {
+                return false;
+            }
+            catch (IOException)
+            {
+                return true;
             }
         }
 
