@@ -64,17 +64,31 @@ namespace UserMessageService.Service
                 throw new ArgumentException("异步查询消息详情出错，参数为空");
             }
 
+            WaitCallStateVO _waitCallStateVO = null;
+            bool _callbackInvoked = false;
             try
             {
-                WaitCallStateVO _waitCallStateVO = (WaitCallStateVO)o;
+                _waitCallStateVO = (WaitCallStateVO)o;
                 string _messageNumber = (string)(_waitCallStateVO.RequestCondition);
                 BroadcastDetailQueryResponseVO _broadcastDetailQueryResponseVO = this.QueryBroadcastDetail(_messageNumber);
-                // The callback may receive null when the server returns nothing.
+                // The callback may receive null when the server returns nothing or the query fails.
+                _callbackInvoked = true;
                 _waitCallStateVO.CallBack(_broadcastDetailQueryResponseVO);
             }
             catch (Exception ex)
             {
                 UserMessageMemoryData.GetInstance().UserMessageLogger.Error(ex.Message.ToString());
+                if (!_callbackInvoked && _waitCallStateVO != null && _waitCallStateVO.CallBack != null)
+                {
+                    try
+                    {
+                        _waitCallStateVO.CallBack(null);
+                    }
+                    catch (Exception callbackEx)
+                    {
+                        UserMessageMemoryData.GetInstance().UserMessageLogger.Error(callbackEx.Message.ToString());
+                    }
+                }
             }
         }
 
