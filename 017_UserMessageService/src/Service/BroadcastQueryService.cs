@@ -77,12 +77,13 @@ namespace UserMessageService.Service
                 throw new ArgumentException("异步查询广播消息出错，参数为空");
             }
 
+            List<BroadcastCollectionVO> _lstBroadcast = null;
             try
             {
                 WaitCallStateVO _waitCallStateVO = (WaitCallStateVO)o;
                 BroadcastQueryConditionVO broadcastQueryConditionVO = (BroadcastQueryConditionVO)(_waitCallStateVO.RequestCondition);
 
-                List<BroadcastCollectionVO> _lstBroadcast = this.QueryBroadcast(broadcastQueryConditionVO);
+                _lstBroadcast = this.QueryBroadcast(broadcastQueryConditionVO);
                 // The callback runs inside the try, so an exception it throws is logged as if the
                 // query had failed.
                 _waitCallStateVO.CallBack(_lstBroadcast);
@@ -90,6 +91,17 @@ namespace UserMessageService.Service
             catch (Exception ex)
             {
                 UserMessageMemoryData.GetInstance().UserMessageLogger.Error(ex.Message.ToString());
+                if (_lstBroadcast == null && o is WaitCallStateVO)
+                {
+                    try
+                    {
+                        ((WaitCallStateVO)o).CallBack(new List<BroadcastCollectionVO>());
+                    }
+                    catch (Exception callbackEx)
+                    {
+                        UserMessageMemoryData.GetInstance().UserMessageLogger.Error(callbackEx.Message.ToString());
+                    }
+                }
             }
         }
 
