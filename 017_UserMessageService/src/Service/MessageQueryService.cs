@@ -66,7 +66,16 @@ namespace UserMessageService.Service
                 WaitCallStateVO _waitCallStateVO = (WaitCallStateVO)o;
                
 
-                MessageQueryResponseVO _messageQueryResponseVO = this.QueryMessage();
+                MessageQueryResponseVO _messageQueryResponseVO;
+                try
+                {
+                    _messageQueryResponseVO = this.QueryMessage();
+                }
+                catch (Exception queryEx)
+                {
+                    UserMessageMemoryData.GetInstance().UserMessageLogger.Error(queryEx.Message.ToString());
+                    _messageQueryResponseVO = null;
+                }
                 _waitCallStateVO.CallBack(_messageQueryResponseVO);
             }
             catch (Exception ex)
