@@ -418,10 +418,10 @@ namespace UserMessageView
             var dv = (DataView)dgvBroadcast.dgvDefine.DataSource;
             try
             {
-                // BroadcastID ASC is the first sort key, so the clicked column only orders rows
-                // that share an ID. If the view rejects that expression, the catch sorts on the
+                // The clicked column is the first sort key, and BroadcastID ASC only orders rows
+                // that share its value. If the view rejects that expression, the catch sorts on the
                 // clicked column alone.
-                dv.Sort = " BroadcastID ASC, " + dgvBroadcast.dgvDefine.Columns[e.ColumnIndex].Name + initSort;
+                dv.Sort = " " + dgvBroadcast.dgvDefine.Columns[e.ColumnIndex].Name + initSort + ", BroadcastID ASC";
             }
             catch (Exception)
             {

@@ -215,6 +215,28 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void UserMessage_AHeaderClickSortsTheBroadcastsByThatColumn()
+        {
+            WithForm(form =>
+            {
+                DateTime start = DateTime.Today.AddYears(-1);
+                Search(form, start, DateTime.Today, 0);
+                DataGridView grid = Grid(form).dgvDefine;
+                List<long> newestFirst = Server.Broadcasts.Where(b => b.Time.Date >= start)
+                    .OrderByDescending(b => b.Time.Date).ThenBy(b => b.ID).Select(b => b.ID).ToList();
+                Action clickTime = () => typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[]
+                {
+                    new DataGridViewCellMouseEventArgs(grid.Columns["BroadcastTime"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0))
+                });
+
+                clickTime();
+                Assert.Equal(newestFirst, ShownIDs(form));
+                clickTime();
+                Assert.Equal(Server.Broadcasts.Where(b => b.Time.Date >= start).OrderBy(b => b.Time.Date).ThenBy(b => b.ID).Select(b => b.ID), ShownIDs(form));
+            });
+        }
+
+        [Fact]
         public void UserMessage_ASearchWithNoBroadcastsShowsAnEmptyGrid()
         {
             WithForm(form =>
