@@ -87,7 +87,7 @@ namespace UtilWeb.Util
                     // catch below rethrows.
                     cookieValue = de.Value.ToString();
 
-                    if (uri.Segments.Length >= 1)
+                    if (uri.Segments.Length > 1)
                     {
                         string completeURL = uri.GetLeftPart(UriPartial.Authority) + uri.Segments[0];
                         for (int i = 1; i < uri.Segments.Length; i++)
@@ -98,8 +98,8 @@ namespace UtilWeb.Util
                     }
                     else
                     {
-                        // With one segment or none the loop body never runs, so this branch only
-                        // handles the case where Segments is empty.
+                        // With one segment or none the loop body would never run, so this branch
+                        // handles those cases.
                         InternetSetCookie(url, cookieName, cookieValue);
                     }
                 }
