@@ -374,11 +374,22 @@ namespace UtilWeb.Util
                 // limit the whole download.
                 webRequest.Timeout = 30000; //超时设置30s
                 webResponse = webRequest.GetResponse();
-                // This needs a known Content-Length. A value of -1 (unknown) throws
-                // OverflowException, and anything over int.MaxValue is truncated by the cast.
+                stream = webResponse.GetResponseStream();
+                if (webResponse.ContentLength < 0)
+                {
+                    MemoryStream memoryStream = new MemoryStream();
+                    byte[] block = new byte[4096];
+                    int count;
+                    while ((count = stream.Read(block, 0, block.Length)) > 0)
+                    {
+                        memoryStream.Write(block, 0, count);
+                    }
+                    return memoryStream.ToArray();
+                }
+                // With a known Content-Length the buffer is sized from it. Anything over
+                // int.MaxValue is truncated by the cast.
                 buffer = new byte[(int)webResponse.ContentLength];
                 int locationOffset = 0;
-                stream = webResponse.GetResponseStream();
                 int length;
                 do
                 {
