@@ -231,28 +231,28 @@ namespace DirectsellService.Service.DirectsellTradeService
                 //回来的数据不为零，更新数组
                 lock (orderInfoList)
                 {
-                while (repOrderInfoList.Count > 0)
-                {
-                    OrderResultCollectionVO repOrder = repOrderInfoList[0];
-                    bool isExistOrder = false;
-                    for (int i = 0; i < orderInfoList.Count; i++)
+                    while (repOrderInfoList.Count > 0)
                     {
-                        if (repOrder.OrderNo == orderInfoList[i].OrderNo)
+                        OrderResultCollectionVO repOrder = repOrderInfoList[0];
+                        bool isExistOrder = false;
+                        for (int i = 0; i < orderInfoList.Count; i++)
                         {
-                            orderInfoList[i] = repOrder;
-                            isExistOrder = true;
-                            break;
+                            if (repOrder.OrderNo == orderInfoList[i].OrderNo)
+                            {
+                                orderInfoList[i] = repOrder;
+                                isExistOrder = true;
+                                break;
+                            }
                         }
-                    }
 
-                    //回来的数据的挂单是否存在在本地数组里，不存在则添加到数组中
-                    if (!isExistOrder)
-                    {
-                        orderInfoList.Add(repOrder);
-                    }
+                        //回来的数据的挂单是否存在在本地数组里，不存在则添加到数组中
+                        if (!isExistOrder)
+                        {
+                            orderInfoList.Add(repOrder);
+                        }
 
-                    repOrderInfoList.RemoveAt(0);
-                }
+                        repOrderInfoList.RemoveAt(0);
+                    }
                 }
             }
             else

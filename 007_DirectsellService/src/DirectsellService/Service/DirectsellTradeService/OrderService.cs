@@ -237,28 +237,28 @@ namespace DirectsellService.Service.DirectsellTradeService
                 //6. 当内存数据不为空时候
                 lock (InfoList)
                 {
-                while (repOrderInfoList.Count > 0)
-                {
-                    OrderResultCollectionVO ResultInfo = (OrderResultCollectionVO)repOrderInfoList[0];
-                    bool tagOrder = false;
-                    for (int j = 0; j < InfoList.Count; j++)
+                    while (repOrderInfoList.Count > 0)
                     {
-                        //6.1 如果服务器返回的数据已经存在内存数据中则修改内存数据
-                        if (ResultInfo.OrderNo == InfoList[j].OrderNo)
+                        OrderResultCollectionVO ResultInfo = (OrderResultCollectionVO)repOrderInfoList[0];
+                        bool tagOrder = false;
+                        for (int j = 0; j < InfoList.Count; j++)
                         {
-                            InfoList[j] = ResultInfo;
-                            tagOrder = true;
-                            break;
+                            //6.1 如果服务器返回的数据已经存在内存数据中则修改内存数据
+                            if (ResultInfo.OrderNo == InfoList[j].OrderNo)
+                            {
+                                InfoList[j] = ResultInfo;
+                                tagOrder = true;
+                                break;
+                            }
                         }
+                        //6.2 如果服务器返回的数据不存在与内存数据中则将服务器返回的数据付给内存数据
+                        //6.3 清空返回的列表数据
+                        if (!tagOrder)
+                        {
+                            InfoList.Add(ResultInfo);
+                        }
+                        repOrderInfoList.RemoveAt(0);
                     }
-                    //6.2 如果服务器返回的数据不存在与内存数据中则将服务器返回的数据付给内存数据
-                    //6.3 清空返回的列表数据
-                    if (!tagOrder)
-                    {
-                        InfoList.Add(ResultInfo);
-                    }
-                    repOrderInfoList.RemoveAt(0);
-                }
                 }
             }
             else if (repOrderInfoList.Count > 0)
