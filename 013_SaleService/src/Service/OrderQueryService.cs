@@ -188,29 +188,31 @@ namespace SaleService.Service
             if (lstOrder.Count > 0)//原列表中有数据则遍历返回的数据
             {
                 lock (lstOrder)
-                while (repOrderInfoList.Count > 0)
                 {
-                    OrderResultCollectionVO orderVO = repOrderInfoList[0];
-
-                    bool flag = false;
-
-                    //根据委托号查找原列表
-                    for (int i = 0; i < lstOrder.Count; i++)
+                    while (repOrderInfoList.Count > 0)
                     {
-                        if (orderVO.OrderNo == lstOrder[i].OrderNo)//原列表中存在新返回的委托
+                        OrderResultCollectionVO orderVO = repOrderInfoList[0];
+
+                        bool flag = false;
+
+                        //根据委托号查找原列表
+                        for (int i = 0; i < lstOrder.Count; i++)
                         {
-                            lstOrder[i] = orderVO;//则覆盖原数据
-                            flag = true;
-                            break;
+                            if (orderVO.OrderNo == lstOrder[i].OrderNo)//原列表中存在新返回的委托
+                            {
+                                lstOrder[i] = orderVO;//则覆盖原数据
+                                flag = true;
+                                break;
+                            }
                         }
-                    }
-                    if (flag == false)//原列表中没有新返回的委托
-                    {
-                        lstOrder.Add(orderVO);//则将数据添加到原列表
-                    }
+                        if (flag == false)//原列表中没有新返回的委托
+                        {
+                            lstOrder.Add(orderVO);//则将数据添加到原列表
+                        }
 
-                    //从返回结果中移除已经使用过的项
-                    repOrderInfoList.RemoveAt(0);
+                        //从返回结果中移除已经使用过的项
+                        repOrderInfoList.RemoveAt(0);
+                    }
                 }
             }
             else if (repOrderInfoList.Count > 0)//原列表中没有数据则直接覆盖原列表
