@@ -47,20 +47,20 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPolylineChart
                 using (Bitmap bitmap = new Bitmap(rect.Width, rect.Height))//创建双缓冲区对象
                 using (Graphics doubleBufferGraphics = SetDoubleBuffer(graphic, bitmap, rect)) //双缓冲绘图
                 {
-                doubleBufferGraphics.Clear(BackColor);   //填充背景色
-                //矩形位置top,left
-                Rectangle polylineRect = new Rectangle(rect.X, rect.Y, rect.Width * 7 / 8, rect.Height);
-                // Padding must be set before the axes are drawn, since both axes and the point
-                // positions read it. It is measured on the screen Graphics, not the buffer.
-                SetPadding(graphic, dataListCol);
-                // X must run before Y and before the lines: the Date axis fills LocalX, and the
-                // Double axis also widens padding.Right, which Y reads after it.
-                DrawPolylineX(doubleBufferGraphics, polylineRect, dataListCol, type);        //绘制折线X轴
-                DrawPolylineY(doubleBufferGraphics, polylineRect, dataListCol);              //绘制折线Y轴
-                // Needs LocalX and LocalY, which the axis methods have just written into every
-                // point.
-                DrawPolylineData(doubleBufferGraphics, polylineRect, dataListCol);           //绘制折线
-                graphic.DrawImage(bitmap, new Point(rect.X, rect.Y));//绘画到此控件
+                    doubleBufferGraphics.Clear(BackColor);   //填充背景色
+                    //矩形位置top,left
+                    Rectangle polylineRect = new Rectangle(rect.X, rect.Y, rect.Width * 7 / 8, rect.Height);
+                    // Padding must be set before the axes are drawn, since both axes and the point
+                    // positions read it. It is measured on the screen Graphics, not the buffer.
+                    SetPadding(graphic, dataListCol);
+                    // X must run before Y and before the lines: the Date axis fills LocalX, and the
+                    // Double axis also widens padding.Right, which Y reads after it.
+                    DrawPolylineX(doubleBufferGraphics, polylineRect, dataListCol, type);        //绘制折线X轴
+                    DrawPolylineY(doubleBufferGraphics, polylineRect, dataListCol);              //绘制折线Y轴
+                    // Needs LocalX and LocalY, which the axis methods have just written into every
+                    // point.
+                    DrawPolylineData(doubleBufferGraphics, polylineRect, dataListCol);           //绘制折线
+                    graphic.DrawImage(bitmap, new Point(rect.X, rect.Y));//绘画到此控件
                 }
             }
             catch (System.Exception)
