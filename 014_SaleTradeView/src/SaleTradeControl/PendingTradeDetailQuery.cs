@@ -181,168 +181,168 @@ namespace SaleTradeView.SaleTradeControl
                 {
                     try
                     {
-                    tdrc = tradeInfoList[i];
-                    // Only records whose BSFlag is not 1 become rows. All other records are
-                    // dropped before any column is filled.
-                    if (tdrc.BSFlag != 1)
-                    {
-                        newRow = dt.NewRow();
-                        // Each value is written only if the configured column exists, so the ini
-                        // file decides which fields appear.
-                        if (dt.Columns.Contains("TradeNo"))
+                        tdrc = tradeInfoList[i];
+                        // Only records whose BSFlag is not 1 become rows. All other records are
+                        // dropped before any column is filled.
+                        if (tdrc.BSFlag != 1)
                         {
-                            newRow["TradeNo"] = tdrc.TradeNo;
-                        }
-                        if (dt.Columns.Contains("PendingTrederNo"))
-                        {
-                            newRow["PendingTrederNo"] = tdrc.OrderNo;
-                        }
-                        if (dt.Columns.Contains("TradeOpNo"))
-                        {
-                            newRow["TradeOpNo"] = tdrc.PendingOrderNo;
-                        }
-                        if (dt.Columns.Contains("OrderType"))
-                        {
-                            if (tdrc.OrderType == 1)
+                            newRow = dt.NewRow();
+                            // Each value is written only if the configured column exists, so the ini
+                            // file decides which fields appear.
+                            if (dt.Columns.Contains("TradeNo"))
                             {
-                                newRow["OrderType"] = SaleTradeView.Library.ResourceFields.OrderStateType[1];
+                                newRow["TradeNo"] = tdrc.TradeNo;
                             }
-                            else if (tdrc.OrderType == 2)
+                            if (dt.Columns.Contains("PendingTrederNo"))
                             {
-                                newRow["OrderType"] = SaleTradeView.Library.ResourceFields.OrderStateType[2];
+                                newRow["PendingTrederNo"] = tdrc.OrderNo;
                             }
-                            else
+                            if (dt.Columns.Contains("TradeOpNo"))
                             {
-                                newRow["OrderType"] = "--";
+                                newRow["TradeOpNo"] = tdrc.PendingOrderNo;
                             }
-                        }
-                        if (dt.Columns.Contains("TradeTime"))
-                        {
-                            newRow["TradeTime"] = tdrc.TradeTime;
-                        }
-                        if (dt.Columns.Contains("CommodityID"))
-                        {
-                            newRow["CommodityID"] = tdrc.CommodityID;
-                        }
-                        if (dt.Columns.Contains("CommodityName"))
-                        {
-                            // The commodity name comes from the live commodity collection rather
-                            // than from the trade record. A code missing from that collection
-                            // shows "--".
-                            if (CommodityCollectionHandle.GetCommodityCollection() != null && CommodityCollectionHandle.GetCommodityCollection().ContainsKey(tdrc.CommodityID))
+                            if (dt.Columns.Contains("OrderType"))
                             {
-                                newRow["CommodityName"] = CommodityCollectionHandle.GetCommodityCollection()[tdrc.CommodityID].CommodityName.ToString();
+                                if (tdrc.OrderType == 1)
+                                {
+                                    newRow["OrderType"] = SaleTradeView.Library.ResourceFields.OrderStateType[1];
+                                }
+                                else if (tdrc.OrderType == 2)
+                                {
+                                    newRow["OrderType"] = SaleTradeView.Library.ResourceFields.OrderStateType[2];
+                                }
+                                else
+                                {
+                                    newRow["OrderType"] = "--";
+                                }
                             }
-                            else
+                            if (dt.Columns.Contains("TradeTime"))
                             {
-                                newRow["CommodityName"] = "--";
+                                newRow["TradeTime"] = tdrc.TradeTime;
                             }
-                        }
-                        if (dt.Columns.Contains("TradeUserID"))
-                        {
-                            newRow["TradeUserID"] = tdrc.PendingUserID;
-                        }
-                        if (dt.Columns.Contains("BuySellText"))
-                        {
+                            if (dt.Columns.Contains("CommodityID"))
+                            {
+                                newRow["CommodityID"] = tdrc.CommodityID;
+                            }
+                            if (dt.Columns.Contains("CommodityName"))
+                            {
+                                // The commodity name comes from the live commodity collection rather
+                                // than from the trade record. A code missing from that collection
+                                // shows "--".
+                                if (CommodityCollectionHandle.GetCommodityCollection() != null && CommodityCollectionHandle.GetCommodityCollection().ContainsKey(tdrc.CommodityID))
+                                {
+                                    newRow["CommodityName"] = CommodityCollectionHandle.GetCommodityCollection()[tdrc.CommodityID].CommodityName.ToString();
+                                }
+                                else
+                                {
+                                    newRow["CommodityName"] = "--";
+                                }
+                            }
+                            if (dt.Columns.Contains("TradeUserID"))
+                            {
+                                newRow["TradeUserID"] = tdrc.PendingUserID;
+                            }
+                            if (dt.Columns.Contains("BuySellText"))
+                            {
+                                if (tdrc.BSFlag == 1)
+                                {
+                                    newRow["BuySellText"] = SaleTradeView.Library.ResourceFields.BuySell[1];
+                                }
+                                else if (tdrc.BSFlag == 2)
+                                {
+                                    newRow["BuySellText"] = SaleTradeView.Library.ResourceFields.BuySell[2];
+                                }
+                                else
+                                {
+                                    newRow["BuySellText"] = "--";
+                                }
+                            }
+                            if (dt.Columns.Contains("TradeType"))
+                            {
+                                // TradeType is used directly as an index into the TradeType text
+                                // array. A value outside that array throws; that exception is logged
+                                // and only this trade is left out of the table.
+                                newRow["TradeType"] = SaleTradeView.Library.ResourceFields.TradeType[(int)tdrc.TradeType];
+                            }
+                            if (dt.Columns.Contains("TradePrice"))
+                            {
+                                newRow["TradePrice"] = tdrc.TradePrice;
+                            }
+                            if (dt.Columns.Contains("TradeQuantity"))
+                            {
+                                newRow["TradeQuantity"] = tdrc.TradeQty;
+                            }
+                            if (dt.Columns.Contains("TradePayment"))
+                            {
+                                newRow["TradePayment"] = tdrc.TradePayment;
+                            }
+                            if (dt.Columns.Contains("TransferPrice"))
+                            {
+                                newRow["TransferPrice"] = tdrc.TransferPrice;
+                            }
+                            if (dt.Columns.Contains("Close_PL"))
+                            {
+                                newRow["Close_PL"] = tdrc.Close_PL;
+                            }
+                            if (dt.Columns.Contains("CloseAddedTax"))
+                            {
+                                // The displayed tax is the sum of four amounts. For example, 10 + 2 +
+                                // 0.5 + 0.3 gives 12.8.
+                                newRow["CloseAddedTax"] = tdrc.CloseAddedTax + tdrc.WithholdAddedFee + tdrc.WithholdCityFee + tdrc.WithholdEducationalFee;
+                            }
+                            if (dt.Columns.Contains("CommissionFee"))
+                            {
+                                newRow["CommissionFee"] = tdrc.CommissionFee;
+                            }
+
                             if (tdrc.BSFlag == 1)
                             {
-                                newRow["BuySellText"] = SaleTradeView.Library.ResourceFields.BuySell[1];
-                            }
-                            else if (tdrc.BSFlag == 2)
-                            {
-                                newRow["BuySellText"] = SaleTradeView.Library.ResourceFields.BuySell[2];
+                                if (dt.Columns.Contains("StorageFee"))
+                                {
+                                    newRow["StorageFee"] = "--";
+                                }
+                                if (dt.Columns.Contains("InsuranceFee"))
+                                {
+                                    newRow["InsuranceFee"] = "--";
+                                }
+                                if (dt.Columns.Contains("TrusteeFee"))
+                                {
+                                    newRow["TrusteeFee"] = "--";
+                                }
                             }
                             else
                             {
-                                newRow["BuySellText"] = "--";
+                                if (dt.Columns.Contains("StorageFee"))
+                                {
+                                    newRow["StorageFee"] = tdrc.StorageFee.ToString();
+                                }
+                                if (dt.Columns.Contains("InsuranceFee"))
+                                {
+                                    newRow["InsuranceFee"] = tdrc.InsuranceFee.ToString();
+                                }
+                                if (dt.Columns.Contains("TrusteeFee"))
+                                {
+                                    newRow["TrusteeFee"] = tdrc.TrusteeFee.ToString();
+                                }
                             }
-                        }
-                        if (dt.Columns.Contains("TradeType"))
-                        {
-                            // TradeType is used directly as an index into the TradeType text
-                            // array. A value outside that array throws; that exception is logged
-                            // and only this trade is left out of the table.
-                            newRow["TradeType"] = SaleTradeView.Library.ResourceFields.TradeType[(int)tdrc.TradeType];
-                        }
-                        if (dt.Columns.Contains("TradePrice"))
-                        {
-                            newRow["TradePrice"] = tdrc.TradePrice;
-                        }
-                        if (dt.Columns.Contains("TradeQuantity"))
-                        {
-                            newRow["TradeQuantity"] = tdrc.TradeQty;
-                        }
-                        if (dt.Columns.Contains("TradePayment"))
-                        {
-                            newRow["TradePayment"] = tdrc.TradePayment;
-                        }
-                        if (dt.Columns.Contains("TransferPrice"))
-                        {
-                            newRow["TransferPrice"] = tdrc.TransferPrice;
-                        }
-                        if (dt.Columns.Contains("Close_PL"))
-                        {
-                            newRow["Close_PL"] = tdrc.Close_PL;
-                        }
-                        if (dt.Columns.Contains("CloseAddedTax"))
-                        {
-                            // The displayed tax is the sum of four amounts. For example, 10 + 2 +
-                            // 0.5 + 0.3 gives 12.8.
-                            newRow["CloseAddedTax"] = tdrc.CloseAddedTax + tdrc.WithholdAddedFee + tdrc.WithholdCityFee + tdrc.WithholdEducationalFee;
-                        }
-                        if (dt.Columns.Contains("CommissionFee"))
-                        {
-                            newRow["CommissionFee"] = tdrc.CommissionFee;
-                        }
 
-                        if (tdrc.BSFlag == 1)
-                        {
-                            if (dt.Columns.Contains("StorageFee"))
+                            if (dt.Columns.Contains("TradeFee"))
                             {
-                                newRow["StorageFee"] = "--";
+                                newRow["TradeFee"] = tdrc.TradeFee;
                             }
-                            if (dt.Columns.Contains("InsuranceFee"))
+                            if (dt.Columns.Contains("AddCommFee"))
                             {
-                                newRow["InsuranceFee"] = "--";
+                                newRow["AddCommFee"] = tdrc.AddCommFee;
                             }
-                            if (dt.Columns.Contains("TrusteeFee"))
+                            if (dt.Columns.Contains("Operate"))
                             {
-                                newRow["TrusteeFee"] = "--";
+                                // The Operate cell shows the image that marks this column as the one
+                                // that opens the trade dialog. It is loaded from the current skin
+                                // folder.
+                                newRow["Operate"] = SaleTradeView.Library.FormStyleConfig.ResizeImage(new Bitmap(SYSCommon.CommonMemoryData.GetInstance().SkinColorURL + "Image/TradeNoWeb.png"));
                             }
+                            dt.Rows.Add(newRow);
                         }
-                        else
-                        {
-                            if (dt.Columns.Contains("StorageFee"))
-                            {
-                                newRow["StorageFee"] = tdrc.StorageFee.ToString();
-                            }
-                            if (dt.Columns.Contains("InsuranceFee"))
-                            {
-                                newRow["InsuranceFee"] = tdrc.InsuranceFee.ToString();
-                            }
-                            if (dt.Columns.Contains("TrusteeFee"))
-                            {
-                                newRow["TrusteeFee"] = tdrc.TrusteeFee.ToString();
-                            }
-                        }
-
-                        if (dt.Columns.Contains("TradeFee"))
-                        {
-                            newRow["TradeFee"] = tdrc.TradeFee;
-                        }
-                        if (dt.Columns.Contains("AddCommFee"))
-                        {
-                            newRow["AddCommFee"] = tdrc.AddCommFee;
-                        }
-                        if (dt.Columns.Contains("Operate"))
-                        {
-                            // The Operate cell shows the image that marks this column as the one
-                            // that opens the trade dialog. It is loaded from the current skin
-                            // folder.
-                            newRow["Operate"] = SaleTradeView.Library.FormStyleConfig.ResizeImage(new Bitmap(SYSCommon.CommonMemoryData.GetInstance().SkinColorURL + "Image/TradeNoWeb.png"));
-                        }
-                        dt.Rows.Add(newRow);
-                    }
                     }
                     catch (Exception ex)
                     {

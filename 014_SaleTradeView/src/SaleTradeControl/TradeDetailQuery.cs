@@ -167,99 +167,99 @@ namespace SaleTradeView.SaleTradeControl
                 {
                     try
                     {
-                    TradeDetailResultCollectionVO tradeItem = tradeInfoList[i];
-                    // Trades with BSFlag 2 are always skipped, so the BSFlag == 2 branch below
-                    // never gives a value to BuySellText.
-                    if (tradeItem.BSFlag != 2)
-                    {
-                        drTrade = dTable.NewRow();
-
-                        // Each column is only filled if the .ini column layout created it. Columns
-                        // missing from the layout are skipped silently and do not throw.
-                        if (dTable.Columns.Contains("TradeNo")) { drTrade["TradeNo"] = tradeItem.TradeNo; }
-                        if (dTable.Columns.Contains("PendingTrederNo")) { drTrade["PendingTrederNo"] = tradeItem.OrderNo; }
-                        if (dTable.Columns.Contains("TradeTime")) { drTrade["TradeTime"] = tradeItem.TradeTime; }
-                        if (dTable.Columns.Contains("TradeOpNo")) { drTrade["TradeOpNo"] = tradeItem.PendingOrderNo; }
-                        if (dTable.Columns.Contains("OrderType"))
+                        TradeDetailResultCollectionVO tradeItem = tradeInfoList[i];
+                        // Trades with BSFlag 2 are always skipped, so the BSFlag == 2 branch below
+                        // never gives a value to BuySellText.
+                        if (tradeItem.BSFlag != 2)
                         {
-                            if (tradeItem.OrderType == 1)
-                            {
-                                drTrade["OrderType"] = Library.ResourceFields.OrderStateType[1];
-                            }
-                            else if (tradeItem.OrderType == 2)
-                            {
-                                drTrade["OrderType"] = Library.ResourceFields.OrderStateType[2];
-                            }
-                            else
-                            {
-                                drTrade["OrderType"] = "--";
-                            }
-                        }
+                            drTrade = dTable.NewRow();
 
-                        if (dTable.Columns.Contains("CommodityID")) { drTrade["CommodityID"] = tradeItem.CommodityID; }
-                        if (dTable.Columns.Contains("CommodityName"))
-                        {
-                            if (CommodityCollectionHandle.GetCommodityCollection() != null &&
-                                CommodityCollectionHandle.GetCommodityCollection().ContainsKey(tradeItem.CommodityID))
+                            // Each column is only filled if the .ini column layout created it. Columns
+                            // missing from the layout are skipped silently and do not throw.
+                            if (dTable.Columns.Contains("TradeNo")) { drTrade["TradeNo"] = tradeItem.TradeNo; }
+                            if (dTable.Columns.Contains("PendingTrederNo")) { drTrade["PendingTrederNo"] = tradeItem.OrderNo; }
+                            if (dTable.Columns.Contains("TradeTime")) { drTrade["TradeTime"] = tradeItem.TradeTime; }
+                            if (dTable.Columns.Contains("TradeOpNo")) { drTrade["TradeOpNo"] = tradeItem.PendingOrderNo; }
+                            if (dTable.Columns.Contains("OrderType"))
                             {
-                                drTrade["CommodityName"] = CommodityCollectionHandle.GetCommodityCollection()[tradeItem.CommodityID].CommodityName.ToString();
-                            }
-                            else
-                            {
-                                drTrade["CommodityName"] = "--";
+                                if (tradeItem.OrderType == 1)
+                                {
+                                    drTrade["OrderType"] = Library.ResourceFields.OrderStateType[1];
+                                }
+                                else if (tradeItem.OrderType == 2)
+                                {
+                                    drTrade["OrderType"] = Library.ResourceFields.OrderStateType[2];
+                                }
+                                else
+                                {
+                                    drTrade["OrderType"] = "--";
+                                }
                             }
 
-                        }
-                        if (dTable.Columns.Contains("TradeUserID")) { drTrade["TradeUserID"] = tradeItem.PendingUserID; }
-                        if (dTable.Columns.Contains("BuySellText"))
-                        {
+                            if (dTable.Columns.Contains("CommodityID")) { drTrade["CommodityID"] = tradeItem.CommodityID; }
+                            if (dTable.Columns.Contains("CommodityName"))
+                            {
+                                if (CommodityCollectionHandle.GetCommodityCollection() != null &&
+                                    CommodityCollectionHandle.GetCommodityCollection().ContainsKey(tradeItem.CommodityID))
+                                {
+                                    drTrade["CommodityName"] = CommodityCollectionHandle.GetCommodityCollection()[tradeItem.CommodityID].CommodityName.ToString();
+                                }
+                                else
+                                {
+                                    drTrade["CommodityName"] = "--";
+                                }
+
+                            }
+                            if (dTable.Columns.Contains("TradeUserID")) { drTrade["TradeUserID"] = tradeItem.PendingUserID; }
+                            if (dTable.Columns.Contains("BuySellText"))
+                            {
+                                if (tradeItem.BSFlag == 1)
+                                {
+                                    drTrade["BuySellText"] = Library.ResourceFields.BuySell[1];
+                                }
+                                else if (tradeItem.BSFlag == 2)
+                                {
+                                    drTrade["BuySellText"] = Library.ResourceFields.BuySell[2];
+                                }
+                                else
+                                {
+                                    drTrade["BuySellText"] = "--";
+                                }
+                            }
+                            // TradeType is used as an index into the resource array, so a value
+                            // outside that array throws. That exception is logged and only this
+                            // trade is left out of the table.
+                            if (dTable.Columns.Contains("TradeType")) { drTrade["TradeType"] = Library.ResourceFields.TradeType[(int)tradeItem.TradeType]; }
+                            if (dTable.Columns.Contains("TradePrice")) { drTrade["TradePrice"] = tradeItem.TradePrice; }
+                            if (dTable.Columns.Contains("TradeQuantity")) { drTrade["TradeQuantity"] = tradeItem.TradeQty; }
+                            if (dTable.Columns.Contains("TradePayment")) { drTrade["TradePayment"] = tradeItem.TradePayment; }
+                            if (dTable.Columns.Contains("TransferPrice")) { drTrade["TransferPrice"] = tradeItem.TransferPrice; }
+                            if (dTable.Columns.Contains("Close_PL")) { drTrade["Close_PL"] = tradeItem.Close_PL; }
+                            // The tax column shows the close tax plus the three withheld fees as one
+                            // combined figure.
+                            if (dTable.Columns.Contains("CloseAddedTax")) { drTrade["CloseAddedTax"] = tradeItem.CloseAddedTax + tradeItem.WithholdAddedFee + tradeItem.WithholdCityFee + tradeItem.WithholdEducationalFee; }
+                            if (dTable.Columns.Contains("CommissionFee")) { drTrade["CommissionFee"] = tradeItem.CommissionFee; }
                             if (tradeItem.BSFlag == 1)
                             {
-                                drTrade["BuySellText"] = Library.ResourceFields.BuySell[1];
-                            }
-                            else if (tradeItem.BSFlag == 2)
-                            {
-                                drTrade["BuySellText"] = Library.ResourceFields.BuySell[2];
+                                if (dTable.Columns.Contains("StorageFee")) { drTrade["StorageFee"] = "--"; }
+                                if (dTable.Columns.Contains("InsuranceFee")) { drTrade["InsuranceFee"] = "--"; }
+                                if (dTable.Columns.Contains("TrusteeFee")) { drTrade["TrusteeFee"] = "--"; }
                             }
                             else
                             {
-                                drTrade["BuySellText"] = "--";
+                                if (dTable.Columns.Contains("StorageFee")) { drTrade["StorageFee"] = tradeItem.StorageFee.ToString(); }
+                                if (dTable.Columns.Contains("InsuranceFee")) { drTrade["InsuranceFee"] = tradeItem.InsuranceFee.ToString(); }
+                                if (dTable.Columns.Contains("TrusteeFee")) { drTrade["TrusteeFee"] = tradeItem.TrusteeFee.ToString(); }
                             }
-                        }
-                        // TradeType is used as an index into the resource array, so a value
-                        // outside that array throws. That exception is logged and only this
-                        // trade is left out of the table.
-                        if (dTable.Columns.Contains("TradeType")) { drTrade["TradeType"] = Library.ResourceFields.TradeType[(int)tradeItem.TradeType]; }
-                        if (dTable.Columns.Contains("TradePrice")) { drTrade["TradePrice"] = tradeItem.TradePrice; }
-                        if (dTable.Columns.Contains("TradeQuantity")) { drTrade["TradeQuantity"] = tradeItem.TradeQty; }
-                        if (dTable.Columns.Contains("TradePayment")) { drTrade["TradePayment"] = tradeItem.TradePayment; }
-                        if (dTable.Columns.Contains("TransferPrice")) { drTrade["TransferPrice"] = tradeItem.TransferPrice; }
-                        if (dTable.Columns.Contains("Close_PL")) { drTrade["Close_PL"] = tradeItem.Close_PL; }
-                        // The tax column shows the close tax plus the three withheld fees as one
-                        // combined figure.
-                        if (dTable.Columns.Contains("CloseAddedTax")) { drTrade["CloseAddedTax"] = tradeItem.CloseAddedTax + tradeItem.WithholdAddedFee + tradeItem.WithholdCityFee + tradeItem.WithholdEducationalFee; }
-                        if (dTable.Columns.Contains("CommissionFee")) { drTrade["CommissionFee"] = tradeItem.CommissionFee; }
-                        if (tradeItem.BSFlag == 1)
-                        {
-                            if (dTable.Columns.Contains("StorageFee")) { drTrade["StorageFee"] = "--"; }
-                            if (dTable.Columns.Contains("InsuranceFee")) { drTrade["InsuranceFee"] = "--"; }
-                            if (dTable.Columns.Contains("TrusteeFee")) { drTrade["TrusteeFee"] = "--"; }
-                        }
-                        else
-                        {
-                            if (dTable.Columns.Contains("StorageFee")) { drTrade["StorageFee"] = tradeItem.StorageFee.ToString(); }
-                            if (dTable.Columns.Contains("InsuranceFee")) { drTrade["InsuranceFee"] = tradeItem.InsuranceFee.ToString(); }
-                            if (dTable.Columns.Contains("TrusteeFee")) { drTrade["TrusteeFee"] = tradeItem.TrusteeFee.ToString(); }
-                        }
-                        if (dTable.Columns.Contains("TradeFee")) { drTrade["TradeFee"] = tradeItem.TradeFee; }
-                        if (dTable.Columns.Contains("AddCommFee")) { drTrade["AddCommFee"] = tradeItem.AddCommFee; }
-                        // A new Bitmap is loaded from the skin folder for every row. If the file
-                        // is missing, an exception is thrown and caught below, and this row is
-                        // left out while later rows are still added.
-                        if (dTable.Columns.Contains("Operate")) { drTrade["Operate"] = Library.FormStyleConfig.ResizeImage(new Bitmap(SYSCommon.CommonMemoryData.GetInstance().SkinColorURL + "Image/TradeNoWeb.png")); }
+                            if (dTable.Columns.Contains("TradeFee")) { drTrade["TradeFee"] = tradeItem.TradeFee; }
+                            if (dTable.Columns.Contains("AddCommFee")) { drTrade["AddCommFee"] = tradeItem.AddCommFee; }
+                            // A new Bitmap is loaded from the skin folder for every row. If the file
+                            // is missing, an exception is thrown and caught below, and this row is
+                            // left out while later rows are still added.
+                            if (dTable.Columns.Contains("Operate")) { drTrade["Operate"] = Library.FormStyleConfig.ResizeImage(new Bitmap(SYSCommon.CommonMemoryData.GetInstance().SkinColorURL + "Image/TradeNoWeb.png")); }
 
-                        dTable.Rows.Add(drTrade);
-                    }
+                            dTable.Rows.Add(drTrade);
+                        }
                     }
                     catch (Exception ex)
                     {
