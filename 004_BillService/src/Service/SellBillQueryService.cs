@@ -79,7 +79,7 @@ namespace BillService.Service
                 throw new ArgumentException("异步查询卖仓单出错，参数为空");
             }
 
-            WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
+            WaitCallStateVO waitCallStateVO = null;
             List<SellBillCollectionVO> listSellBillCollectionVO = null;
             try
             {

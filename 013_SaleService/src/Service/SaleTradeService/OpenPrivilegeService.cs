@@ -46,7 +46,7 @@ namespace SaleService.Service.SaleTradeService
                 SaleMemoryData.GetInstance().SaleLogger.Error("开通会员异步查询出错，参数o值为null");
                 return;
             }
-            WaitCallStateVO state = o as WaitCallStateVO;
+            WaitCallStateVO state = null;
             bool called = false;
             try
             {

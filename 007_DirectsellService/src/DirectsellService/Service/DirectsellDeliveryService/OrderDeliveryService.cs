@@ -75,7 +75,7 @@ namespace DirectsellService.Service.DirectsellDeliveryService
         /// <param name="o"></param>
         private void OrderDeliveryState(object o)
         {
-            WaitCallStateVO waitCallState = o as WaitCallStateVO;
+            WaitCallStateVO waitCallState = null;
             bool callBackInvoked = false;
             try
             {
