@@ -1296,17 +1296,15 @@ namespace BillView.MyControl
                 {
                     initControl();
                     CommodityTypeTwoJsonVO vo = voList[firstItemIndex].CTT[0];
+                    foreach(BreedJsonVO v in vo.BRE )
                     {
-                        foreach(BreedJsonVO v in vo.BRE )
+                        if(v.BRN!=null&&v.BRN!="null")
                         {
-                            if(v.BRN!=null&&v.BRN!="null")
-                            {
-                                this.cmbBreedName.Items.Add(v.BRN);
-                            }
-                            else
-                            {
-                                this.cmbBreedName.Items.Add("");
-                            }
+                            this.cmbBreedName.Items.Add(v.BRN);
+                        }
+                        else
+                        {
+                            this.cmbBreedName.Items.Add("");
                         }
                     }
 
