@@ -278,7 +278,6 @@ namespace SaleTradeView.OperateDialogForm
                 }
                 else if (e.ColumnIndex == 10)//编辑
                 {
-                    DataTable dataTable = dataView.Table;
                     // The grid row index is resolved through the bound view, so the row matches
                     // the one shown in the grid whatever the view's sort order.
                     DataRow row = dataView[e.RowIndex].Row;

@@ -354,7 +354,6 @@ namespace SaleTradeView.SaleOperateControl
 				if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.ColumnIndex == dgvSaleSpecAssignConfirmQuery.Columns.Count - 1)//确认按钮
 				{
 					DataView dataView = dgvSaleSpecAssignConfirmQuery.DataSource as DataView;
-					DataTable dt = dataView.Table;
 					DataRow dr = dataView[e.RowIndex].Row;
                     string status = dr["Status"].ToString();
                     string Salestatus = dr["Salestatus"].ToString();

@@ -209,7 +209,6 @@ namespace SaleTradeView.SaleOperateControl
                     && e.ColumnIndex == dgvTrustplan.Columns.Count - 1)
                 {
                     DataView dataView = dgvTrustplan.DataSource as DataView;
-                    DataTable dataTable = dataView.Table;
                     // The row is taken from the bound view by the grid's row index, so it follows
                     // the view's current sort and filter.
                     DataRow drAccount = dataView[e.RowIndex].Row;
