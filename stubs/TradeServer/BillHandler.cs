@@ -224,7 +224,7 @@ namespace TradeServer
     /// </summary>
     public class BillHandler : ModuleHandler, IBillReportSource
     {
-        #region error codes (015_SYSCommon/ErrorCode.xml, 仓单)
+        #region error codes (SYSCommon/ErrorCode.xml, 仓单)
 
         public const long ErrNoBill = -307300000001;
         public const long ErrBillState = -307300000002;

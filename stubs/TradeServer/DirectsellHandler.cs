@@ -135,7 +135,7 @@ namespace TradeServer
     /// </summary>
     public class DirectsellHandler : MarketHandler
     {
-        #region error codes (015_SYSCommon/ErrorCode.xml, 直销)
+        #region error codes (SYSCommon/ErrorCode.xml, 直销)
 
         public const long ErrNoFunds = -307200000001;
         public const long ErrNoHolding = -307200000002;

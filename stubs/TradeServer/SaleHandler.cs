@@ -169,7 +169,7 @@ namespace TradeServer
     /// </summary>
     public class SaleHandler : MarketHandler
     {
-        #region error codes (015_SYSCommon/ErrorCode.xml, 销售)
+        #region error codes (SYSCommon/ErrorCode.xml, 销售)
 
         public const long ErrNoFunds = -307100000001;
         public const long ErrNoHolding = -307100000002;
