@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BankProtocol.Zenvovel.VO.BankInfoVO;
 using BankProtocol.Zenvovel.VO.BankResponseVO;
 using BankView;
+using BankView.SelfControls;
+using BankView.Util;
 using BankView.View;
 using BankView.View.SubForm;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
@@ -361,6 +365,38 @@ namespace Client.Tests
                 Module<Control>(form, "btnInOutFundWeb", "inOutFundFormWeb");
                 Assert.Equal("inOutFundFormWeb", Field<string>(form, "curMoudleName"));
                 Assert.True(loading.Visible, "reloading the page shows the loading picture");
+            });
+        }
+
+        [Fact]
+        public void Bank_SubBankPickerRadioRaisesItsClickOnceForAClickAndForTheSpaceKey()
+        {
+            WithBankForm(form =>
+            {
+                DataProvider.GetSubBankName();
+                SubBankName picker = new SubBankName(null);
+                picker.Show();
+                Find<TextBox>(picker, "txtSubNo").Text = "1021";
+                Find<Button>(picker, "btnQuery").PerformClick();
+                DataGridView grid = Find<MyDataGridViewPage>(picker, "dgvSubBankName").dgvDefine;
+                Assert.True(grid.Rows.Count > 0, "sub-banks listed");
+                DataGridViewRadioButtonCell cell = (DataGridViewRadioButtonCell)grid.Rows[0].Cells[0];
+                Assert.True(Pump(() => Field<Size>(cell, "radioButtonSize").Width > 0), "radio drawn");
+                List<bool> raised = new List<bool>();
+                cell.OnRadioButtonClicked += (sender, state) => raised.Add(state);
+
+                Rectangle bounds = grid.GetCellDisplayRectangle(0, 0, false);
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[]
+                {
+                    new DataGridViewCellMouseEventArgs(0, 0, bounds.Width / 2, bounds.Height / 2, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0))
+                });
+                Assert.True(cell.Checked, "the click checks the radio");
+                Assert.Equal(new[] { true }, raised);
+
+                // Mono's grid passes no key-up to its cells, so the space key goes to the cell as the grid does on Windows.
+                Call(cell, "OnKeyUp", new KeyEventArgs(Keys.Space), 0);
+                Assert.False(cell.Checked, "the space key unchecks it");
+                Assert.Equal(new[] { true, false }, raised);
             });
         }
     }

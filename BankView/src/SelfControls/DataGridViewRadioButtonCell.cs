@@ -274,11 +274,6 @@ namespace BankView.SelfControls
                     && mousePoint.Y >= this.radioButtonLocation.Y && mousePoint.Y <= this.radioButtonLocation.Y + this.radioButtonSize.Height)
                 {
                     this.Checked = !(this.Checked);
-                    // The Checked setter has already raised the event, so a click raises it twice.
-                    if (OnRadioButtonClicked != null)
-                    {
-                        OnRadioButtonClicked(this, Checked);
-                    }
                     this.DataGridView.InvalidateCell(this);
                 }
             }
@@ -298,12 +293,7 @@ namespace BankView.SelfControls
             if (this.IsReadOnly != DataGridViewTriState.True && this.Display && this.Enabled && e.KeyCode == Keys.Space)
             {
                 this.Checked = !(this.Checked);
-                if (OnRadioButtonClicked != null)
-                {
-
-                    OnRadioButtonClicked(this, Checked);
-                    this.DataGridView.InvalidateCell(this);
-                }
+                this.DataGridView.InvalidateCell(this);
             }
         }
     }
