@@ -109,10 +109,11 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             // The header is the protocol name between ten '#' on each side, then CRLF.
             sbString.Append("##########" + protocolName + "##########\r\n");
 
-            // The tags follow back to back in the order U, IPI, AQ, SI.
+            // The tags follow back to back in the order U, IPI, AQ, CP, SI.
             sbString.Append("<U>" + U + "</U>");
             sbString.Append("<IPI>" + IPI + "</IPI>");
             sbString.Append("<AQ>" + AQ + "</AQ>");
+            sbString.Append("<CP>" + CP + "</CP>");
             sbString.Append("<SI>" + SI + "</SI>");
 
             return sbString.ToString();
