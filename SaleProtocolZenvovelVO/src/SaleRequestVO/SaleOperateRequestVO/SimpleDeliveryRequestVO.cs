@@ -135,8 +135,11 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             stb.Append("<DT>" + DT + "</DT>");
             stb.Append("<OAT>" + OAT + "</OAT>");
             stb.Append("<DP>" + DP + "</DP>");
+            stb.Append("<IN>" + IN + "</IN>");
             stb.Append("<DA>" + DA + "</DA>");
             stb.Append("<PC>" + PC + "</PC>");
+            stb.Append("<TEL>" + TEL + "</TEL>");
+            stb.Append("<DVF>" + DVF + "</DVF>");
 
             return stb.ToString();
         }
