@@ -199,7 +199,7 @@ namespace DirectsellHQ
                     // The low 16 bits of LParam hold the cursor's screen X and the high 16 bits
                     // its screen Y; they are converted to client coordinates before the edge
                     // tests.
-                    Point vPoint = new Point((int)m.LParam & 0xFFFF, (int)m.LParam >> 16 & 0xFFFF);
+                    Point vPoint = new Point((short)((int)m.LParam & 0xFFFF), (short)((int)m.LParam >> 16 & 0xFFFF));
                     vPoint = PointToClient(vPoint);
                     if (vPoint.X <= 5)
                     {
