@@ -43,7 +43,7 @@ namespace BillProtocol.Zenvovel.VO.BillResponseVO
         {
             // The protocol name is the text of the enum member's name. Renaming the member changes
             // it.
-            this.protocolName = EProtocolName.delivery_bill_query.ToString();
+            this.protocolName = EProtocolName.add_bill_query.ToString();
         }
 
 
