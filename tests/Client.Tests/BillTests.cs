@@ -572,6 +572,65 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void Bill_ANumberAnotherPartPickedHidesOnlyThatNumberNotTheOnesItEndsWith()
+        {
+            WithForm(form =>
+            {
+                MyDataGridViewPage grid = Grid(form, "unRegisterBillQuery", "dgvUnRegisterBill");
+                // a numbered bill with two numbers of one interval where the longer ends with the shorter, like 12 and 2
+                var pair = Bills(WarehouseBill.Unregistered).Where(b => b.Type == 0 && b.SelectNum == 0).SelectMany(b => b.Numbers.SelectMany(
+                    shorter => b.Numbers.Where(longer => longer != shorter && longer.ToString().EndsWith(shorter.ToString())
+                        && (longer - 1) / Server.NumberInterval == (shorter - 1) / Server.NumberInterval),
+                    (shorter, longer) => new { Bill = b, Shorter = shorter, Longer = longer })).First();
+                List<string> offered = null;
+
+                new Script()
+                    .On<BillView.DialogForm.SplitBillForm>(f =>
+                    {
+                        Field<TextBox>(f, "txtSplitBill1").Text = "1";
+                        Field<TextBox>(f, "txtSplitBill2").Text = (pair.Bill.Quantity - 1).ToString("0.##");
+                        Script.Click(Field<Control>(f, "btnBill1"));
+                    })
+                    .On<BillView.DialogForm.SelectNumForm>(f => PickInterval(f, pair.Longer))
+                    .On<BillView.DialogForm.SelectNumForm>(f => PickNumber(f, pair.Longer.ToString()))
+                    .On<BillView.DialogForm.SplitBillForm>(f =>
+                    {
+                        if (Application.OpenForms.OfType<BillView.DialogForm.SelectNumForm>().Any(s => s.Visible))
+                        {
+                            return false;
+                        }
+                        Script.Click(Field<Control>(f, "btnBill2"));
+                        return true;
+                    })
+                    .On<BillView.DialogForm.SelectNumForm>(f => PickInterval(f, pair.Shorter))
+                    .On<BillView.DialogForm.SelectNumForm>(f =>
+                    {
+                        ListBox all = Field<ListBox>(f, "lstAllEableSelectNum");
+                        if (all.Items.Count == 0)
+                        {
+                            return false;
+                        }
+                        offered = all.Items.Cast<string>().ToList();
+                        Script.Click(Field<Control>(f, "btnCancel"));
+                        return true;
+                    })
+                    .On<BillView.DialogForm.SplitBillForm>(f =>
+                    {
+                        if (Application.OpenForms.OfType<BillView.DialogForm.SelectNumForm>().Any(s => s.Visible))
+                        {
+                            return false;
+                        }
+                        Script.Click(Field<Control>(f, "btnCancel"));
+                        return true;
+                    })
+                    .Run(() => ClickCell(grid, grid.dgvDefine.Columns.Count - 2, Row(grid, "BillID", pair.Bill.ID), 0.375));
+
+                Assert.Contains(pair.Shorter.ToString(), offered);
+                Assert.DoesNotContain(pair.Longer.ToString(), offered);
+            });
+        }
+
+        [Fact]
         public void Bill_TheSplitFormRefusesAZeroOrEmptyQuantity()
         {
             WithForm(form =>

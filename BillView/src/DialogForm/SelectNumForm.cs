@@ -279,7 +279,7 @@ namespace BillView.DialogForm
                     bool isExist = false;
                     foreach (string fullNum in strAlreadySelectNum)
                     {
-                        if (fullNum.EndsWith(str))
+                        if (fullNum == str)
                         {
                             isExist = true;
                             break;
