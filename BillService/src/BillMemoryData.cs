@@ -72,6 +72,10 @@ namespace BillService
         /// 仓单申请总笔数
         /// </summary>
         private long inputApplyBillTotalCount = 0;
+        /// <summary>
+        /// 拆单总笔数
+        /// </summary>
+        private long splitBillTotalCount = 0;
         //<summary>
         //日志变量
         //</summary>
@@ -257,6 +261,14 @@ namespace BillService
         {
             get { return inputApplyBillTotalCount; }
             set { inputApplyBillTotalCount = value; }
+        }
+        /// <summary>
+        /// 拆单总笔数
+        /// </summary>
+        public long SplitBillTotalCount
+        {
+            get { return splitBillTotalCount; }
+            set { splitBillTotalCount = value; }
         }
         /// <summary>
         /// 日志变量

@@ -965,8 +965,7 @@ namespace Client.Tests
                     Assert.Equal(last, Column(page, g.Key).Single());
                 }
 
-                // The split lists keep no total (SpearateBillQueryService), so their pager counts the rows of the
-                // page it has; their header still sorts through the server.
+                // The split lists' header sorts through the server too.
                 MyDataGridViewPage splits = Open(form, "SplitBill", "splitBillQuery", "dgvSplitBillApply");
                 Query(splits, () => ClickHeader(splits, "SplitBillID"));
                 List<long> descending = Column(splits, "SplitBillID").Select(long.Parse).ToList();
@@ -974,6 +973,29 @@ namespace Client.Tests
                 Assert.Equal(descending.OrderByDescending(id => id), descending);
                 Query(splits, () => ClickHeader(splits, "SplitBillID"));
                 Assert.Equal(descending.OrderBy(id => id), Column(splits, "SplitBillID").Select(long.Parse));
+            });
+        }
+
+        [Fact]
+        public void Bill_TheSplitListsPageByTheServersTotal()
+        {
+            WithForm(form =>
+            {
+                object view = Field<object>(form, "splitBillQuery");
+                Open(form, "SplitBill", "splitBillQuery", "dgvSplitBillApply");
+                MyDataGridViewPage page = Field<MyDataGridViewPage>(view, "dgvAlreadySplitBill");
+                Query(page, () => Field<TabControl>(view, "tabSplitBill").SelectedIndex = 1);
+                int done;
+                lock (Server.Sync)
+                {
+                    done = Server.Splits.Count(s => s.User == User && s.State == BillSplit.Done);
+                }
+                Assert.True(done >= 2, "splits to page");
+                page.NumPerPage = 1;
+                Query(page, () => ((Button)page.Controls.Find("btnFirst", true)[0]).PerformClick());
+                Assert.Equal(done, page.TotalCount);
+                Query(page, () => ((Button)page.Controls.Find("btnNext", true)[0]).PerformClick());
+                Assert.Equal(2, page.PageIndex);
             });
         }
 

@@ -97,7 +97,7 @@ namespace BillService.Service
 
         #region 私有
         /// <summary>
-        /// Unlike the sell and issue queries, no total count is stored here, and the request also
+        /// Like the sell and issue queries, the total count is stored on success; the request also
         /// carries BillState as a filter.
         /// </summary>
         private List<SpearateBillCollectionVO> QuerySpearateBillInfo(SpearateBillQueryConditonVO spearateBillQueryConditonVO)
@@ -131,6 +131,7 @@ namespace BillService.Service
             }
             else if (spearateBillQueryResponseVO.ResultList.SpearateBillInfoList != null)
             {
+                BillMemoryData.GetInstance().SplitBillTotalCount = spearateBillQueryResponseVO.Result.TotalCount;
                 // Returned by reference, not copied.
                 listSpearateBillCollectionVO = spearateBillQueryResponseVO.ResultList.SpearateBillInfoList;
             }

@@ -647,9 +647,9 @@ namespace BillView.MyControl
                     // query condition carries no receipt number, so receipts on other pages are
                     // never matched.
                     DataTable dataTable = DataGridViewHandle.DataTableSort(SplitBillDataSet.Tables["SplitBillTable"], selSql, sortFieldAlreadySplitBill, sortDirectAlreadySplitBill);
-                    // TotalCount is the row count after the local filter. Example: a 40-row page
-                    // with one matching receipt sets it to 1, and an empty response sets it to 0.
-                    dgvAlreadySplitBill.TotalCount = dataTable.Rows.Count;
+                    // TotalCount is the server's count of all pages, not the rows of this page,
+                    // so the later pages can be reached.
+                    dgvAlreadySplitBill.TotalCount = BillMemoryData.GetInstance().SplitBillTotalCount;
                     dgvAlreadySplitBill.DataSource = dataTable.DefaultView;
                     DataGridViewHandle.SortArrows(dgvAlreadySplitBill, alreadySplitColumnIndex, sortDirectAlreadySplitBill);
                 }
@@ -1016,7 +1016,7 @@ namespace BillView.MyControl
                     dgvSplitBillApply.EnableBtn();
                     string selSql = GetSplitBillApplySql();
                     DataTable dataTable = DataGridViewHandle.DataTableSort(SplitBillDataSet.Tables["SplitBillTable"], selSql, sortFieldSplitBillApply, sortDirectSplitBillApply);
-                    dgvSplitBillApply.TotalCount = dataTable.Rows.Count;
+                    dgvSplitBillApply.TotalCount = BillMemoryData.GetInstance().SplitBillTotalCount;
                     dgvSplitBillApply.DataSource = dataTable.DefaultView;
                     DataGridViewHandle.SortArrows(dgvSplitBillApply, ApplyColumnHeaderIndex, sortDirectSplitBillApply);
                 }
@@ -1274,7 +1274,7 @@ namespace BillView.MyControl
                     dgvSplitBillFailue.EnableBtn();
                     string selSql = GetSplitBillFailueSql();
                     DataTable dataTable = DataGridViewHandle.DataTableSort(SplitBillDataSet.Tables["SplitBillTable"], selSql, sortFieldSplitBillFailue, sortDirectSplitBillFailue);
-                    dgvSplitBillFailue.TotalCount = dataTable.Rows.Count;
+                    dgvSplitBillFailue.TotalCount = BillMemoryData.GetInstance().SplitBillTotalCount;
                     dgvSplitBillFailue.DataSource = dataTable.DefaultView;
                     DataGridViewHandle.SortArrows(dgvSplitBillFailue, SplitBillFailueColumnIndex, sortDirectSplitBillFailue);
                 }
