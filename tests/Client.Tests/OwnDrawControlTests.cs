@@ -113,6 +113,28 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void OwnDrawControl_CardPanelLeavesRoomForItsThumbOnlyWhileTheThumbShows()
+        {
+            UiThread.Run(() =>
+            {
+                using (Form form = new Form { ClientSize = new Size(500, 300) })
+                {
+                    PendingPanel panel = CardPanel(form, 430, 2);
+                    // Two 210-pixel cards fit 430 pixels side by side, so nothing scrolls.
+                    Assert.Equal(2, panel.countH);
+                    Assert.False(panel.hasScroll());
+
+                    panel.cardCount = 10;
+                    panel.UpdateScroll();
+                    panel.Width = 425;
+                    // Left of the shown 12-pixel thumb only one card fits.
+                    Assert.True(panel.hasScroll());
+                    Assert.Equal(1, panel.countH);
+                }
+            });
+        }
+
+        [Fact]
         public void OwnDrawControl_MessageBoxReturnsTheButtonPressedAndCancelForTheCloseBox()
         {
             UiThread.Run(() =>
@@ -277,6 +299,21 @@ namespace Client.Tests
             grid.Rows.Add(5);
             Application.DoEvents();
             return grid;
+        }
+
+        /// <summary>
+        /// A shown card panel 200 pixels high, of 200 x 100 cards 10 apart, with a 12-pixel thumb, as the quotes window has.
+        /// </summary>
+        private static PendingPanel CardPanel(Form form, int width, int cardCount)
+        {
+            PendingPanel panel = new PendingPanel { Location = new Point(10, 10), Size = new Size(width, 200), CardSplit = 10 };
+            form.Controls.Add(panel);
+            form.Show();
+            panel.SetScrollVStyle(new OwnDrawControl.Zenvovel.Control.MyScrollV.MyScrollVStyle { ScrollWidth = 12 });
+            panel.cardCount = cardCount;
+            panel.CardSize = new Size(200, 100);
+            Application.DoEvents();
+            return panel;
         }
 
         /// <summary>

@@ -170,7 +170,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyPanel
             Int32 yetTopIndex = (currentPage - 1) * countH + 1; //已有滚动顶部索引
             Int32 yetMaxIndex = maxCount;                       //已有最大索引
             //计算行数
-            if (maxPage > 1)
+            if (maxPage <= 1)
             {
                 countH = this.Width / (cardSize.Width + cardSplit);
             }
