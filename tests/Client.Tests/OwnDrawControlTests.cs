@@ -135,6 +135,33 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void OwnDrawControl_CardPanelPageFollowsItsThumbFromTheTopMargin()
+        {
+            UiThread.Run(() =>
+            {
+                using (Form form = new Form { ClientSize = new Size(500, 300) })
+                {
+                    // One card a row and 21 pages: the 25-pixel thumb moves 155 / 20 = 7.75 pixels a page.
+                    PendingPanel panel = CardPanel(form, 215, 21);
+                    Assert.Equal(21, panel.MaxPage);
+                    typeof(System.Windows.Forms.Control).GetMethod("OnMouseWheel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120) });
+                    Assert.Equal(2, panel.CurrentPage);
+
+                    // Dragged to one pixel short of the bottom end, the thumb is at the last page.
+                    System.Windows.Forms.Control thumb = panel.Controls.Find("btnScroll", true)[0];
+                    foreach (string step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    {
+                        typeof(System.Windows.Forms.Control).GetMethod(step, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(thumb, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, step == "OnMouseDown" ? 0 : 164 - thumb.Top, 0) });
+                    }
+                    Assert.Equal(164, thumb.Top);
+                    Assert.Equal(21, panel.CurrentPage);
+                }
+            });
+        }
+
+        [Fact]
         public void OwnDrawControl_MessageBoxReturnsTheButtonPressedAndCancelForTheCloseBox()
         {
             UiThread.Run(() =>

@@ -106,8 +106,9 @@ namespace OwnDrawControl.Zenvovel.Control.MyPanel
         internal void MoveScrollBar(Double distance)
         {
             // Clamps the thumb between the top and bottom margins and snaps to the first or last
-            // page at either end. In between, page = Y / unit + 1, e.g. Y 50 with unit 20 gives
-            // page 3.
+            // page at either end. In between, the page is the nearest to the thumb's offset below
+            // the top margin, page = (Y - top) / unit + 1 rounded, e.g. Y 50 with top 10 and unit
+            // 20 gives page 3.
             if (btnScroll.Location.Y + distance <= scrollTop)
             {
                 btnScroll.Location = new Point(btnScroll.Location.X, scrollTop);
@@ -125,9 +126,9 @@ namespace OwnDrawControl.Zenvovel.Control.MyPanel
                 btnScroll.Location = new Point(btnScroll.Location.X, btnScroll.Location.Y + (Int32)distance);
                 // Assigns only on a page change, so UpdateData is not raised for every pixel of
                 // the drag.
-                if (currentPage != (Int32)(btnScroll.Location.Y / scrollUnitHeight) + 1)
+                if (currentPage != (Int32)((btnScroll.Location.Y - scrollTop) / scrollUnitHeight + 0.5) + 1)
                 {
-                    CurrentPage = (Int32)(btnScroll.Location.Y / scrollUnitHeight) + 1;
+                    CurrentPage = (Int32)((btnScroll.Location.Y - scrollTop) / scrollUnitHeight + 0.5) + 1;
                 }
             }
         }
