@@ -104,7 +104,6 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollH
                 if (col.Visible)
                 {
                     colWidth += col.Width;
-                    col.Dispose();
                 }
             }
             // The extra 1 matches the total used in isScrollVVisible, so both compare the same
