@@ -107,9 +107,10 @@ namespace OwnDrawControl.Zenvovel.Control.MyToolStrip
             GraphicsPath path = GetPath(aa);
             graphic.SmoothingMode = SmoothingMode.HighQuality;
             graphic.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            // The outline is drawn after the fill so it stays on top.
+            // The outline is drawn after the fill so it stays on top, and the text last.
             e.Graphics.FillRectangle(new SolidBrush(BackColor), e.Bounds);
             graphic.DrawPath(new Pen(new SolidBrush(Color.Red)), path);
+            e.DrawText();
         }
         /// <summary>
         /// Builds the outline clockwise from the top-left corner. Only TopCenter produces a shape;
