@@ -7,6 +7,7 @@ using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.MyListBox;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using OwnDrawControl.Zenvovel.Control.MyPanel;
+using OwnDrawControl.Zenvovel.ReportControl.MyPieChart;
 using Xunit;
 
 namespace Client.Tests
@@ -365,6 +366,47 @@ namespace Client.Tests
             DialogResult result = MyMessageBox.Show(text, "caption", buttons, MessageBoxIcon.Question);
             timer.Dispose();
             return result;
+        }
+
+        [Fact]
+        public void OwnDrawControl_PieChartLaysOutAMainItemWithoutSubItemsAsAnInnerSlice()
+        {
+            UiThread.Run(() =>
+            {
+                using (Form form = new Form { ClientSize = new Size(600, 400) })
+                {
+                    MyPieChart chart = new MyPieChart();
+                    form.Controls.Add(chart);
+                    form.Show();
+                    DataVO alone = new DataVO { Name = "alone", value = 1 };
+                    chart.DataList = new List<DataVO> { alone, new DataVO { Name = "split", value = 3, subData = new List<DataVO> { new DataVO { Name = "part", value = 3 } } } };
+                    // A quarter of the total, 90 of the 360 degrees, and a legend row for the paint to fill.
+                    Assert.Equal(90, alone.Angle);
+                    Assert.NotNull(alone.IntroPath);
+                }
+            });
+        }
+
+        [Fact]
+        public void OwnDrawControl_PieChartSharesTheCircleAmongTheItemsLeftWhenAnItemsOnlySubItemIsSwitchedOff()
+        {
+            UiThread.Run(() =>
+            {
+                using (Form form = new Form { ClientSize = new Size(600, 400) })
+                {
+                    MyPieChart chart = new MyPieChart();
+                    form.Controls.Add(chart);
+                    form.Show();
+                    List<DataVO> items = new[] { 1, 1, 2 }.Select((v, i) => new DataVO { Name = "m" + i, value = v, subData = new List<DataVO> { new DataVO { Name = "s" + i, value = v } } }).ToList();
+                    chart.DataList = items;
+                    RectangleF legend = items[1].subData[0].IntroPath.GetBounds();
+                    typeof(System.Windows.Forms.Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)(legend.X + legend.Width / 2), (int)(legend.Y + legend.Height / 2), 0) });
+                    Assert.False(items[1].isShow);
+                    // The two items left share the circle 1 to 2.
+                    Assert.Equal(new[] { 120, 240 }, new[] { items[0].Angle, items[2].Angle });
+                }
+            });
         }
     }
 }

@@ -787,11 +787,11 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
             foreach (DataVO vo in dataList)
             {
                 double sumData = 0;
-                // Main items without sub-items are skipped entirely, so no path or colour index is
-                // built for them here.
-                if (vo.subData == null || vo.subData.Count == 0)
+                // A main item without sub-items gets an empty list, so it is drawn as an inner slice
+                // with no outer ring and the mouse handlers can walk its sub-items.
+                if (vo.subData == null)
                 {
-                    continue;
+                    vo.subData = new List<DataVO>();
                 }
                 foreach (DataVO data in vo.subData)
                 {
@@ -800,11 +800,12 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
                         sumData += data.value;
                     }
                 }
-                // A main item whose shown sub-values sum to zero is hidden, so it takes no space
-                // in either ring.
-                if (sumData == 0)
+                // A main item with sub-items whose shown sub-values sum to zero is hidden, so it
+                // takes no space in either ring, and its value leaves the total InitData summed.
+                if (sumData == 0 && vo.subData.Count > 0 && vo.isShow)
                 {
                     vo.isShow = false;
+                    firstDataSum -= Math.Abs(vo.value);
                 }
                 if (vo.isShow)
                 {
@@ -878,7 +879,7 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
             }
             // When every sub-item is hidden, the main item is hidden too. Its inner slice paths
             // were already rebuilt above.
-            if (value == 0)
+            if (value == 0 && data.subData.Count > 0)
             {
                 data.isShow = false;
                 return;
