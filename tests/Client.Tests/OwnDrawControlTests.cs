@@ -7,6 +7,7 @@ using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.MyListBox;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using OwnDrawControl.Zenvovel.Control.MyPanel;
+using OwnDrawControl.Zenvovel.Control.MyTextBox;
 using OwnDrawControl.Zenvovel.ReportControl.MyPieChart;
 using Xunit;
 
@@ -405,6 +406,22 @@ namespace Client.Tests
                     Assert.False(items[1].isShow);
                     // The two items left share the circle 1 to 2.
                     Assert.Equal(new[] { 120, 240 }, new[] { items[0].Angle, items[2].Angle });
+                }
+            });
+        }
+
+        [Fact]
+        public void OwnDrawControl_IntegerTextBoxDropsLetters()
+        {
+            UiThread.Run(() =>
+            {
+                using (Form form = new Form())
+                {
+                    MyTextBox box = new MyTextBox { DataType = DataType.Integer };
+                    form.Controls.Add(box);
+                    form.Show();
+                    box.Text = "12ab";
+                    Assert.Equal("12", box.Text);
                 }
             });
         }

@@ -84,11 +84,12 @@ namespace OwnDrawControl.Zenvovel.Control.MyTextBox
             TextBox txtBox = sender as TextBox;
             switch (dataType)
             {
-                // Drops the last character until the text is all digits or empty, e.g. pasted
-                // "12a3" becomes "12"; each assignment raises TextChanged again and re-enters this
-                // handler.
+                // Drops the last character until the text is all digits (for Integer, after at most
+                // one leading minus sign) or empty, e.g. pasted "12a3" becomes "12"; each assignment
+                // raises TextChanged again and re-enters this handler.
+                case DataType.Integer:
                 case DataType.Uinteger:
-                    Regex reg = new Regex("^[0-9]*$");//格式比较
+                    Regex reg = new Regex(dataType == DataType.Integer ? "^-?[0-9]*$" : "^[0-9]*$");//格式比较
                     while (!string.IsNullOrEmpty(txtBox.Text.ToString()) && !reg.IsMatch(txtBox.Text.ToString()))//验证是否是数字
                     {
                         txtBox.Text = txtBox.Text.Substring(0, txtBox.Text.Length - 1);
