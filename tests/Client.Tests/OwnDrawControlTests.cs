@@ -425,5 +425,31 @@ namespace Client.Tests
                 }
             });
         }
+
+        [Fact]
+        public void OwnDrawControl_ButtonCellWithoutHoverColorsShowsTheHandOverItsButton()
+        {
+            UiThread.Run(() =>
+            {
+                using (Form form = new Form { ClientSize = new Size(400, 200) })
+                {
+                    MyDataGridView grid = new MyDataGridView { Size = new Size(300, 160), RowHeadersVisible = false, ColumnHeadersVisible = false };
+                    form.Controls.Add(grid);
+                    form.Show();
+                    grid.Columns.Add(new MyDataGridViewColumn(new MyDataGridViewButtonCell()) { Name = "op", Width = 120 });
+                    grid.Rows.Add(1);
+                    // The row takes a cell of its own, since the rows' copies of the column's cell lose its lists.
+                    grid.Rows[0].Cells[0] = new MyDataGridViewButtonCell { BtnColorList = { Color.Red }, BtnTextList = { "撤销" } };
+                    using (Bitmap bitmap = new Bitmap(grid.Width, grid.Height))
+                    {
+                        grid.DrawToBitmap(bitmap, new Rectangle(0, 0, grid.Width, grid.Height));
+                    }
+                    Rectangle cell = grid.GetCellDisplayRectangle(0, 0, true);
+                    typeof(DataGridView).GetMethod("OnCellMouseMove", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(0, 0, cell.Width / 2, cell.Height / 2, new MouseEventArgs(MouseButtons.None, 0, cell.Width / 2, cell.Height / 2, 0)) });
+                    Assert.Equal(Cursors.Hand, grid.Cursor);
+                }
+            });
+        }
     }
 }

@@ -93,6 +93,9 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
         private Rectangle PrivatePaint(Graphics graphics, Rectangle cellBounds, int rowIndex, DataGridViewCellStyle cellStyle, bool clearBackground)
         {
             Rectangle rectangle = cellBounds;
+            // The mouse handlers pass the row template's style, which has no font unless one was
+            // set; the grid's default style then gives the font the text is measured and drawn in.
+            cellStyle = cellStyle.Font != null ? cellStyle : base.DataGridView.DefaultCellStyle;
             switch (this.btnCount)
             {
                 case 1:
@@ -118,9 +121,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
                 Brush brush = (base.DataGridView.CurrentRow != null && rowIndex == base.DataGridView.CurrentRow.Index) ? new SolidBrush(cellStyle.SelectionBackColor) : new SolidBrush(cellStyle.BackColor);
                 graphics.FillRectangle(brush, (float)(cellBounds.X + 1), (float)(cellBounds.Y + 1), (float)(cellBounds.Width - 2), (float)(cellBounds.Height - 2));
             }
-            // With no text or color set, only the background is drawn. The hover color list is not
-            // checked, so it must be at least as long as the color list once the mouse can reach a
-            // button.
+            // With no text or color set, only the background is drawn. A button with no hover color
+            // keeps its own color while the mouse is over it.
             if ((this.btnTextList.Count == 0) || (this.btnColorList.Count == 0))
             {
                 return cellBounds;
@@ -135,7 +137,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
             rRectangle = Button_GDI.GetRoundRectangle(this.recFirst, 2);
             if (this.mouseOnFirstButton)
             {
-                graphics.FillPath(new SolidBrush(this.btnMouseOverColorList[0]), rRectangle);
+                graphics.FillPath(new SolidBrush(this.btnMouseOverColorList.Count > 0 ? this.btnMouseOverColorList[0] : this.btnColorList[0]), rRectangle);
                 this.DrawBtnText(graphics, this.btnTextList[0], this.recFirst, cellStyle);
                 return cellBounds;
             }
@@ -169,7 +171,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
             path2 = Button_GDI.GetRoundRectangle(this.recSecond, 2);
             if (this.mouseOnFirstButton)
             {
-                graphics.FillPath(new SolidBrush(this.btnMouseOverColorList[0]), rRectangle);
+                graphics.FillPath(new SolidBrush(this.btnMouseOverColorList.Count > 0 ? this.btnMouseOverColorList[0] : this.btnColorList[0]), rRectangle);
                 graphics.FillPath(new SolidBrush(this.btnColorList[1]), path2);
                 this.DrawBtnText(graphics, this.btnTextList[0], this.recFirst, cellStyle);
                 this.DrawBtnText(graphics, this.btnTextList[1], this.recSecond, cellStyle);
@@ -178,7 +180,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
             if (this.mouseOnSecondButton)
             {
                 graphics.FillPath(new SolidBrush(this.btnColorList[0]), rRectangle);
-                graphics.FillPath(new SolidBrush(this.btnMouseOverColorList[1]), path2);
+                graphics.FillPath(new SolidBrush(this.btnMouseOverColorList.Count > 1 ? this.btnMouseOverColorList[1] : this.btnColorList[1]), path2);
                 this.DrawBtnText(graphics, this.btnTextList[0], this.recFirst, cellStyle);
                 this.DrawBtnText(graphics, this.btnTextList[1], this.recSecond, cellStyle);
                 return cellBounds;
