@@ -307,68 +307,6 @@ namespace Client.Tests
             });
         }
 
-        private static void PressKey(System.Windows.Forms.Control control, Keys key)
-        {
-            typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(control, new object[] { new KeyEventArgs(key) });
-        }
-
-        /// <summary>
-        /// A shown grid of eight 100-pixel columns and five rows, wider than its 300 pixels, as the windows fill theirs.
-        /// </summary>
-        private static MyDataGridView WideGrid(Form form)
-        {
-            MyDataGridView grid = new MyDataGridView { Location = new Point(10, 10), Size = new Size(300, 160), SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false };
-            form.Controls.Add(grid);
-            form.Show();
-            for (int i = 0; i < 8; i++)
-            {
-                grid.Columns.Add("c" + i, "column " + i);
-            }
-            grid.Rows.Add(5);
-            Application.DoEvents();
-            return grid;
-        }
-
-        /// <summary>
-        /// A shown card panel 200 pixels high, of 200 x 100 cards 10 apart, with a 12-pixel thumb, as the quotes window has.
-        /// </summary>
-        private static PendingPanel CardPanel(Form form, int width, int cardCount)
-        {
-            PendingPanel panel = new PendingPanel { Location = new Point(10, 10), Size = new Size(width, 200), CardSplit = 10 };
-            form.Controls.Add(panel);
-            form.Show();
-            panel.SetScrollVStyle(new OwnDrawControl.Zenvovel.Control.MyScrollV.MyScrollVStyle { ScrollWidth = 12 });
-            panel.cardCount = cardCount;
-            panel.CardSize = new Size(200, 100);
-            Application.DoEvents();
-            return panel;
-        }
-
-        /// <summary>
-        /// Shows a message box and, once it is up, answers it with the given action.
-        /// </summary>
-        private static DialogResult ShowAndAnswer(MessageBoxButtons buttons, Action<Form> answer, string text = "text of the message")
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open is MyMessageBox && open.Visible)
-                    {
-                        timer.Stop();
-                        answer(open);
-                        break;
-                    }
-                }
-            };
-            timer.Start();
-            DialogResult result = MyMessageBox.Show(text, "caption", buttons, MessageBoxIcon.Question);
-            timer.Dispose();
-            return result;
-        }
-
         [Fact]
         public void OwnDrawControl_PieChartLaysOutAMainItemWithoutSubItemsAsAnInnerSlice()
         {
@@ -450,6 +388,68 @@ namespace Client.Tests
                     Assert.Equal(Cursors.Hand, grid.Cursor);
                 }
             });
+        }
+
+        private static void PressKey(System.Windows.Forms.Control control, Keys key)
+        {
+            typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(control, new object[] { new KeyEventArgs(key) });
+        }
+
+        /// <summary>
+        /// A shown grid of eight 100-pixel columns and five rows, wider than its 300 pixels, as the windows fill theirs.
+        /// </summary>
+        private static MyDataGridView WideGrid(Form form)
+        {
+            MyDataGridView grid = new MyDataGridView { Location = new Point(10, 10), Size = new Size(300, 160), SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false };
+            form.Controls.Add(grid);
+            form.Show();
+            for (int i = 0; i < 8; i++)
+            {
+                grid.Columns.Add("c" + i, "column " + i);
+            }
+            grid.Rows.Add(5);
+            Application.DoEvents();
+            return grid;
+        }
+
+        /// <summary>
+        /// A shown card panel 200 pixels high, of 200 x 100 cards 10 apart, with a 12-pixel thumb, as the quotes window has.
+        /// </summary>
+        private static PendingPanel CardPanel(Form form, int width, int cardCount)
+        {
+            PendingPanel panel = new PendingPanel { Location = new Point(10, 10), Size = new Size(width, 200), CardSplit = 10 };
+            form.Controls.Add(panel);
+            form.Show();
+            panel.SetScrollVStyle(new OwnDrawControl.Zenvovel.Control.MyScrollV.MyScrollVStyle { ScrollWidth = 12 });
+            panel.cardCount = cardCount;
+            panel.CardSize = new Size(200, 100);
+            Application.DoEvents();
+            return panel;
+        }
+
+        /// <summary>
+        /// Shows a message box and, once it is up, answers it with the given action.
+        /// </summary>
+        private static DialogResult ShowAndAnswer(MessageBoxButtons buttons, Action<Form> answer, string text = "text of the message")
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is MyMessageBox && open.Visible)
+                    {
+                        timer.Stop();
+                        answer(open);
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            DialogResult result = MyMessageBox.Show(text, "caption", buttons, MessageBoxIcon.Question);
+            timer.Dispose();
+            return result;
         }
     }
 }
